@@ -1,0 +1,776 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.IO;
+
+using MellazaImage.Components;
+
+namespace LisImages
+{
+    public partial class frmImages : Form
+    {
+        /// <summary>
+        /// The counter is appended to the key passed to TestMode and rises only when TestMode
+        /// returns true, so the next click passes a different key. The handlers below follow the
+        /// same pattern, each with its own counter.
+        /// </summary>
+        private void tbtncn_Click(object sender, EventArgs e)
+        {
+            if (TestMode("0123456789tbtncn" + numericSetting14.ToString()))
+                numericSetting14++;
+        }
+
+        private void tblptb_Click(object sender, EventArgs e)
+        {
+            if (TestMode("0123456789tblptb" + numericSetting15.ToString()))
+                numericSetting15++;
+        }
+
+        private void tttcq_Click(object sender, EventArgs e)
+        {
+            if (TestMode("0123456789tttcq" + numericSetting18.ToString()))
+                numericSetting18++;
+        }
+
+        private void tgnt_Click(object sender, EventArgs e)
+        {
+            if (TestMode("0123456789gnt" + numericSetting19.ToString()))
+                numericSetting19++;
+        }
+
+        private void tgtk_Click(object sender, EventArgs e)
+        {
+            if (TestMode("0123456789gtk" + numericSetting20.ToString()))
+                numericSetting20++;
+        }
+
+        private void tpdtt_Click(object sender, EventArgs e)
+        {
+            if (TestMode("0123456789pdtt" + numericSetting21.ToString()))
+                numericSetting21++;
+        }
+
+        private void tkqdd_Click(object sender, EventArgs e)
+        {
+            if (TestMode("0123456789kqdd" + numericSetting23.ToString()))
+                numericSetting23++;
+        }
+
+        private void tDonMoi_Click(object sender, EventArgs e)
+        {
+            if (TestMode("0123456789DonMoi" + numericSetting22.ToString()))
+                numericSetting22++;
+        }
+
+        private void tttr_Click(object sender, EventArgs e)
+        {
+            if (TestMode("0123456789ttr" + numericSetting05.ToString()))
+                numericSetting05++;
+        }
+
+        private void tqd_Click(object sender, EventArgs e)
+        {
+            if (TestMode("0123456789qd" + numericSetting07.ToString()))
+                numericSetting07++;
+        }
+
+        private void btnLuu_Click(object sender, EventArgs e)
+        { 
+            if (batchModeRadio.Checked)
+            {
+                if (txtModeValue.Text != "")
+                {
+                    if (heightBox.Text.Trim() != "" || autoRotateCheck.Checked)
+                    {
+                        string strDirectory = "";
+
+                        if (!autoRotateCheck.Checked)
+                        {
+                            // If the text isn't a number, TryParse leaves currentPageIndex at 0,
+                            // and the next folder number shown is "0001".
+                            bool r = int.TryParse(txtModeValue.Text.Trim(), out currentPageIndex);
+                            
+                            strDirectory = txtModeValue.Text.Trim() + "-" + heightBox.Text.Trim();
+                        }
+                        else
+                        {
+                            string strSoPhatHanh = "";
+                            string strOther = "";
+                            // The last segment of baseFolder is split by character. Digits and
+                            // hyphens go to the issue number and everything else to strOther, each
+                            // in order. "...\12-3ab4" with 45 in heightBox gives "12-34" and "ab",
+                            // hence "12-34-45_ab".
+                            int iPoint = baseFolder.LastIndexOf('\\');
+                            iPoint++;
+                            string strTenFile = baseFolder.Substring(iPoint);
+                            for (int i = 0; i < strTenFile.Length; i++)
+                            {
+                                char cValue = Convert.ToChar(strTenFile[i]);
+
+                                if (cValue == '0' ||
+                                    cValue == '-' ||
+                                    cValue == '1' ||
+                                    cValue == '2' ||
+                                    cValue == '3' ||
+                                    cValue == '4' ||
+                                    cValue == '5' ||
+                                    cValue == '6' ||
+                                    cValue == '7' ||
+                                    cValue == '8' ||
+                                    cValue == '9')
+                                {
+                                    strSoPhatHanh += cValue.ToString();
+                                }
+                                else
+                                {
+                                    strOther += cValue.ToString();
+                                }
+                            }
+
+                            if (heightBox.Text.Trim() != "")
+                            {
+                                strDirectory = strSoPhatHanh.Trim() + "-" + heightBox.Text.Trim() + "_" + strOther.Trim();
+                            }
+                            else
+                            {
+                                strDirectory = strSoPhatHanh.Trim() + "_" + strOther.Trim();
+                            }                               
+                        }
+
+                        if (chkFolderMode.Checked)
+                        {
+                            if (!Directory.Exists(baseFolder + "\\" + strDirectory))
+                            {
+                                Directory.CreateDirectory(baseFolder + "\\" + strDirectory);
+                            }
+
+                            // Moves every file out of baseFolder\Temp into the new folder,
+                            // overwriting files of the same name. Replace works on the whole path
+                            // text.
+                            string[] sFiles = Directory.GetFiles(baseFolder + "\\" + "Temp");
+
+                            foreach (string sFile in sFiles)
+                            {
+                                File.Copy(sFile, sFile.Replace(baseFolder + "\\" + "Temp", baseFolder + "\\" + strDirectory), true);
+                                File.Delete(sFile);
+                            }
+
+                            DialogResult d = MessageBox.Show("Đã tạo thư mục lưu các file ảnh\n" + baseFolder + "\\" + strDirectory, GlobalDefining.messCaption);
+                        }
+                        else
+                        {
+                            string strInput = GetParentFolder(baseFolder);
+                            if (!Directory.Exists(strInput + "\\" + strDirectory))
+                            {
+                                Directory.CreateDirectory(strInput + "\\" + strDirectory);
+                            }
+
+                            // Only files directly in baseFolder are copied, while the recursive
+                            // delete below also removes its subfolders. The copies are made before
+                            // the delete, so the originals go only once they exist elsewhere.
+                            string[] sFiles = Directory.GetFiles(baseFolder);
+
+                            foreach (string sFile in sFiles)
+                            {
+                                File.Copy(sFile, sFile.Replace(baseFolder, strInput + "\\" + strDirectory), true);
+                            }
+
+                            // The thumbnails and preview are cleared before the folder is deleted.
+                            // Delete failures are ignored, leaving the source folder in place next
+                            // to the copies.
+                            this.thumbnailList.Clear();
+                            this.previewBox.Image.Dispose();
+                            this.previewBox.Image = null;
+                            try
+                            {
+                                Directory.Delete(baseFolder, true);
+                            }
+                            catch
+                            { }
+
+                            DialogResult d = MessageBox.Show("Đã tạo thư mục lưu các file ảnh\n" + strInput + "\\" + strDirectory, GlobalDefining.messCaption);
+                        }                           
+
+                        //Gán lại giá trị
+                        heightBox.Text = "";
+
+                        // Only the manual branch parses txtModeValue. In the auto branch the
+                        // counter continues from its previous value. For example, 7 is shown as
+                        // "0007", and values beyond four digits are shown in full.
+                        currentPageIndex++;
+                        txtModeValue.Text = string.Format("{0:0000}", currentPageIndex);
+                        OpenMode();
+                    }
+                    else
+                    {
+                        DialogResult d = MessageBox.Show("Vui lòng nhập số phát hành, hoặc số vào sổ, hoặc số thứ tự hồ sơ vào ô GCN", GlobalDefining.messCaption);
+                    }
+
+                }
+                else
+                {
+                    DialogResult d = MessageBox.Show("Vui lòng nhập đầu số vào ô Đầu số thư mục", GlobalDefining.messCaption);
+                }
+            }
+            else
+            {
+                string strDirectory = "";
+
+                // With heightBox empty, both the map sheet and the parcel number are required.
+                if (heightBox.Text.Trim() == "")
+                {
+                    if (numberStartBox.Text.Trim() == "" || nameTemplateBox.Text.Trim() == "")
+                    {
+                        DialogResult d = MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ, số thứ tự thửa hoặc phát hành GCN !", GlobalDefining.messCaption);
+                        return;
+                    }
+                }
+
+                // When both boxes are filled they decide the folder and must match a parcel, and
+                // heightBox is not used to find it. With only one of them filled, the lookup falls
+                // back to heightBox.
+                if (numberStartBox.Text.Trim() != "" && nameTemplateBox.Text.Trim() != "")
+                {
+                    if (!LoadParcelIssueNumber(numberStartBox.Text.Trim(), nameTemplateBox.Text.Trim()))
+                    {
+                        MessageBox.Show("Không tìm thấy số hiệu tờ bản đồ, số thứ tự thửa đất này !", GlobalDefining.messCaption);
+                        return;
+                    }
+                    strDirectory = numberStartBox.Text.Trim() + "-" + nameTemplateBox.Text.Trim();
+                }
+                else
+                {
+                    if (heightBox.Text.Trim() != "")
+                    {
+                        string[] strValue = null;
+                        if (dutchRadio.Checked)
+                        {
+                            // The typed number is converted from TCVN3 to Unicode before the
+                            // search. dutchRadio selects the search by old issue number.
+                            strValue = FindParcelsByOldIssueNumber(TextNormalizer.TCVN3_ANSI_To_Unicode(heightBox.Text.Trim()));
+                        }
+                        else
+                        {
+                            strValue = FindParcelsByIssueNumberOnly(TextNormalizer.TCVN3_ANSI_To_Unicode(heightBox.Text.Trim()));
+                        }
+
+
+                        // A null or empty result means no match. More than one match lists every
+                        // sheet-parcel pair and stops so the user can pick one through the boxes.
+                        // Only a single match names the folder.
+                        if (strValue != null)
+                        {
+                            if (strValue.Length < 1)
+                            {
+                                MessageBox.Show("Không tìm thấy số hiệu GCN hoặc số vào sổ GCN này !", GlobalDefining.messCaption);
+                                return;
+                            }
+
+                            if (strValue.Length > 1)
+                            {
+                                string strThuaNhieu = "";
+                                for (int i = 0; i < strValue.Length; i++)
+                                {
+                                    strThuaNhieu += "\n Tờ - thửa: " + strValue[i];
+                                }
+                                strThuaNhieu = "Số phát hành GCN (hoặc số vào sổ) này có " + strValue.Length.ToString() + " thửa sau: " + strThuaNhieu;
+                                strThuaNhieu += "\nVui lòng chọn số hiệu tờ bản đồ, số thứ tự thửa nhập vào ô Tờ, Thửa.";
+                                DialogResult d = MessageBox.Show(strThuaNhieu, GlobalDefining.messCaption);
+                                return;
+                            }else
+                             strDirectory = strValue[0];
+                        }
+                        else
+                        {
+                            DialogResult d = MessageBox.Show("Không tìm thấy số hiệu GCN hoặc số vào sổ GCN này !", GlobalDefining.messCaption);
+                            return;
+                        }
+                    }
+                }
+                        
+                // Every single-mode folder starts with the commune code, so "X" and "10-25" give
+                // "X-10-25".
+                strDirectory = GlobalDefining.strMaXa + "-" + strDirectory;
+
+                if (chkFolderMode.Checked)
+                {
+                    if (!Directory.Exists(baseFolder + "\\" + strDirectory))
+                    {
+                        DirectoryInfo oDir = Directory.CreateDirectory(baseFolder + "\\" + strDirectory);
+                    }
+
+                    string[] sFiles = Directory.GetFiles(baseFolder + "\\" + "Temp");
+
+                    foreach (string sFile in sFiles)
+                    {
+                        File.Copy(sFile, sFile.Replace(baseFolder + "\\" + "Temp", baseFolder + "\\" + strDirectory), true);
+                        File.Delete(sFile);
+                    }
+
+                    InputCutFile(baseFolder + "\\" + strDirectory);
+
+                }
+                else
+                {
+                    string strInput = GetParentFolder(baseFolder);
+                    if (!Directory.Exists(strInput + "\\" + strDirectory))
+                    {
+                        Directory.CreateDirectory(strInput + "\\" + strDirectory);
+                    }
+
+                    string[] sFiles = Directory.GetFiles(baseFolder);
+
+                    foreach (string sFile in sFiles)
+                    {
+                        File.Copy(sFile, sFile.Replace(baseFolder, strInput + "\\" + strDirectory), true);
+                    }
+
+                    InputCutFile(strInput + "\\" + strDirectory);
+
+                    this.thumbnailList.Clear();
+                    this.previewBox.Image.Dispose();
+                    this.previewBox.Image = null;
+                    try
+                    {
+                        Directory.Delete(baseFolder, true);
+                    }
+                    catch
+                    { }
+                }
+
+                // InputCutFile reads heightBox, numberStartBox and nameTemplateBox to build its
+                // file names, so these boxes are cleared only after it has returned.
+                heightBox.Text = "";
+                numberStartBox.Text = "";
+                nameTemplateBox.Text = "";
+                OpenMode();
+            }           
+        }
+        /// <summary>
+        /// Hàm chuyen tập ảnh thành 1 file PDF
+        /// </summary>
+        private void InputCutFile(string inputPath)
+        {
+            exportProgress.Visible = true;
+
+            string FileName = "";
+            //Convert ảnh thành PDF
+            string[] list = Directory.GetFiles(inputPath);
+            foreach (string file in list)
+            {
+                FileInfo oFI = new FileInfo(file);
+
+                // Matching uses Contains on the extension, and only all-lower or all-upper
+                // spellings are listed, so ".Jpg" is not converted. The PDF is written beside the
+                // image under the same base name.
+                if (oFI.Extension.Contains(".jpg") || oFI.Extension.Contains(".png") || oFI.Extension.Contains(".bmp") || oFI.Extension.Contains(".tif")
+                    || oFI.Extension.Contains(".jpeg") || oFI.Extension.Contains(".gif") || oFI.Extension.Contains(".jpe") || oFI.Extension.Contains(".tiff")
+                    || oFI.Extension.Contains(".JPG") || oFI.Extension.Contains(".PNG") || oFI.Extension.Contains(".BMP") || oFI.Extension.Contains(".TIF")
+                    || oFI.Extension.Contains(".JPEG") || oFI.Extension.Contains(".GIF") || oFI.Extension.Contains(".JPE") || oFI.Extension.Contains(".TIFF"))
+                {
+                    string newFile = Path.GetDirectoryName(file) + @"\" + Path.GetFileNameWithoutExtension(file) + ".pdf";
+                    SaveImageAsPdf(file, newFile);
+                }
+
+                // The bar wraps to 0 at 100 rather than showing a true share of the files.
+                if (exportProgress.Value < 100)
+                {
+                    exportProgress.Value++;
+                }
+                else
+                {
+                    exportProgress.Value = 0;
+                }
+            }
+
+            //Ghép ảnh
+            list = Directory.GetFiles(inputPath, "*.pdf");
+            List<byte[]> source = new List<byte[]>(); ;
+            int GCNCount = 0;
+            int GTCount = 0;
+            foreach (string file in list)
+            {
+                string subFileName = Path.GetFileNameWithoutExtension(file);
+                // A PDF counts as a certificate page when characters 2 to 4 of its name read "gcn"
+                // in any case, for example "01GCN_a". Every other PDF goes to the
+                // attached-documents file. Names shorter than five characters make Substring
+                // throw.
+                if (subFileName.Substring(2, 3).ToLower() == "gcn")
+                {
+                    GCNCount ++;
+                }
+                else
+                {
+                    GTCount ++;
+                }
+
+                source.Add(File.ReadAllBytes(file));
+
+                if (exportProgress.Value < 100)
+                {
+                    exportProgress.Value++;
+                }
+                else
+                {
+                    exportProgress.Value = 0;
+                }
+            }
+            // Both passes must use the same test. The first pass sizes the arrays and the second
+            // fills them, and a mismatch would overrun an index.
+            string[] GCNSource = new string[GCNCount];
+            string[] GTSource = new string[GTCount];
+            int iGCN = 0;
+            int iGT = 0;
+            foreach (string file in list)
+            {
+                string subFileName = Path.GetFileNameWithoutExtension(file);
+                if (subFileName.Substring(2, 3).ToLower() == "gcn")
+                {
+                    GCNSource[iGCN] = file;
+                    iGCN++;
+                }
+                else
+                {
+                    GTSource[iGT] = file;
+                    iGT++;
+                }
+            }
+
+            //sử dụng thư viện để ghép ảnh
+            int iPoint = inputPath.LastIndexOf('\\');
+            // Worked example: "D:\A\B\C" gives ovalueName "C", inputPath1 "D:\A\B" and inputPath2
+            // "D:\A". The path needs at least two backslashes, otherwise Substring gets a length
+            // of -1 and throws.
+            iPoint ++;
+            string ovalueName = inputPath.Substring(iPoint);
+            string inputPath1 = inputPath.Substring(0, iPoint - 1);
+            iPoint = inputPath1.LastIndexOf('\\');
+            iPoint ++;
+            string inputPath2 = inputPath1.Substring(0, iPoint - 1);
+
+            string strOutputSoPhatHanh = ovalueName;
+
+            // In single mode FileName is at least "-" even with both boxes empty, so the fallback
+            // below takes effect only in batch mode.
+            if (singleModeRadio.Checked)
+            {
+                FileName = numberStartBox.Text.Trim() + "-" + nameTemplateBox.Text.Trim();
+            }
+            if (FileName == "")
+            {
+                FileName = strOutputSoPhatHanh;
+            }
+
+            string oGCNName = "";
+            string oGTName = "";
+
+            string oTempName = "";
+            // Drops the first five characters, for example "12345-10-25" becomes "10-25" and the
+            // names become "GCN-10-25" and "GT-10-25". Names of five characters or fewer are used
+            // whole.
+            if (strOutputSoPhatHanh.Length > 5)
+            {
+                oTempName = strOutputSoPhatHanh.Substring(5);
+            }
+
+            if (oTempName != "")
+            {
+                oGCNName = "GCN-" + oTempName;
+                oGTName = "GT-" + oTempName;
+            }
+            else
+            {
+                oGCNName = "GCN-" + strOutputSoPhatHanh;
+                oGTName = "GT-" + strOutputSoPhatHanh;
+            }
+
+            if (prefixBox.Text.Trim() != "")
+            {
+                oGCNName = prefixBox.Text.Trim() + "-" + oGCNName;
+                oGTName = prefixBox.Text.Trim() + "-" + oGTName;
+            }
+            // Single mode replaces the names built above, including any prefix, with the number
+            // from heightBox and the commune code.
+            if (singleModeRadio.Checked)
+            {
+                oGCNName = "GCN-" + heightBox.Text.Trim();
+                oGTName = "GT-" + heightBox.Text.Trim();
+                oGCNName = GlobalDefining.strMaXa + "-" + oGCNName;
+                oGTName = GlobalDefining.strMaXa + "-" + oGTName;
+            }
+            oGCNName = TextNormalizer.MakeFileName(oGCNName);
+            oGTName = TextNormalizer.MakeFileName(oGTName);
+
+            oGCNName += ".pdf";
+            oGTName += ".pdf";
+
+            // The merged files go to a folder beside the parent of inputPath, for example
+            // "D:\A\10-25" for the path above.
+            string sInput = inputPath2 + "\\" + FileName;
+            if (!Directory.Exists(sInput))
+            {
+                DirectoryInfo oDir = Directory.CreateDirectory(sInput);
+            }
+
+            if (GCNCount > 0)
+            {
+                // Pages follow the order Directory.GetFiles returned, which the file system does
+                // not promise to be sorted. Each merge is skipped when its group is empty, so no
+                // empty PDF is written.
+                MergePDF oMergePDF = new MergePDF(GCNSource);
+
+                oMergePDF.DestinationFile = inputPath + "\\" + oGCNName;
+                oMergePDF.Execute();
+
+                File.Copy(inputPath + "\\" + oGCNName, sInput + "\\" + oGCNName, true);
+            }
+
+            if (GTCount > 0)
+            {
+                MergePDF oMergePDF = new MergePDF(GTSource);
+
+                oMergePDF.DestinationFile = inputPath + "\\" + oGTName;
+                oMergePDF.Execute();
+
+                File.Copy(inputPath + "\\" + oGTName, sInput + "\\" + oGTName, true);
+            }
+
+            // This removes the per-image PDFs and the merged files in inputPath alike, so the
+            // merged results survive only as the copies made into sInput above. The copies must
+            // stay ahead of this delete. Any PDF already in the folder was merged as well and is
+            // removed here.
+            list = Directory.GetFiles(inputPath, "*.pdf");
+            foreach (string file in list)
+            {
+                File.Delete(file);
+            }
+
+            exportProgress.Value = 0;
+            exportProgress.Visible = false;
+            DialogResult d1;
+            if (singleModeRadio.Checked)
+            {
+                d1 = MessageBox.Show("Đã chuyển xong các file ảnh sang PDF vào thư mục " + sInput, GlobalDefining.messCaption);
+            }
+            else
+            {
+                d1 = MessageBox.Show("Đã chuyển xong các file ảnh ở thư mục này sang PDF.", GlobalDefining.messCaption);
+            }
+        }
+
+        /// <summary>
+        /// Hàm chuyen tập ảnh thành 1 file PDF
+        /// </summary>
+        private void InputCutFile(string inputPath, string sTo, string sThua, string oNewName)
+        {
+            // Unlike the one-argument overload, this one takes its names from the arguments rather
+            // than the form, and it neither shows nor hides its progress bar nor reports to the
+            // user.
+            string FileName = "";
+            string FileGenerate = "";
+            //Convert ảnh thành PDF
+            string[] list = Directory.GetFiles(inputPath);
+            foreach (string file in list)
+            {
+                FileInfo oFI = new FileInfo(file);
+
+                if (oFI.Extension.Contains(".jpg") || oFI.Extension.Contains(".png") || oFI.Extension.Contains(".bmp") || oFI.Extension.Contains(".tif")
+                    || oFI.Extension.Contains(".jpeg") || oFI.Extension.Contains(".gif") || oFI.Extension.Contains(".jpe") || oFI.Extension.Contains(".tiff")
+                    || oFI.Extension.Contains(".JPG") || oFI.Extension.Contains(".PNG") || oFI.Extension.Contains(".BMP") || oFI.Extension.Contains(".TIF")
+                    || oFI.Extension.Contains(".JPEG") || oFI.Extension.Contains(".GIF") || oFI.Extension.Contains(".JPE") || oFI.Extension.Contains(".TIFF"))
+                {
+                    string newFile = Path.GetDirectoryName(file) + @"\" + Path.GetFileNameWithoutExtension(file) + ".pdf";
+                    SaveImageAsPdf(file, newFile);
+                }
+
+                if (conversionProgress.Value < 100)
+                {
+                    conversionProgress.Value++;
+                }
+                else
+                {
+                    conversionProgress.Value = 0;
+                }
+            }
+
+            //Tạo ra tên thư mục
+            FileName = sTo + "-" + sThua;
+            FileGenerate = oNewName;
+            
+            //Ghép ảnh
+            list = Directory.GetFiles(inputPath, "*.pdf");
+            List<byte[]> source = new List<byte[]>(); ;
+            int GCNCount = 0;
+            int GTCount = 0;
+            foreach (string file in list)
+            {
+                string subFileName = Path.GetFileNameWithoutExtension(file);
+                // This overload counts a PDF as a certificate page when its name starts with "gcn"
+                // in any case, starts with "s" or "S", or contains "gcn" or "GCN". The rest are
+                // attached documents. Names shorter than three characters make Substring throw.
+                bool regx = (subFileName.Substring(0, 3).ToLower() == "gcn" || subFileName.Substring(0, 1).ToLower() == "s" || subFileName.Contains("gcn") || subFileName.Contains("GCN"));
+                if (regx)
+                {
+                    GCNCount++;
+                }
+                else
+                {
+                    GTCount++;
+                }
+                source.Add(File.ReadAllBytes(file));
+
+                if (conversionProgress.Value < 100)
+                {
+                    conversionProgress.Value ++;
+                }
+                else
+                {
+                    conversionProgress.Value = 0;
+                }
+            }
+            string[] GCNSource = new string[GCNCount];
+            string[] GTSource = new string[GTCount];
+            int iGCN = 0;
+            int iGT = 0;
+            foreach (string file in list)
+            {
+                string subFileName = Path.GetFileNameWithoutExtension(file);
+                bool regx = (subFileName.Substring(0, 3).ToLower() == "gcn" || subFileName.Substring(0, 1).ToLower() == "s" || subFileName.Contains("gcn") || subFileName.Contains("GCN"));
+                if (regx)
+                {
+                    GCNSource[iGCN] = file;
+                    iGCN++;
+                }
+                else
+                {
+                    GTSource[iGT] = file;
+                    iGT++;
+                }
+            }
+
+            //sử dụng thư viện để ghép ảnh
+            int iPoint = inputPath.LastIndexOf('\\');
+            // Same split as in the other overload, so the same two-backslash rule applies.
+            iPoint ++;
+            string ovalueName = inputPath.Substring(iPoint);
+            string inputPath1 = inputPath.Substring(0, iPoint - 1);
+            iPoint = inputPath1.LastIndexOf('\\');
+            iPoint ++;
+            string inputPath2 = inputPath1.Substring(0, iPoint - 1);
+
+            string oGCNName = "";
+            string oGTName = "";
+
+            // FileName is at least "-" here, so it always replaces ovalueName and names the output
+            // folder.
+            if (FileName != "")
+            {
+                ovalueName = FileName;
+            }
+
+            // An oNewName of "" or "0" falls back to the sheet-parcel name. For example, sTo "10",
+            // sThua "25" and oNewName "0" give "GCN-10-25" and "GT-10-25" before the commune code
+            // is added.
+            if (FileGenerate != "" && FileGenerate != "0")
+            {
+                oGCNName = "GCN-" + FileGenerate;
+                oGTName = "GT-" + FileGenerate;
+            }
+            else
+            {
+                oGCNName = "GCN-" + ovalueName;
+                oGTName = "GT-" + ovalueName;
+            }      
+
+            oGCNName = GlobalDefining.strMaXa + "-" + oGCNName;
+            oGTName = GlobalDefining.strMaXa + "-" + oGTName;
+
+            oGCNName = TextNormalizer.MakeFileName(oGCNName);
+            oGTName = TextNormalizer.MakeFileName(oGTName);
+
+            oGCNName += ".pdf";
+            oGTName += ".pdf";
+
+            string sInput = inputPath2 + "\\" + FileName;
+            if (!Directory.Exists(sInput))
+            {
+                DirectoryInfo oDir = Directory.CreateDirectory(sInput);
+            }
+
+            if (GCNCount > 0)
+            {
+                MergePDF oMergePDF = new MergePDF(GCNSource);
+
+                oMergePDF.DestinationFile = inputPath + "\\" + oGCNName;
+                oMergePDF.Execute();
+
+                File.Copy(inputPath + "\\" + oGCNName, sInput + "\\" + oGCNName, true);
+            }
+
+            if (GTCount > 0)
+            {
+                MergePDF oMergePDF = new MergePDF(GTSource);
+
+                oMergePDF.DestinationFile = inputPath + "\\" + oGTName;
+                oMergePDF.Execute();
+
+                File.Copy(inputPath + "\\" + oGTName, sInput + "\\" + oGTName, true);
+            }
+
+            list = Directory.GetFiles(inputPath, "*.pdf");
+            foreach (string file in list)
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// Returns Ma_Xa from the first row ThuaDat yields. With no ORDER BY, that row is whichever
+        /// the database returns first. An empty table gives an empty string.
+        /// </summary>
+        private string GetMaXa()
+        {
+            string sMaxa = "";
+            string strSQL = "Select Ma_Xa From ThuaDat ";
+            dataProcessor.ConnectDB(strSQL);
+            if (dataProcessor.oDataSet.Tables.Count > 0)
+            {
+                DataTable dt = dataProcessor.oDataSet.Tables[0];
+                if (dt.Rows.Count > 0)
+                {
+                    sMaxa = dt.Rows[0]["Ma_Xa"].ToString();
+                }
+            }
+            return sMaxa;
+        }
+
+        /// <summary>
+        /// With an empty sMaXa no commune filter is added, and the first province of the join is
+        /// returned. Single quotes in the code are doubled, as SQL string literals require. The
+        /// query text is kept in lastQuery.
+        /// </summary>
+        private string GetMaTinh(string sMaXa)
+        {
+            string sMaTinh = "";
+            lastQuery = "Select a.Ma_Tinh From Tinh a, Huyen b , Xa c Where a.Ma_Tinh = b.Ma_Tinh and b.Ma_Huyen = c.Ma_Huyen ";
+            if (sMaXa != "")
+            {
+                lastQuery = lastQuery + " and Ma_Xa  = '" + sMaXa.Replace("'", "''") + "'";
+            }
+            dataProcessor.ConnectDB(lastQuery);
+            if (dataProcessor.oDataSet.Tables.Count > 0)
+            {
+                DataTable dt = dataProcessor.oDataSet.Tables[0];
+                if (dt.Rows.Count > 0)
+                {
+                    sMaTinh = dt.Rows[0]["Ma_Tinh"].ToString();
+                }
+            }
+            return sMaTinh;
+        }
+
+    }
+}

@@ -1,0 +1,623 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using System.Data.OleDb;
+
+namespace LisImages
+{
+    public partial class frmImages : Form
+    {
+        #region SAPXEP_ANH ----- SapXep
+        /// <summary>
+        /// This converts every subfolder of the path in outputPathBox into PDFs under the parent of
+        /// that path. Folder names come from the Excel index when mapSubfolderCheck is checked,
+        /// from sheet-parcel numbers in the folder name when embedMetadataCheck is checked, and
+        /// otherwise from inner folders.
+        /// </summary>
+        private void ConvertFolderImagesToPdf()
+        {
+            exportProgress.Visible = true;
+            string rootPath = outputPathBox.Text.Trim();
+            string[] subFolders = Directory.GetDirectories(rootPath);
+            // This takes the parent of the selected folder, which is where the PDFs and the index
+            // file live. For example, "D:\Scan\Xa1" gives "D:\Scan".
+            int pos = rootPath.LastIndexOf('\\');
+            pos++;
+            string parentPath = rootPath.Substring(0, pos - 1);
+            // In Excel mode, the index file must exist and a table must already be loaded by
+            // OnBrowseFolderClick. Each exit hides the progress bar and closes the index
+            // connection.
+            if (pngFormatRadio.Checked)
+            {
+                if (!HasExcelIndex(parentPath))
+                {
+                    exportProgress.Value = 0;
+                    exportProgress.Visible = false;
+                    ResetIndexConnection();
+                    MessageBox.Show("Không tìm thấy file " + parentPath + "\\dc.xls, vui lòng kiểm tra lại", MellazaImage.Components.GlobalDefining.messCaption);
+                    return;
+                }
+                if (imagesTable == null)
+                {
+                    exportProgress.Value = 0;
+                    exportProgress.Visible = false;
+                    ResetIndexConnection();
+                    MessageBox.Show("Vui lòng kiểm tra file " + parentPath + "\\dc.xls", MellazaImage.Components.GlobalDefining.messCaption);
+                    return;
+                }
+            }
+            foreach (string folder in subFolders)
+            {
+                // This is an exact, case-sensitive match, so only a folder named "Temp" is
+                // skipped.
+                if (Path.GetFileName(folder) != "Temp")
+                {
+                    pos = folder.LastIndexOf('\\');
+                    pos++;
+                    string folderName = folder.Substring(pos);
+                    string indexKey = folderName;
+                    string targetName = folderName;
+                    string numberPart = "";
+                    string fileName = "";
+                    string targetPath = parentPath + "\\" + targetName;
+                    if (mapSubfolderCheck.Checked)
+                    {
+                        // Names longer than five characters are matched on their first four only,
+                        // as in "0012_abc" to "0012". Names of five characters or fewer are
+                        // matched whole against column E.
+                        if (folderName.Length > 5)
+                        {
+                            indexKey = folderName.Substring(0, 4);
+                        }
+                        if (pngFormatRadio.Checked)
+                        {
+                            // Quotes are doubled so a name containing ' stays one string literal
+                            // in the DataTable filter. The last matching row with a non-blank
+                            // column A wins. With no match, the folder keeps its own name.
+                            DataRow[] rows = imagesTable.Select("E='" + indexKey.Replace("'", "''") + "'");
+                            for (int rowIndex = 0; rowIndex < rows.Length; rowIndex++)
+                            {
+                                if (rows[rowIndex][0].ToString().Trim() != "")
+                                {
+                                    targetName = rows[rowIndex][0].ToString().Trim() + "-" + rows[rowIndex][1].ToString().Trim();
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if (embedMetadataCheck.Checked)
+                        {
+                            string sheetNo = "";
+                            string parcelNo = "";
+                            numberPart = folderName;
+                            int sepPos = numberPart.IndexOf('_');
+                            // An underscore at position 1 or later cuts the name there, as in
+                            // "12-345_scan" to "12-345". With no underscore, or one at position 0,
+                            // only digits and dashes are kept, as in "To 12-345" to "12-345".
+                            if (sepPos < 1)
+                            {
+                                numberPart = "";
+                                for (int charIndex = 0; charIndex < folderName.Length; charIndex++)
+                                {
+                                    char ch = folderName[charIndex];
+                                    if (ch == '0' || ch == '-' || ch == '1' || ch == '2' || ch == '3' || ch == '4' || ch == '5' || ch == '6' || ch == '7' || ch == '8' || ch == '9')
+                                    {
+                                        numberPart = numberPart + ch.ToString();
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                numberPart = numberPart.Substring(0, sepPos);
+                            }
+                            sepPos = numberPart.IndexOf('-');
+                            // The text before the first dash becomes the sheet number, so a name
+                            // reaching this point is expected to hold at least one dash. For
+                            // example, "12-345-7" gives sheet "12" and leaves "345-7".
+                            sheetNo = numberPart.Substring(0, sepPos);
+                            sepPos++;
+                            numberPart = numberPart.Substring(sepPos);
+                            sepPos = numberPart.IndexOf('-');
+                            // A second dash splits the parcel number from a file-name suffix.
+                            // "345-7" gives parcel "345" and file "7". Without a second dash the
+                            // whole rest is the parcel number, and the file name falls back to
+                            // sheet-parcel below.
+                            if (sepPos > 0)
+                            {
+                                parcelNo = numberPart.Substring(0, sepPos);
+                                sepPos++;
+                                fileName = numberPart.Substring(sepPos);
+                            }
+                            else
+                            {
+                                parcelNo = numberPart;
+                                fileName = "";
+                            }
+                            if (fileName == "")
+                            {
+                                fileName = sheetNo + "-" + parcelNo;
+                            }
+                            // From here on, numberPart holds only "sheet-parcel". The output
+                            // folder at the end of the loop is named from it, not from the raw
+                            // folder name.
+                            numberPart = sheetNo + "-" + parcelNo;
+                            if (pngFormatRadio.Checked)
+                            {
+                                DataRow[] matches;
+                                string indexedName = "";
+                                // In Excel mode, the name comes from the sixth column of the row
+                                // that matches sheet in A and parcel in B. When several rows
+                                // match, the last one wins. Any suffix found above is dropped, and
+                                // a missing or blank entry falls back to "sheet-parcel".
+                                matches = imagesTable.Select("A='" + sheetNo.Replace("'", "''") + "' and B='" + parcelNo.Replace("'", "''") + "'");
+                                for (int matchIndex = 0; matchIndex < matches.Length; matchIndex++)
+                                {
+                                    indexedName = matches[matchIndex][5].ToString().Trim();
+                                }
+                                if (indexedName == "")
+                                {
+                                    indexedName = sheetNo + "-" + parcelNo;
+                                }
+                                fileName = indexedName;
+                            }
+                        }
+                        else
+                        {
+                            string subName = "";
+                            string[] innerFolders = Directory.GetDirectories(folder);
+                            numberPart = "";
+                            string sheetPart = "";
+                            string parcelPart = "";
+                            int dashPos = 0;
+                            for (int charIndex = 0; charIndex < folderName.Length; charIndex++)
+                            {
+                                char ch = folderName[charIndex];
+                                if (ch == '0' || ch == '-' || ch == '1' || ch == '2' || ch == '3' || ch == '4' || ch == '5' || ch == '6' || ch == '7' || ch == '8' || ch == '9')
+                                {
+                                    numberPart = numberPart + ch.ToString();
+                                }
+                            }
+                            sheetPart = "";
+                            parcelPart = "";
+                            dashPos = numberPart.IndexOf('-');
+                            sheetPart = numberPart.Substring(0, dashPos);
+                            dashPos++;
+                            parcelPart = numberPart.Substring(dashPos);
+                            foreach (string innerFolder in innerFolders)
+                            {
+                                subName = innerFolder;
+                                pos = subName.LastIndexOf('\\');
+                                pos++;
+                                subName = subName.Substring(pos);
+                                // Each inner folder is named by the text after its last dash, as
+                                // in "scan-03" to "03". A name without a dash gives LastIndexOf
+                                // -1, and after the increment that keeps the whole name.
+                                dashPos = subName.LastIndexOf('-');
+                                dashPos++;
+                                subName = subName.Substring(dashPos);
+                                fileName = subName;
+                                if (numberPart != "") targetName = numberPart;
+                                targetPath = parentPath + "\\" + targetName;
+                                ConvertFolderByType(innerFolder, targetPath, fileName);
+                            }
+                        }
+                    }
+                    // When this box is unchecked, the top folder itself is also converted, after
+                    // any inner folders handled above. When it is checked, only the inner folders
+                    // are converted.
+                    if (!keepAspectCheck.Checked)
+                    {
+                        if (numberPart != "") targetName = numberPart;
+                        targetPath = parentPath + "\\" + targetName;
+                        ConvertFolderToPdf(folder, targetPath, fileName);
+                    }
+                }
+            }
+            exportProgress.Value = 0;
+            exportProgress.Visible = false;
+            // This clears imagesTable. Another Excel-mode run fails the check above until the
+            // folder is browsed again.
+            ResetIndexConnection();
+            MessageBox.Show("Đã chuyển xong file ảnh ở tất cả các thư mục con sang PDF.", MellazaImage.Components.GlobalDefining.messCaption);
+        }
+
+        private bool HasExcelIndex(string folderPath)
+        {
+            bool found = false;
+            if (File.Exists(folderPath + "\\dc.xls"))
+            {
+                found = true;
+            }
+            else if (File.Exists(folderPath + "\\dc.xlsx"))
+            {
+                found = true;
+            }
+            return found;
+        }
+
+        /// <summary>
+        /// This reads the first sheet of dc.xls, or else dc.xlsx, from the parent of the selected
+        /// folder. It returns null when neither file exists or the sheet has fewer than five
+        /// columns. HDR=Yes treats the first row as headers.
+        /// </summary>
+        private DataTable LoadIndexTable(string selectedPath)
+        {
+            DataTable table = null;
+            int pos = selectedPath.LastIndexOf('\\');
+            pos++;
+            string parentPath = selectedPath.Substring(0, pos - 1);
+            string excelFile = "";
+            // The .xls file takes precedence when both exist. It is opened with the Jet provider,
+            // and .xlsx with ACE.
+            if (!File.Exists(parentPath + "\\dc.xls"))
+            {
+                if (File.Exists(parentPath + "\\dc.xlsx"))
+                {
+                    excelFile = parentPath + "\\dc.xlsx";
+                    townCode = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + excelFile + ";Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=2\"";
+                }
+            }
+            else
+            {
+                excelFile = parentPath + "\\dc.xls";
+                townCode = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + excelFile + ";Extended Properties=\"Excel 8.0;HDR=Yes;IMEX=2\"";
+            }
+            if (excelFile != "")
+            {
+                string query = "SELECT * FROM [Sheet1$]";
+                // The connection is kept in databaseConnection and stays open after loading.
+                // ResetIndexConnection closes it.
+                databaseConnection = new OleDbConnection(townCode);
+                if (databaseConnection.State == ConnectionState.Closed) databaseConnection.Open();
+                OleDbCommand command = new OleDbCommand(query, databaseConnection);
+                OleDbDataAdapter adapter = new OleDbDataAdapter(command);
+                DataSet dataSet = new DataSet();
+                adapter.Fill(dataSet);
+                table = dataSet.Tables[0];
+                if (table.Columns.Count < 5) return null;
+                // The columns are renamed so the Select filters can use A to E whatever the header
+                // row says.
+                table.Columns[0].ColumnName = "A";
+                table.Columns[1].ColumnName = "B";
+                table.Columns[2].ColumnName = "C";
+                table.Columns[3].ColumnName = "D";
+                table.Columns[4].ColumnName = "E";
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// This closes the connection only when it is open, and always drops the loaded table.
+        /// </summary>
+        private void ResetIndexConnection()
+        {
+            if (databaseConnection != null && databaseConnection.State == ConnectionState.Open) databaseConnection.Close();
+            imagesTable = null;
+        }
+
+        private void OnSimpleNumberingChanged(object sender, EventArgs e)
+        {
+            if (autoRotateCheck.Checked)
+            {
+                chkFolderMode.Checked = false;
+                chkSearchFolder.Enabled = false;
+                chkDirectMode.Checked = false;
+                txtModeValue.Enabled = false;
+            }
+        }
+        private void OnExcelIndexModeChanged(object sender, EventArgs e)
+        {
+            // The naming modes exclude each other. The Excel mode turns on pngFormatRadio, which
+            // is the switch ConvertFolderImagesToPdf tests for using the index. The other two
+            // modes turn it off. Unchecking a box changes nothing, so these nested Checked changes
+            // cannot loop.
+            if (mapSubfolderCheck.Checked)
+            {
+                keepAspectCheck.Checked = false;
+                embedMetadataCheck.Checked = false;
+                pngFormatRadio.Checked = true;
+                jpegFormatRadio.Checked = false;
+                outputClearButton.Enabled = true;
+            }
+        }
+        private void OnManualModeChanged(object sender, EventArgs e)
+        {
+            if (keepAspectCheck.Checked)
+            {
+                embedMetadataCheck.Checked = false;
+                mapSubfolderCheck.Checked = false;
+                pngFormatRadio.Checked = false;
+                jpegFormatRadio.Checked = true;
+                outputClearButton.Enabled = false;
+            }
+        }
+        private void OnAutoModeChanged(object sender, EventArgs e)
+        {
+            if (embedMetadataCheck.Checked)
+            {
+                keepAspectCheck.Checked = false;
+                mapSubfolderCheck.Checked = false;
+                pngFormatRadio.Checked = false;
+                jpegFormatRadio.Checked = true;
+                outputClearButton.Enabled = false;
+            }
+        }
+        #endregion
+
+        #region REGISTRY_SAVE ----- LayGiaTriThuTu
+        /// <summary>
+        /// This saves 26 comma-separated integers under HKCU\SOFTWARE\LisImages\SQL as sThuTu. The
+        /// first value is 1 or 0 from gplLicenseRadio, and the rest follow the box order below.
+        /// Whatever reads the value depends on this order.
+        /// </summary>
+        private void SaveSortOrder(object sender, EventArgs e)
+        {
+            int[] order = new int[26];
+            string orderText = "";
+            if (gplLicenseRadio.Checked)
+            {
+                order[0] = 1;
+            }
+            else
+            {
+                order[0] = 0;
+            }
+            // TryParse leaves 0 for empty or non-numeric text, so every position is always
+            // written.
+            int.TryParse(makeBox.Text.Trim(), out order[1]);
+            int.TryParse(lensBox.Text.Trim(), out order[2]);
+            int.TryParse(serialBox.Text.Trim(), out order[3]);
+            int.TryParse(modelBox.Text.Trim(), out order[4]);
+            int.TryParse(softwareBox.Text.Trim(), out order[5]);
+            int.TryParse(gpsBox.Text.Trim(), out order[6]);
+            int.TryParse(flashBox.Text.Trim(), out order[7]);
+            int.TryParse(isoBox.Text.Trim(), out order[8]);
+            int.TryParse(focalLengthBox.Text.Trim(), out order[9]);
+            int.TryParse(apertureBox.Text.Trim(), out order[10]);
+            int.TryParse(exposureBox.Text.Trim(), out order[11]);
+            int.TryParse(cameraBox.Text.Trim(), out order[12]);
+            int.TryParse(orientationBox.Text.Trim(), out order[13]);
+            int.TryParse(sizeBox.Text.Trim(), out order[14]);
+            int.TryParse(dateBox.Text.Trim(), out order[15]);
+            int.TryParse(creditBox.Text.Trim(), out order[16]);
+            int.TryParse(keywordsBox.Text.Trim(), out order[17]);
+            int.TryParse(commentBox.Text.Trim(), out order[18]);
+            int.TryParse(titleBox.Text.Trim(), out order[19]);
+            int.TryParse(authorBox.Text.Trim(), out order[20]);
+            int.TryParse(websiteBox.Text.Trim(), out order[21]);
+            int.TryParse(emailBox.Text.Trim(), out order[22]);
+            int.TryParse(nameBox.Text.Trim(), out order[23]);
+            int.TryParse(copyrightBox.Text.Trim(), out order[24]);
+            int.TryParse(versionBox.Text.Trim(), out order[25]);
+            orderText = order[0].ToString();
+            for (int index = 1; index < 26; index++)
+            {
+                orderText = orderText + "," + order[index];
+            }
+            try
+            {
+                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
+                key.SetValue("sThuTu", orderText);
+                MessageBox.Show("Đã ghi nhớ thứ tự ảnh này.", MellazaImage.Components.GlobalDefining.messCaption);
+            }
+            catch
+            {
+                MessageBox.Show("Chưa ghi nhớ Thiết lập kết nối Cơ sở dữ liệu được, vui lòng làm lại.", MellazaImage.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void OnProvinceSelected(object sender, EventArgs e)
+        {
+            // Single quotes are doubled so the selected code stays one SQL string literal.
+            lastQuery = "Select * From Huyen a Where  Ma_Tinh = '" + fontCombo.SelectedValue.ToString().Replace("'", "''") + "'";
+            lastQuery += " order by Ten_Huyen";
+            dataProcessor.ConnectDB(lastQuery);
+            watermarkPositionCombo.DataSource = dataProcessor.oDataSet.Tables[0];
+        }
+
+        private void OnDistrictSelected(object sender, EventArgs e)
+        {
+            lastQuery = "Select * From Xa  Where  Ma_Huyen = '" + watermarkPositionCombo.SelectedValue.ToString().Replace("'", "''") + "'";
+            lastQuery += " order by Ten_Xa";
+            dataProcessor.ConnectDB(lastQuery);
+            opacityCombo.DataSource = dataProcessor.oDataSet.Tables[0];
+        }
+
+        private void OnCommuneSelected(object sender, EventArgs e)
+        {
+            fontSizeBox.Text = opacityCombo.SelectedValue.ToString();
+            // This keeps strMaXa in step with the code box. OnCommuneCodeChanged does the same
+            // when the box is edited by hand.
+            MellazaImage.Components.GlobalDefining.strMaXa = fontSizeBox.Text;
+            modeLabel.Text = opacityCombo.Text + ", " + watermarkPositionCombo.Text + ", " + fontCombo.Text;
+        }
+
+        private void OnCommuneCodeChanged(object sender, EventArgs e)
+        {
+            MellazaImage.Components.GlobalDefining.strMaXa = fontSizeBox.Text;
+        }
+
+        private void OnCompactLayoutChanged(object sender, EventArgs e)
+        {
+            if(batchModeRadio.Checked)
+            {
+                modeGroup.Height = 596;
+                exifGroup.Visible = false;
+                modeLabel.Text = "";
+                autoRotateCheck.Visible = true;
+                chkSearchFolder.Visible = true;
+                txtModeValue.Visible = true;
+                widthLabel.Visible = true;
+                spanishRadio.Visible = false;
+                dutchRadio.Visible = false;
+                chkDirectMode.Text = "Đã tạo thư mục ảnh riêng không tờ-thửa";
+                numberStartLabel.Visible = false;
+                nameTemplateLabel.Visible = false;
+                numberStartBox.Visible = false;
+                nameTemplateBox.Visible = false;
+                chkDirectMode.Location = new System.Drawing.Point(3, 25);
+                chkFolderMode.Location = new System.Drawing.Point(3, 42);
+                chkSearchFolder.Location = new System.Drawing.Point(135, 58);
+                // The search checkbox moves left on narrower screens: x=135 above 1280 px, 117
+                // above 1024 px, and 99 otherwise.
+                if (SystemInformation.VirtualScreen.Width > 1280)
+                {
+                    chkSearchFolder.Location = new System.Drawing.Point(135, 58);
+                }
+                else if (SystemInformation.VirtualScreen.Width > 1024)
+                {
+                    chkSearchFolder.Location = new System.Drawing.Point(117, 58);
+                }
+                else
+                {
+                    chkSearchFolder.Location = new System.Drawing.Point(99, 58);
+                }
+                ShowTabPage(imagesTab);
+                ShowTabPage(foldersTab);
+                ShowTabPage(aboutTab);
+                HideTabPage(helpTab);
+                try
+                {
+                    Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
+                    // The layout choice is stored as a DWORD. Registry failures are ignored, so
+                    // the layout still changes.
+                    key.SetValue("bMellaza", 0);
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        private void OnMellazaModeChanged(object sender, EventArgs e)
+        {
+            if(singleModeRadio.Checked)
+            {
+                // The layout switches and the choice is saved only when the commune data connects.
+                // Otherwise the controls, tabs and registry are left as they were.
+                ReconnectDatabase();
+                bool connected = ConnectCommuneData();
+                if(connected)
+                {
+                    modeGroup.Height = 88;
+                    exifGroup.Visible = true;
+                    autoRotateCheck.Visible = false;
+                    chkSearchFolder.Visible = false;
+                    txtModeValue.Visible = false;
+                    widthLabel.Visible = false;
+                    spanishRadio.Visible = true;
+                    dutchRadio.Visible = true;
+                    chkDirectMode.Text = "Đã tạo thư mục ảnh riêng";
+                    numberStartLabel.Visible = true;
+                    nameTemplateLabel.Visible = true;
+                    numberStartBox.Visible = true;
+                    nameTemplateBox.Visible = true;
+                    chkDirectMode.Location = new System.Drawing.Point(3, 7);
+                    chkFolderMode.Location = new System.Drawing.Point(3, 23);
+                    chkSearchFolder.Location = new System.Drawing.Point(25, 39);
+                    // autoRotateCheck is hidden in this layout, so its checked state moves to
+                    // chkDirectMode.
+                    if (autoRotateCheck.Checked )
+                    {
+                        autoRotateCheck.Checked = false;
+                        chkDirectMode.Checked = true;
+                    }
+                    HideTabPage(foldersTab);
+                    // Tab visibility follows the sort choice, as in OnSortEnabledChanged and
+                    // OnSortDisabledChanged.
+                    if(bmpRadio.Checked )
+                    {
+                        ShowTabPage(helpTab);
+                        HideTabPage(imagesTab);
+                        HideTabPage(aboutTab);
+                    }
+                    else
+                    {
+                        HideTabPage(helpTab);
+                        ShowTabPage(imagesTab);
+                        ShowTabPage(aboutTab);
+                    }
+                    try
+                    {
+                        Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
+                        key.SetValue("bMellaza", 1);
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+        }
+
+        private void OnSortDisabledChanged(object sender, EventArgs e)
+        {
+            if (tiffRadio.Checked)
+            {
+                HideTabPage(helpTab);
+                ShowTabPage(imagesTab);
+                ShowTabPage(aboutTab);
+                try
+                {
+                    Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
+                    key.SetValue("bSapXep", 0);
+                }
+                catch { }
+            }
+        }
+
+        private void OnSortEnabledChanged(object sender, EventArgs e)
+        {
+            if (bmpRadio.Checked)
+            {
+                ShowTabPage(helpTab);
+                HideTabPage(imagesTab);
+                HideTabPage(aboutTab);
+                try
+                {
+                    Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
+                    key.SetValue("bSapXep", 1);
+                }
+                catch { }
+            }
+        }
+
+        /// <summary>
+        /// The Contains guard makes repeated calls harmless. A re-added page is appended at the
+        /// end, so the tab order follows the call order.
+        /// </summary>
+        private void ShowTabPage(TabPage page)
+        {
+            if (!mainTabs.TabPages.Contains(page))
+            {
+                mainTabs.TabPages.Add(page);
+            }
+        }
+        private void HideTabPage(TabPage page)
+        {
+            if (mainTabs.TabPages.Contains(page))
+            {
+                mainTabs.TabPages.Remove(page);
+            }
+        }
+        private void OnBrowseFolderClick(object sender, EventArgs e)
+        {
+            // The table is cleared first, so a cancelled dialog leaves no index loaded.
+            imagesTable = null;
+            folderBrowser.RootFolder = Environment.SpecialFolder.MyComputer;
+            folderBrowser.ShowNewFolderButton = false;
+            DialogResult result = folderBrowser.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                currentFolder = folderBrowser.SelectedPath;
+                helpBox.Text = currentFolder;
+                // The index is looked up beside the browsed folder. The conversion checks for the
+                // file beside the output path text.
+                imagesTable = LoadIndexTable(helpBox.Text.Trim());
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,668 @@
+using System;
+using System.IO.Compression;
+using System.Drawing;
+using System.Data;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+using System.Management;
+using System.Data.SqlClient;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using System.IO;
+using Microsoft.Win32;
+using Microsoft.Win32.SafeHandles;
+using System.Security.Cryptography;
+
+
+namespace LisImages
+{
+    public partial class frmImages : System.Windows.Forms.Form
+    {
+        #region scan Variables
+
+        System.Drawing.Drawing2D.Matrix drawMatrix = new System.Drawing.Drawing2D.Matrix();
+        string baseFolder = "";
+        string outputFolder = "";
+
+        int numericSetting01 = 1;
+        int numericSetting02 = 1;
+        int numericSetting03 = 1;
+        int numericSetting04 = 1;
+        int numericSetting05 = 1;
+        int numericSetting06 = 1;
+        int numericSetting07 = 1;
+        int numericSetting08 = 1;
+        int numericSetting09 = 1;
+        int numericSetting10 = 1;
+        int numericSetting11 = 1;
+        int numericSetting12 = 1;
+        int numericSetting13 = 1;
+        int numericSetting14 = 1;
+        int numericSetting15 = 1;
+        int numericSetting16 = 1;
+        int numericSetting17 = 1;
+        int numericSetting18 = 1;
+        int numericSetting19 = 1;
+        int numericSetting20 = 1;
+        int numericSetting21 = 1;
+        int numericSetting22 = 1;
+        int numericSetting23 = 1;
+        int numericSetting24 = 1;
+        int numericSetting25 = 1;
+        int currentPageIndex = 1;
+
+        bool showThumbnails = true;
+
+        string townCode = "";
+        string communeCode = "";
+        string districtCode = "";
+        string provinceCode = "";
+
+        bool isDefaultOrder = true;
+
+        #endregion
+
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Builds the form, sizes it, lays out controls by screen width, probes the database,
+        /// restores saved options and finally chooses the visible tabs. Later steps depend on state
+        /// set by earlier ones.
+        /// </summary>
+        public frmImages()
+        {
+            //
+            // Required for Windows Form Designer support
+            //
+            InitializeComponent();
+            dataProcessor = new CesdataImage.Components.ProcessData();
+            imageConverter = new AppCore.TextCodec();
+
+            // VirtualScreen spans all monitors. On two 1920x1080 screens side by side the form
+            // becomes 3790x1030. A single such screen gives 1870x1030.
+            this.Size = new System.Drawing.Size(System.Windows.Forms.SystemInformation.VirtualScreen.Width - 50, System.Windows.Forms.SystemInformation.VirtualScreen.Height - 50);
+            CenterToScreen();
+            this.Text = "Phần mềm Xử lý ảnh Hồ sơ đất đai - LandImage (" + CesdataImage.Components.GlobalDefining.Build + ")";
+
+            folderTree.ImageList = thumbnailImages;
+            LoadDriveTree();
+            System.Windows.Forms.LinkLabel.Link linkData = emailLink.Links.Add(0, 445, "https://support.example/page");
+            System.Windows.Forms.LinkLabel.Link linkAll = docsLink.Links.Add(0, 445, "https://author.example/profile");
+            // There are three layouts by total screen width: above 1280, above 1024 up to 1280,
+            // and 1024 or less. Each branch uses hand-set pixel positions.
+            if (System.Windows.Forms.SystemInformation.VirtualScreen.Width > 1280)
+            {
+                // Lam width group box
+                treeGroup.Width = 270;
+                qualityGroup.Width = 263;
+                layoutGroup.Width = 263;
+                optionsPanel.Width = 270;
+                layoutPanel.Width = 270;
+                gridPanel.Width = 270;
+                cancelButton.Location = new System.Drawing.Point(138, 559);
+                closePreviewButton.Location = new System.Drawing.Point(236, 10);
+                sortByDateRadio.Location = new System.Drawing.Point(168, 33);
+                heightBox.Location = new System.Drawing.Point(135, 75);
+                heightBox.Width = 125;
+                heightLabel.Location = new System.Drawing.Point(105, 77);
+
+                numberStartLabel.Location = new System.Drawing.Point(112, 50);
+                nameTemplateLabel.Location = new System.Drawing.Point(179, 50);
+                numberStartBox.Location = new System.Drawing.Point(135, 48);
+                nameTemplateBox.Location = new System.Drawing.Point(209, 48);
+                nameTemplateBox.Width = 50;
+                numberStartBox.Width = 45;
+
+                spacingLabel.Location = new System.Drawing.Point(286, 72);
+                rowsLabel.Location = new System.Drawing.Point(286, 88);
+
+                marginLabel.Location = new System.Drawing.Point(229, 105);
+                thumbnailSizeLabel.Location = new System.Drawing.Point(229, 55);
+                columnsLabel.Location = new System.Drawing.Point(229, 27);
+
+                emailLink.Width = 759;
+                docsLink.Width = 759;
+            }
+            else if (System.Windows.Forms.SystemInformation.VirtualScreen.Width > 1024)
+            {
+                // Lam width group box
+                treeGroup.Width = 250;
+                qualityGroup.Width = 242;
+                layoutGroup.Width = 242;
+                optionsPanel.Width = 250;
+                layoutPanel.Width = 250;
+                gridPanel.Width = 250;
+                cancelButton.Location = new System.Drawing.Point(120, 559);
+                closePreviewButton.Location = new System.Drawing.Point(212, 10);
+                chkSearchFolder.Location = new System.Drawing.Point(117, 58);
+                sortByDateRadio.Location = new System.Drawing.Point(146, 33);
+                heightBox.Location = new System.Drawing.Point(117, 75);
+                heightBox.Width = 125;
+                heightLabel.Location = new System.Drawing.Point(86, 77);
+
+                numberStartLabel.Location = new System.Drawing.Point(94, 50);
+                nameTemplateLabel.Location = new System.Drawing.Point(161, 50);
+                numberStartBox.Location = new System.Drawing.Point(117, 48);
+                nameTemplateBox.Location = new System.Drawing.Point(191, 48);
+                nameTemplateBox.Width = 50;
+                numberStartBox.Width = 45;
+
+                spacingLabel.Location = new System.Drawing.Point(259, 72);
+                rowsLabel.Location = new System.Drawing.Point(259, 88);
+
+                marginLabel.Location = new System.Drawing.Point(199, 105);
+                thumbnailSizeLabel.Location = new System.Drawing.Point(199, 55);
+                columnsLabel.Location = new System.Drawing.Point(199, 27);
+
+                emailLink.Width = 668;
+                docsLink.Width = 668;
+            }
+            else
+            {
+                // Lam width group box
+                treeGroup.Width = 215;
+                qualityGroup.Width = 212;
+                layoutGroup.Width = 209;
+                optionsPanel.Width = 215;
+                layoutPanel.Width = 215;
+                gridPanel.Width = 215;
+                cancelButton.Location = new System.Drawing.Point(85, 559);
+                closePreviewButton.Location = new System.Drawing.Point(176, 10);
+                chkSearchFolder.Location = new System.Drawing.Point(99, 58);
+                sortByDateRadio.Location = new System.Drawing.Point(110, 33);
+                heightBox.Location = new System.Drawing.Point(115, 75);
+                heightBox.Width = 92;
+                heightLabel.Location = new System.Drawing.Point(83, 77);
+
+                numberStartLabel.Location = new System.Drawing.Point(92, 50);
+                nameTemplateLabel.Location = new System.Drawing.Point(145, 50);
+                numberStartBox.Location = new System.Drawing.Point(115, 48);
+                nameTemplateBox.Location = new System.Drawing.Point(175, 48);
+                nameTemplateBox.Width = 32;
+                numberStartBox.Width = 32;
+
+                spacingLabel.Location = new System.Drawing.Point(88, 72);
+                rowsLabel.Location = new System.Drawing.Point(88, 88);
+
+                marginLabel.Location = new System.Drawing.Point(59, 105);
+                thumbnailSizeLabel.Location = new System.Drawing.Point(59, 55);
+                columnsLabel.Location = new System.Drawing.Point(59, 27);
+
+                emailLink.Width = 419;
+                docsLink.Width = 419;
+            }
+            // This reads the mode radio before the connection check and saved options run further
+            // down, so these positions follow the state set in the designer.
+            if (singleModeRadio.Checked == true)
+            {
+                chkDirectMode.Location = new System.Drawing.Point(3, 7);
+                chkFolderMode.Location = new System.Drawing.Point(3, 23);
+                chkSearchFolder.Location = new System.Drawing.Point(25, 39);
+            }
+            else
+            {
+                chkDirectMode.Location = new System.Drawing.Point(3, 25);
+                chkFolderMode.Location = new System.Drawing.Point(3, 42);
+                chkSearchFolder.Location = new System.Drawing.Point(135, 58);
+            }
+
+            // This depends on the treeGroup width chosen above, so it must come after the
+            // screen-width branches. With tabs 1200 wide and a tree of 270, the group is 765.
+            folderGroup.Width = mainTabs.Size.Width - treeGroup.Width - 165;
+
+            // The preview keeps a 20-pixel margin inside the group on each axis.
+            previewBox.Width = folderGroup.Width - 20;
+            previewBox.Height = folderGroup.Height - 20;
+
+            imagesTable = new System.Data.DataTable();
+
+            // Progress is expressed as a percentage in single steps.
+            exportProgress.Minimum = 0;
+            exportProgress.Maximum = 100;
+            exportProgress.Step = 1;
+
+            exportProgress.Visible = false;
+            conversionProgress.Visible = false;
+
+            databaseConnection = new System.Data.OleDb.OleDbConnection();
+            int ixx = 0;
+            // TryParse leaves ixx at 0 when the text is empty or not a number, so currentPageIndex
+            // becomes 0 rather than keeping its initial 1.
+            int.TryParse(txtModeValue.Text.Trim(), out ixx);
+            currentPageIndex = ixx;
+
+            // Kiem tra ket noi Database Cesdata
+            CheckDatabaseConnection();
+
+            // These run after the connection check, which may already have restored the single or
+            // batch mode, and before the tab choice below reads bmpRadio. LoadOrderTexts must also
+            // run before isDefaultOrder is copied to the check boxes.
+            LoadSortOption();
+            LoadOrderTexts();
+
+            // Single mode is restored from the registry only when the connection probe succeeded.
+            // If the commune load then fails, ConnectCommuneData switches back to batch mode.
+            if (singleModeRadio.Checked == true)
+            {
+                bool bConnectDatabase = ConnectCommuneData();
+                if (bConnectDatabase == true)
+                {
+                    autoRotateCheck.Visible = false;
+                    chkSearchFolder.Visible = false;
+                    txtModeValue.Visible = false;
+                    widthLabel.Visible = false;
+                    chkDirectMode.Text = "Đã tạo thư mục ảnh riêng";
+
+                    numberStartLabel.Visible = true;
+                    nameTemplateLabel.Visible = true;
+                    numberStartBox.Visible = true;
+                    nameTemplateBox.Visible = true;
+                    HideTabPage(foldersTab);
+                    // bmpRadio was restored by LoadSortOption, so the saved sort option decides
+                    // which tab set appears.
+                    if (bmpRadio.Checked)
+                    {
+                        ShowTabPage(helpTab);
+                        HideTabPage(imagesTab);
+                        HideTabPage(aboutTab);
+                    }
+                    else
+                    {
+                        HideTabPage(helpTab);
+                        ShowTabPage(imagesTab);
+                        ShowTabPage(aboutTab);
+                    }
+                }
+                else
+                {
+                    ShowTabPage(foldersTab);
+                    ShowTabPage(aboutTab);
+                    ShowTabPage(imagesTab);
+                    HideTabPage(helpTab);
+                }
+
+            }
+            else
+            {
+                ShowTabPage(foldersTab);
+                ShowTabPage(aboutTab);
+                ShowTabPage(imagesTab);
+                HideTabPage(helpTab);
+            }
+
+
+            chkFolderMode.Checked = isDefaultOrder;
+            chkDirectMode.Checked = !isDefaultOrder;
+
+
+            autoRotateCheck.Checked = false;
+            ResultLabelOne.Text = "";
+            HintLabel.Visible = false;
+
+
+            ResultLabelTwo.Text = "";
+            ResultLabelThree.Text = "";
+            ResultLabelFour.Text = "";
+            ResultLabelFive.Text = "";
+            StatusLabel.Text = "";
+        }
+
+        public static double s_dScrollValue = 0.1;
+        private void LoadCesdataOption()
+        {
+            string strApp = "1";
+            try
+            {
+                // If the key or the value is missing, a null reaches the member call, it throws,
+                // and the method returns with the radios unchanged. The other registry loaders
+                // follow the same rule.
+                Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL");
+                strApp = Reg.GetValue("bCesdata").ToString();
+            }
+            catch
+            {
+                return;
+            }
+
+            // Any stored text other than "1" selects batch mode.
+            if (strApp == "1")
+            {
+                singleModeRadio.Checked = true;
+                batchModeRadio.Checked = false;
+            }
+            else
+            {
+                singleModeRadio.Checked = false;
+                batchModeRadio.Checked = true;
+            }
+        }
+        private void LoadGcnOption()
+        {
+            string strApp = "1";
+            try
+            {
+                Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL");
+                strApp = Reg.GetValue("bGCN").ToString();
+            }
+            catch
+            {
+                return;
+            }
+
+            if (strApp == "1")
+            {
+                spanishRadio.Checked = true;
+                dutchRadio.Checked = false;
+            }
+            else
+            {
+                spanishRadio.Checked = false;
+                dutchRadio.Checked = true;
+            }
+        }
+
+        private void LoadSortOption()
+        {
+            string strApp = "1";
+            try
+            {
+                Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL");
+                strApp = Reg.GetValue("bSapXep").ToString();
+            }
+            catch
+            {
+                return;
+            }
+
+            if (strApp == "1")
+            {
+                bmpRadio.Checked = true;
+                tiffRadio.Checked = false;
+            }
+            else
+            {
+                bmpRadio.Checked = false;
+                tiffRadio.Checked = true;
+            }
+        }
+
+        private void LoadOrderTexts()
+        {
+            string strApp = "";
+            string[] strAppArr;
+
+            try
+            {
+                Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL");
+                strApp = Reg.GetValue("sThuTu").ToString();
+            }
+            catch
+            {
+                return;
+            }
+
+            // The saved value must hold at least 26 comma-separated fields, and no field may
+            // itself contain a comma. Field 0 is the order flag and fields 1 to 25 fill the boxes
+            // below in this fixed sequence. Fewer fields throw here, outside the try block, so the
+            // exception reaches the caller.
+            strAppArr = strApp.Split(',');
+
+            makeBox.Text = strAppArr[1];
+            lensBox.Text = strAppArr[2];
+            serialBox.Text = strAppArr[3];
+            modelBox.Text = strAppArr[4];
+            softwareBox.Text = strAppArr[5];
+            gpsBox.Text = strAppArr[6];
+            flashBox.Text = strAppArr[7];
+
+            isoBox.Text = strAppArr[8];
+            focalLengthBox.Text = strAppArr[9];
+            apertureBox.Text = strAppArr[10];
+            exposureBox.Text = strAppArr[11];
+            cameraBox.Text = strAppArr[12];
+            orientationBox.Text = strAppArr[13];
+            sizeBox.Text = strAppArr[14];
+
+            dateBox.Text = strAppArr[15];
+            creditBox.Text = strAppArr[16];
+            keywordsBox.Text = strAppArr[17];
+            commentBox.Text = strAppArr[18];
+            titleBox.Text = strAppArr[19];
+            authorBox.Text = strAppArr[20];
+            websiteBox.Text = strAppArr[21];
+
+            emailBox.Text = strAppArr[22];
+            nameBox.Text = strAppArr[23];
+            copyrightBox.Text = strAppArr[24];
+            versionBox.Text = strAppArr[25];
+
+
+            // Only the exact text "1" selects the default order, and any other value, including an
+            // empty field, selects the alternative. The flag is kept in isDefaultOrder and applied
+            // to the mode check boxes later in the constructor.
+            if (strAppArr[0] == "1")
+            {
+                isDefaultOrder = true;
+                gplLicenseRadio.Checked = true;
+                mitLicenseRadio.Checked = false;
+            }
+            else
+            {
+                isDefaultOrder = false;
+                gplLicenseRadio.Checked = false;
+                mitLicenseRadio.Checked = true;
+
+            }
+
+        }
+
+        /// <summary>
+        /// Fills the province, district and commune lists in cascade from the saved commune code
+        /// and publishes the code to GlobalDefining.strMaXa. Returns false and switches to batch
+        /// mode on any error.
+        /// </summary>
+        private bool ConnectCommuneData()
+        {
+            bool bReturn = true;
+            try
+            {
+                // Kiem tra cac ket noi da dung chua
+
+                communeCode = getMaXa();
+
+                lastQuery = "Select a.*, b.Ma_Tinh From Xa a, Huyen b Where a.Ma_Huyen = b.Ma_Huyen ";
+                // Single quotes are doubled so the code stays inside the SQL string literal. With
+                // an empty code no filter is added, and the first joined row decides the commune,
+                // district and province.
+                if (communeCode != "") lastQuery = lastQuery + " and Ma_Xa = '" + (communeCode ?? "").Replace("'", "''") + "'";
+
+                dataProcessor.ConnectDB(lastQuery);
+
+                if (dataProcessor.oDataSet.Tables.Count > 0)
+                {
+                    foldersTable = dataProcessor.oDataSet.Tables[0];
+
+                    // Only the first row is used. With no rows the three codes keep their earlier
+                    // values.
+                    if (foldersTable.Rows.Count > 0)
+                    {
+                        communeCode = foldersTable.Rows[0]["Ma_Xa"].ToString();
+                        districtCode = foldersTable.Rows[0]["Ma_Huyen"].ToString();
+                        provinceCode = foldersTable.Rows[0]["Ma_Tinh"].ToString();
+                    }
+                }
+
+                // Do du lieu Tinh
+                lastQuery = "Select * From Tinh   ";
+
+                dataProcessor.ConnectDB(lastQuery);
+                fontCombo.DataSource = dataProcessor.oDataSet.Tables[0];
+
+                // Chon lai Tinh, Huyen, Xa
+                if (provinceCode != "")
+                {
+                    fontCombo.SelectedValue = provinceCode;
+                }
+                else
+                {
+                    // With no province code, the current selection of the freshly bound list is
+                    // taken. A null selection throws and lands in the catch below.
+                    provinceCode = fontCombo.SelectedValue.ToString();
+                }
+
+                lastQuery = "Select * From Huyen Where Ma_Tinh = '" + (provinceCode ?? "").Replace("'", "''") + "' order by Ten_Huyen";
+
+                dataProcessor.ConnectDB(lastQuery);
+                watermarkPositionCombo.DataSource = dataProcessor.oDataSet.Tables[0];
+
+                // The province is selected again after the district list is bound. Each
+                // SelectedValue is set only after its own DataSource.
+                fontCombo.SelectedValue = provinceCode;
+                watermarkPositionCombo.SelectedValue = districtCode;
+
+                lastQuery = "Select * From Xa Where Ma_Huyen = '" + (districtCode ?? "").Replace("'", "''") + "' order by Ten_Xa";
+                dataProcessor.ConnectDB(lastQuery);
+                opacityCombo.DataSource = dataProcessor.oDataSet.Tables[0];
+                opacityCombo.SelectedValue = communeCode;
+
+                CesdataImage.Components.GlobalDefining.strMaXa = communeCode;
+
+                fontSizeBox.Text = communeCode;
+                modeLabel.Text = opacityCombo.Text + ", " + watermarkPositionCombo.Text + ", " + fontCombo.Text;
+                // The page is chosen by position, so reordering the tabs changes which page this
+                // hides.
+                mainTabs.TabPages[1].Hide();
+            }
+            catch
+            {
+                singleModeRadio.Checked = false;
+                batchModeRadio.Checked = true;
+                bReturn = false;
+                System.Windows.Forms.DialogResult bResult;
+                bResult = System.Windows.Forms.MessageBox.Show("Chưa kết nối CESDATA!\nNếu muốn kết nối với CESDATA, vui lòng kiểm tra lại đường dẫn tới file cesdata.mdb!",
+                CesdataImage.Components.GlobalDefining.messCaption);
+            }
+            return bReturn;
+        }
+
+        /// <summary>
+        /// Opens and closes the connection only as a probe. The saved mode and GCN options are read
+        /// only when it succeeds. Otherwise batch mode is forced without a message.
+        /// </summary>
+        private void CheckDatabaseConnection()
+        {
+            try
+            {
+                dataProcessor.OpenConnect();
+                dataProcessor.oConnect.Close();
+                LoadCesdataOption();
+                LoadGcnOption();
+            }
+            catch
+            {
+                singleModeRadio.Checked = false;
+                batchModeRadio.Checked = true;
+            }
+        }
+        /// <summary>
+        /// Unlike the startup check, success forces single mode regardless of the saved option, and
+        /// failure shows an error.
+        /// </summary>
+        private void ReconnectDatabase()
+        {
+            try
+            {
+                dataProcessor.OpenConnect();
+                dataProcessor.oConnect.Close();
+                singleModeRadio.Checked = true;
+                batchModeRadio.Checked = false;
+            }
+            catch
+            {
+                singleModeRadio.Checked = false;
+                batchModeRadio.Checked = true;
+                System.Windows.Forms.DialogResult bResult;
+                bResult = System.Windows.Forms.MessageBox.Show("Không kết nối CESDATA được , vui lòng làm lại.\n" +
+                    "Kiểm tra xem file chương trình CesdataImages.exe có cùng cấp thư mục với Database\\cesdata.mdb không?",
+                CesdataImage.Components.GlobalDefining.messCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
+        }
+
+        private void BrowseFolderClick(object sender, System.EventArgs e)
+        {
+            // Cleared before the dialog opens, so cancelling leaves no index table rather than the
+            // previous one.
+            imagesTable = null;
+            folderBrowser.RootFolder = System.Environment.SpecialFolder.MyComputer;
+            folderBrowser.ShowNewFolderButton = false;
+            System.Windows.Forms.DialogResult result = folderBrowser.ShowDialog();
+
+            if (result == System.Windows.Forms.DialogResult.OK)
+            {
+                currentFolder = folderBrowser.SelectedPath;
+                outputPathBox.Text = currentFolder;
+                imagesTable = LoadIndexTable(outputPathBox.Text.Trim());
+            }
+        }
+
+
+        /// <summary>
+        /// Rebuilds the tree from scratch on every call: one root node with one child per drive,
+        /// then the list view is reset.
+        /// </summary>
+        private void LoadDriveTree()
+        {
+            int intSelectedIndex = 0;
+            int intSelectedIndex2 = 0;
+            // Use the cursor to show that something is happening.
+            this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            // Clear all Nodes
+            folderTree.Nodes.Clear();
+            // Add the root directory to the TreeView
+            System.Windows.Forms.TreeNode tnParent = new System.Windows.Forms.TreeNode("My Computer", 0, 0);
+            int aaa = folderTree.Nodes.Add(tnParent);
+            System.Windows.Forms.TreeNodeCollection tnRoot = tnParent.Nodes;
+
+            System.Management.ManagementObjectCollection queryCollection = getDrives();
+
+            foreach (System.Management.ManagementObject mo in queryCollection)
+            {
+                // The value is compared against System.IO.DriveType, so the drive query must use
+                // the same numbering. A missing or non-numeric DriveType throws here.
+                switch (int.Parse(mo["DriveType"].ToString()))
+                {
+                    case (int)System.IO.DriveType.Removable:
+                        intSelectedIndex = 5;
+                        intSelectedIndex2 = 5;
+                        break;
+                    case (int)System.IO.DriveType.Fixed:
+                        intSelectedIndex = 6;
+                        intSelectedIndex2 = 6;
+                        break;
+                    case (int)System.IO.DriveType.CDRom:
+                        intSelectedIndex = 7;
+                        intSelectedIndex2 = 7;
+                        break;
+                    case (int)System.IO.DriveType.Network:
+                        intSelectedIndex = 8;
+                        intSelectedIndex2 = 8;
+                        break;
+                    // Other types, such as RAM or unknown drives, use image 2 when unselected and
+                    // 3 when selected. The listed types use one image for both states.
+                    default:
+                        intSelectedIndex = 2;
+                        intSelectedIndex2 = 3;
+                        break;
+                }
+
+                // add the Drives as childNodes to the root node
+                tnParent = new System.Windows.Forms.TreeNode(mo["Name"].ToString() + "\\", intSelectedIndex, intSelectedIndex2);
+                tnRoot.Add(tnParent);
+            }
+            InitListView();
+            // Revert the cursor
+            this.Cursor = System.Windows.Forms.Cursors.Default;
+        }
+    }
+}
