@@ -674,16 +674,16 @@ namespace LisImages
                 float.TryParse(page.Width.Value.ToString(), out pWidth);
                 float.TryParse(page.Height.Value.ToString(), out pHeight);
 
-                float wPercent = (img.Width) / pWidth;
-                float hPercent = (img.Height) / pHeight;
+                float wPercent = (float)(img.Width) / pWidth;
+                float hPercent = (float)(img.Height) / pHeight;
 
                 // Dividing both sides by the larger ratio fits the whole image on the page and
                 // keeps its aspect ratio. A 2480 x 3508 image on a 595 x 842 page gives ratios of
                 // about 4.168 and 4.166, so it is drawn at about 595 x 841.6.
                 float maxPercent = Math.Max(wPercent, hPercent);
-                float wNew = (img.Width) / maxPercent;
+                float wNew = (float)(img.Width) / maxPercent;
 
-                float hNew = (img.Height) / maxPercent;
+                float hNew = (float)(img.Height) / maxPercent;
 
                 // The image is anchored at the top-left corner, so any leftover space falls to the
                 // right or bottom.

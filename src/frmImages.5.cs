@@ -611,8 +611,8 @@ namespace LisImages
             DialogResult result = folderBrowser.ShowDialog();
             if (result == DialogResult.OK)
             {
-                currentFolder = folderBrowser.SelectedPath;
-                helpBox.Text = currentFolder;
+                baseFolder = folderBrowser.SelectedPath;
+                helpBox.Text = baseFolder;
                 // The index is looked up beside the browsed folder. The conversion checks for the
                 // file beside the output path text.
                 imagesTable = LoadIndexTable(helpBox.Text.Trim());

@@ -120,7 +120,7 @@ namespace LisImages
                 }
                 // Called once per subfolder with whatever sheet, parcel and name the selected mode
                 // produced, including empty strings when lookups find nothing.
-                ConvertFolderToPdf(strDir, strSoTo, strSoThua, strFilePdf);
+                InputCutFile(strDir, strSoTo, strSoThua, strFilePdf);
             }
             conversionProgress.Value = 0;
             conversionProgress.Visible = false;

@@ -61,9 +61,14 @@ namespace LisImages
 
         bool isDefaultOrder = true;
 
-        #endregion
+        CesdataImage.Components.ProcessData dataProcessor;
+        AppCore.TextCodec imageConverter;
+        string lastQuery = "";
+        System.Data.DataTable imagesTable;
+        System.Data.DataTable foldersTable;
+        System.Data.OleDb.OleDbConnection databaseConnection;
 
-        private System.ComponentModel.IContainer components = null;
+        #endregion
 
         /// <summary>
         /// Builds the form, sizes it, lays out controls by screen width, probes the database,
@@ -83,7 +88,7 @@ namespace LisImages
             // becomes 3790x1030. A single such screen gives 1870x1030.
             this.Size = new System.Drawing.Size(System.Windows.Forms.SystemInformation.VirtualScreen.Width - 50, System.Windows.Forms.SystemInformation.VirtualScreen.Height - 50);
             CenterToScreen();
-            this.Text = "Phần mềm Xử lý ảnh Hồ sơ đất đai - LandImage (" + CesdataImage.Components.GlobalDefining.Build + ")";
+            this.Text = "Phần mềm Xử lý ảnh Hồ sơ đất đai - LandImage (" + MellazaImage.Components.GlobalDefining.Build + ")";
 
             folderTree.ImageList = thumbnailImages;
             LoadDriveTree();
@@ -469,7 +474,7 @@ namespace LisImages
             {
                 // Kiem tra cac ket noi da dung chua
 
-                communeCode = getMaXa();
+                communeCode = GetMaXa();
 
                 lastQuery = "Select a.*, b.Ma_Tinh From Xa a, Huyen b Where a.Ma_Huyen = b.Ma_Huyen ";
                 // Single quotes are doubled so the code stays inside the SQL string literal. With
@@ -526,7 +531,7 @@ namespace LisImages
                 opacityCombo.DataSource = dataProcessor.oDataSet.Tables[0];
                 opacityCombo.SelectedValue = communeCode;
 
-                CesdataImage.Components.GlobalDefining.strMaXa = communeCode;
+                MellazaImage.Components.GlobalDefining.strMaXa = communeCode;
 
                 fontSizeBox.Text = communeCode;
                 modeLabel.Text = opacityCombo.Text + ", " + watermarkPositionCombo.Text + ", " + fontCombo.Text;
@@ -541,7 +546,7 @@ namespace LisImages
                 bReturn = false;
                 System.Windows.Forms.DialogResult bResult;
                 bResult = System.Windows.Forms.MessageBox.Show("Chưa kết nối CESDATA!\nNếu muốn kết nối với CESDATA, vui lòng kiểm tra lại đường dẫn tới file cesdata.mdb!",
-                CesdataImage.Components.GlobalDefining.messCaption);
+                MellazaImage.Components.GlobalDefining.messCaption);
             }
             return bReturn;
         }
@@ -585,7 +590,7 @@ namespace LisImages
                 System.Windows.Forms.DialogResult bResult;
                 bResult = System.Windows.Forms.MessageBox.Show("Không kết nối CESDATA được , vui lòng làm lại.\n" +
                     "Kiểm tra xem file chương trình CesdataImages.exe có cùng cấp thư mục với Database\\cesdata.mdb không?",
-                CesdataImage.Components.GlobalDefining.messCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MellazaImage.Components.GlobalDefining.messCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -600,8 +605,8 @@ namespace LisImages
 
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                currentFolder = folderBrowser.SelectedPath;
-                outputPathBox.Text = currentFolder;
+                baseFolder = folderBrowser.SelectedPath;
+                outputPathBox.Text = baseFolder;
                 imagesTable = LoadIndexTable(outputPathBox.Text.Trim());
             }
         }
@@ -663,6 +668,111 @@ namespace LisImages
             InitListView();
             // Revert the cursor
             this.Cursor = System.Windows.Forms.Cursors.Default;
+        }
+
+        private System.Management.ManagementObjectCollection getDrives()
+        {
+            System.Management.ManagementObjectSearcher query = new System.Management.ManagementObjectSearcher("SELECT * From Win32_LogicalDisk");
+            return query.Get();
+        }
+
+        /// <summary>
+        /// Empties the page list: large thumbnails with their own image list, or a plain list when
+        /// showThumbnails is off.
+        /// </summary>
+        private void InitListView()
+        {
+            thumbnailList.Clear();
+            if (showThumbnails)
+            {
+                thumbnailList.View = System.Windows.Forms.View.LargeIcon;
+                thumbnailList.LargeImageList = new System.Windows.Forms.ImageList();
+                thumbnailList.LargeImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
+                thumbnailList.LargeImageList.ImageSize = new System.Drawing.Size(96, 128);
+            }
+            else
+            {
+                thumbnailList.View = System.Windows.Forms.View.List;
+            }
+        }
+
+        /// <summary>
+        /// Scans one page as &lt;key&gt;.jpg into the record found by the search box, else into
+        /// baseFolder\Temp in folder mode, else into baseFolder. Returns true when a page was saved.
+        /// </summary>
+        private bool TestMode(string key)
+        {
+            string scanFolder = outputFolder;
+            if (scanFolder == "")
+            {
+                if (baseFolder == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("Vui lòng chọn thư mục chứa ảnh!", MellazaImage.Components.GlobalDefining.messCaption);
+                    return false;
+                }
+                scanFolder = baseFolder;
+                if (chkFolderMode.Checked)
+                {
+                    scanFolder = baseFolder + "\\Temp";
+                    if (!Directory.Exists(scanFolder)) Directory.CreateDirectory(scanFolder);
+                }
+            }
+            WIA.CommonDialog scanDialog = new WIA.CommonDialog();
+            WIA.ImageFile page = scanDialog.ShowAcquireImage(WIA.WiaDeviceType.ScannerDeviceType, FormatID: WIA.FormatID.wiaFormatJPEG);
+            if (page == null) return false;
+            string pageFile = scanFolder + "\\" + key + ".jpg";
+            page.SaveFile(pageFile);
+            ShowPage(pageFile);
+            return true;
+        }
+
+        /// <summary>
+        /// Adds the page to the thumbnails and shows it in the preview. The image is read through a
+        /// stream, so the file stays free to be moved or deleted.
+        /// </summary>
+        private void ShowPage(string pageFile)
+        {
+            System.Drawing.Image page = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(pageFile)));
+            string name = Path.GetFileNameWithoutExtension(pageFile);
+            System.Windows.Forms.ListViewItem item = thumbnailList.Items.Add(name);
+            if (showThumbnails)
+            {
+                thumbnailList.LargeImageList.Images.Add(name, page);
+                item.ImageKey = name;
+            }
+            previewBox.Image = page;
+        }
+
+        /// <summary>
+        /// Scanning goes into outputFolder, the record found by the search box: its pages are shown.
+        /// </summary>
+        private void GG_WIA_SCAN()
+        {
+            InitListView();
+            previewBox.Image = null;
+            foreach (string pageFile in Directory.GetFiles(outputFolder, "*.jpg"))
+            {
+                ShowPage(pageFile);
+            }
+        }
+
+        /// <summary>
+        /// Scanning goes back to the base folder.
+        /// </summary>
+        private void GG_CLEAR_EVENT()
+        {
+            outputFolder = "";
+            InitListView();
+            previewBox.Image = null;
+        }
+
+        /// <summary>
+        /// Ready for the next record once one is saved.
+        /// </summary>
+        private void OpenMode()
+        {
+            chkSearchFolder.Checked = false;
+            GG_CLEAR_EVENT();
         }
     }
 }

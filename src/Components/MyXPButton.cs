@@ -1,0 +1,9 @@
+namespace LisImages.Components
+{
+    /// <summary>
+    /// The button type of ExportButton: a plain button.
+    /// </summary>
+    public class MyXPButton : System.Windows.Forms.Button
+    {
+    }
+}
