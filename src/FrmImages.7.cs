@@ -402,10 +402,10 @@ namespace LisImages
 
             foreach (string dir in arrPathFolder)
             {
-                // GetDirectories returns full paths, so the text after the last backslash is the
+                // GetDirectories returns full paths, so the text after the last \ or / is the
                 // folder name. For example, "D:\Scan\Thua01" gives index 7, plus 1 is 8, which
-                // yields "Thua01". With no backslash, -1 + 1 = 0 keeps the whole string.
-                slash = dir.LastIndexOf('\\');
+                // yields "Thua01". With no separator, -1 + 1 = 0 keeps the whole string.
+                slash = dir.LastIndexOfAny(new char[] { '\\', '/' });
                 slash++;
                 string dirName = dir.Substring(slash);
                 string CNpdf = "";

@@ -103,7 +103,7 @@ namespace LisImages
                             // hyphens go to the issue number and everything else to strOther, each
                             // in order. "...\12-3ab4" with 45 in heightBox gives "12-34" and "ab",
                             // hence "12-34-45_ab".
-                            int iPoint = baseFolder.LastIndexOf('\\');
+                            int iPoint = baseFolder.LastIndexOfAny(new char[] { '\\', '/' });
                             iPoint++;
                             string strTenFile = baseFolder.Substring(iPoint);
                             for (int i = 0; i < strTenFile.Length; i++)
@@ -440,14 +440,14 @@ namespace LisImages
             }
 
             //sử dụng thư viện để ghép ảnh
-            int iPoint = inputPath.LastIndexOf('\\');
+            int iPoint = inputPath.LastIndexOfAny(new char[] { '\\', '/' });
             // Worked example: "D:\A\B\C" gives ovalueName "C", inputPath1 "D:\A\B" and inputPath2
-            // "D:\A". The path needs at least two backslashes, otherwise Substring gets a length
+            // "D:\A". The path needs at least two \ or / separators, otherwise Substring gets a length
             // of -1 and throws.
             iPoint ++;
             string ovalueName = inputPath.Substring(iPoint);
             string inputPath1 = inputPath.Substring(0, iPoint - 1);
-            iPoint = inputPath1.LastIndexOf('\\');
+            iPoint = inputPath1.LastIndexOfAny(new char[] { '\\', '/' });
             iPoint ++;
             string inputPath2 = inputPath1.Substring(0, iPoint - 1);
 
@@ -652,12 +652,12 @@ namespace LisImages
             }
 
             //sử dụng thư viện để ghép ảnh
-            int iPoint = inputPath.LastIndexOf('\\');
-            // Same split as in the other overload, so the same two-backslash rule applies.
+            int iPoint = inputPath.LastIndexOfAny(new char[] { '\\', '/' });
+            // Same split as in the other overload, so the same two-separator rule applies.
             iPoint ++;
             string ovalueName = inputPath.Substring(iPoint);
             string inputPath1 = inputPath.Substring(0, iPoint - 1);
-            iPoint = inputPath1.LastIndexOf('\\');
+            iPoint = inputPath1.LastIndexOfAny(new char[] { '\\', '/' });
             iPoint ++;
             string inputPath2 = inputPath1.Substring(0, iPoint - 1);
 

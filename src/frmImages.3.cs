@@ -169,7 +169,7 @@ namespace LisImages
         private string[] FindParcelsByOldIssueNumber(string certNum)
         {
             // The query is kept in lastQuery as well as run.
-            lastQuery = "Select SH_BD, Ma_Thua  From ThuaDat  Where  SoPhatHanhCu = '" + SqlText(heightBox.Text.Trim()) + "' and Ma_Xa = '" + MellazaImage.Components.GlobalDefining.strMaXa + "'";
+            lastQuery = "Select SH_BD, Ma_Thua  From ThuaDat  Where  SoPhatHanhCu = '" + SqlText(certNum) + "' and Ma_Xa = '" + MellazaImage.Components.GlobalDefining.strMaXa + "'";
             string[] result = null;
             bool hasRow = true;
             string MapNum = "";
@@ -541,7 +541,7 @@ namespace LisImages
                         // The leading four characters of the folder name are read as its number,
                         // so "0007 AB123" counts as 7 and "12345" as 1234. Names that don't parse
                         // count as 0 because TryParse leaves fLen at 0.
-                        int fLen = s.LastIndexOf('\\');
+                        int fLen = s.LastIndexOfAny(new char[] { '\\', '/' });
                         fLen++;
                         tempNum = s.Substring(fLen);
                         if (tempNum.Length > 4)
@@ -568,9 +568,9 @@ namespace LisImages
         private string GetParentFolder(string folderNamePath)
         {
             string result = folderNamePath;
-            // The path must contain a backslash. With none, LastIndexOf returns -1 and Substring
+            // The path must contain a \ or /. With neither, LastIndexOfAny returns -1 and Substring
             // throws.
-            int fLen = folderNamePath.LastIndexOf('\\');
+            int fLen = folderNamePath.LastIndexOfAny(new char[] { '\\', '/' });
             result = folderNamePath.Substring(0, fLen);
             return result;
         }
@@ -586,7 +586,7 @@ namespace LisImages
                     {
                         string tempPath = "";
                         string tempNum = "";
-                        int fLen = s.LastIndexOf('\\');
+                        int fLen = s.LastIndexOfAny(new char[] { '\\', '/' });
                         fLen++;
                         tempNum = s.Substring(fLen);
                         // Names of five characters or fewer are skipped. After the four-digit

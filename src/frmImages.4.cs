@@ -95,13 +95,13 @@ namespace LisImages
                 }
             }
             // Example: "D:\Scan\Xa\12345678" gives folderName "12345678", parentPath "D:\Scan\Xa"
-            // and rootPath "D:\Scan". The path needs at least two backslashes and no trailing one,
+            // and rootPath "D:\Scan". The path needs at least two \ or / separators and no trailing one,
             // or the Substring calls throw or folderName comes out empty.
-            int separator = path.LastIndexOf(@"\");
+            int separator = path.LastIndexOfAny(new char[] { '\\', '/' });
             separator++;
             string folderName = path.Substring(separator, path.Length - separator);
             string parentPath = path.Substring(0, separator - 1);
-            separator = parentPath.LastIndexOf(@"\");
+            separator = parentPath.LastIndexOfAny(new char[] { '\\', '/' });
             separator++;
             string rootPath = parentPath.Substring(0, separator - 1);
             string indexKey = folderName;
@@ -290,7 +290,7 @@ namespace LisImages
                     otherIndex++;
                 }
             }
-            int separator = inputPath.LastIndexOf(@"\");
+            int separator = inputPath.LastIndexOfAny(new char[] { '\\', '/' });
             separator++;
             string folderName = inputPath.Substring(separator, inputPath.Length - separator);
             string suffix = "";
@@ -418,7 +418,7 @@ namespace LisImages
                     otherIndex++;
                 }
             }
-            int separator = inputPath.LastIndexOf(@"\");
+            int separator = inputPath.LastIndexOfAny(new char[] { '\\', '/' });
             separator++;
             string folderName = inputPath.Substring(separator, inputPath.Length - separator);
             string suffix = "";
@@ -492,7 +492,7 @@ namespace LisImages
             string path = this.outputPathBox.Text.Trim();
             string[] directories = Directory.GetDirectories(path);
             
-            int separator = path.LastIndexOf(@"\");
+            int separator = path.LastIndexOfAny(new char[] { '\\', '/' });
             separator++;
             string parentPath = path.Substring(0, separator - 1);
             if (this.pngFormatRadio.Checked)
@@ -524,7 +524,7 @@ namespace LisImages
             {
                 if (subfolder != "Temp")
                 {
-                    separator = subfolder.LastIndexOf(@"\");
+                    separator = subfolder.LastIndexOfAny(new char[] { '\\', '/' });
                     separator++;
                     string subfolderName = subfolder.Substring(separator, subfolder.Length - separator);
                     string indexKey = subfolderName;
@@ -641,11 +641,11 @@ namespace LisImages
                         }
                         string blockNumber = "";
                         string parcelNumber = "";
-                        // With no child folders lastChildPath stays empty, LastIndexOf gives -1
+                        // With no child folders lastChildPath stays empty, LastIndexOfAny gives -1
                         // and separator becomes 0. documentNumber then ends up empty, so
                         // ConvertFolderToPdf names the files from the subfolder name instead.
                         // Example: "...\HS\07-2015-118" yields "118".
-                        separator = lastChildPath.LastIndexOf(@"\");
+                        separator = lastChildPath.LastIndexOfAny(new char[] { '\\', '/' });
                         separator++;
                         lastChildPath = lastChildPath.Substring(separator);
                         separator = lastChildPath.LastIndexOf("-");

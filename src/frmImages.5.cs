@@ -23,7 +23,7 @@ namespace LisImages
             string[] subFolders = Directory.GetDirectories(rootPath);
             // This takes the parent of the selected folder, which is where the PDFs and the index
             // file live. For example, "D:\Scan\Xa1" gives "D:\Scan".
-            int pos = rootPath.LastIndexOf('\\');
+            int pos = rootPath.LastIndexOfAny(new char[] { '\\', '/' });
             pos++;
             string parentPath = rootPath.Substring(0, pos - 1);
             // In Excel mode, the index file must exist and a table must already be loaded by
@@ -54,7 +54,7 @@ namespace LisImages
                 // skipped.
                 if (Path.GetFileName(folder) != "Temp")
                 {
-                    pos = folder.LastIndexOf('\\');
+                    pos = folder.LastIndexOfAny(new char[] { '\\', '/' });
                     pos++;
                     string folderName = folder.Substring(pos);
                     string indexKey = folderName;
@@ -189,7 +189,7 @@ namespace LisImages
                             foreach (string innerFolder in innerFolders)
                             {
                                 subName = innerFolder;
-                                pos = subName.LastIndexOf('\\');
+                                pos = subName.LastIndexOfAny(new char[] { '\\', '/' });
                                 pos++;
                                 subName = subName.Substring(pos);
                                 // Each inner folder is named by the text after its last dash, as
@@ -246,7 +246,7 @@ namespace LisImages
         private DataTable LoadIndexTable(string selectedPath)
         {
             DataTable table = null;
-            int pos = selectedPath.LastIndexOf('\\');
+            int pos = selectedPath.LastIndexOfAny(new char[] { '\\', '/' });
             pos++;
             string parentPath = selectedPath.Substring(0, pos - 1);
             string excelFile = "";
@@ -600,6 +600,8 @@ namespace LisImages
             if (mainTabs.TabPages.Contains(page))
             {
                 mainTabs.TabPages.Remove(page);
+                // Mono's tab control leaves the page that takes the removed one's place hidden.
+                if (mainTabs.SelectedTab != null) mainTabs.SelectedTab.Show();
             }
         }
         private void OnBrowseFolderClick(object sender, EventArgs e)

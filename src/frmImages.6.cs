@@ -18,7 +18,7 @@ namespace LisImages
             string strMainDir = helpBox.Text.Trim();
             string[] strDirs = Directory.GetDirectories(strMainDir);
 
-            int pos = strMainDir.LastIndexOf('\\');
+            int pos = strMainDir.LastIndexOfAny(new char[] { '\\', '/' });
             pos++;
             string strShortName = strMainDir.Substring(pos);
             string strTemp = strMainDir.Substring(0, pos - 1);
@@ -27,7 +27,7 @@ namespace LisImages
             string[] arrGhepGCN = new string[2];
             foreach (string strDir in strDirs)
             {
-                pos = strDir.LastIndexOf('\\');
+                pos = strDir.LastIndexOfAny(new char[] { '\\', '/' });
                 pos++;
                 string strDirName = strDir.Substring(pos);
                 string strSoTo = "";
@@ -222,12 +222,23 @@ namespace LisImages
 
         private void OpenLinkedPage(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process pr = System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
+            System.Diagnostics.Process pr = OpenWithDesktop(e.Link.LinkData.ToString());
         }
 
         private void OpenLinkedPageQuick(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
+            OpenWithDesktop(e.Link.LinkData.ToString());
+        }
+
+        /// <summary>
+        /// Hands a page or a file to the desktop's opener. Mono's shell execute on Linux never
+        /// reaches xdg-open, so there xdg-open is started by name.
+        /// </summary>
+        private static System.Diagnostics.Process OpenWithDesktop(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                return System.Diagnostics.Process.Start("xdg-open", "\"" + target + "\"");
+            return System.Diagnostics.Process.Start(target);
         }
 
         private void BrowseTargetFolder(object sender, EventArgs e)

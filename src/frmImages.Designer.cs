@@ -1733,7 +1733,7 @@ namespace LisImages
             System.IO.FileInfo objFile = new System.IO.FileInfo((System.Windows.Forms.Application.StartupPath + "\\Export\\SoTrangHoSoPDF.xls"));
             if (objFile.Exists)
             {
-                System.Diagnostics.Process prc = System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\Export\\SoTrangHoSoPDF.xls");
+                System.Diagnostics.Process prc = OpenWithDesktop(objFile.FullName);
             }
             else
             {

@@ -323,7 +323,7 @@ namespace LisImages
                 // and the method returns with the radios unchanged. The other registry loaders
                 // follow the same rule.
                 Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL");
-                strApp = Reg.GetValue("bCesdata").ToString();
+                strApp = Reg.GetValue("bMellaza").ToString();
             }
             catch
             {
@@ -535,9 +535,9 @@ namespace LisImages
 
                 fontSizeBox.Text = communeCode;
                 modeLabel.Text = opacityCombo.Text + ", " + watermarkPositionCombo.Text + ", " + fontCombo.Text;
-                // The page is chosen by position, so reordering the tabs changes which page this
-                // hides.
-                mainTabs.TabPages[1].Hide();
+                // The batch-to-PDF page is named, not taken by position: once the sort tabs are
+                // swapped in, position 1 may hold another page or none.
+                foldersTab.Hide();
             }
             catch
             {

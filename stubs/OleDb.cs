@@ -6,7 +6,7 @@
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
-using System.Text;
+using System.Text.RegularExpressions;
 using ExcelDataReader;
 using Mono.Data.Sqlite;
 
@@ -110,18 +110,16 @@ namespace System.Data.OleDb
             return table;
         }
 
-        // Access joins text with &, SQLite with ||; quoted text is left as it is.
+        // Access joins text with &, SQLite with ||; Left and Right are SQLite keywords, so they
+        // are called by their quoted names. Quoted text is left as it is.
         private static string ToSqlite(string sql)
         {
-            StringBuilder result = new StringBuilder(sql.Length);
-            bool inText = false;
-            foreach (char c in sql)
+            string[] parts = Regex.Split(sql, "('(?:[^']|'')*')");
+            for (int i = 0; i < parts.Length; i += 2)
             {
-                if (c == '\'') inText = !inText;
-                if (c == '&' && !inText) result.Append("||");
-                else result.Append(c);
+                parts[i] = Regex.Replace(parts[i].Replace("&", "||"), @"\b(left|right)(?=\s*\()", "\"$1\"", RegexOptions.IgnoreCase);
             }
-            return result.ToString();
+            return string.Concat(parts);
         }
 
         // "SELECT * FROM [Sheet1$]": the sheet's rows, the first row giving the column names

@@ -113,18 +113,34 @@ namespace LisImages.Tests
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
         }
 
+        /// <summary>Clicks a browse button and answers its folder dialog with the folder.</summary>
+        public void Browse(string button, string folder)
+        {
+            PickFolder = folder;
+            Click(button);
+        }
+
+        /// <summary>Brings the control's tab page to the front, as the user does before clicking.</summary>
+        private T Reach<T>(string name) where T : Control
+        {
+            T control = Get<T>(name);
+            for (Control parent = control.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is TabPage) Get<TabControl>("mainTabs").SelectedTab = (TabPage)parent;
+            }
+            return control;
+        }
+
         public void Click(string button)
         {
-            Get<Button>(button).PerformClick();
+            Reach<Button>(button).PerformClick();
             Application.DoEvents();
         }
 
-        /// <summary>Clicks a radio button as the user does: checks it and raises Click.</summary>
+        /// <summary>Clicks a radio button as the user does: it is checked and raises Click.</summary>
         public void Choose(string radio)
         {
-            RadioButton button = Get<RadioButton>(radio);
-            button.Checked = true;
-            button.PerformClick();
+            Reach<RadioButton>(radio).PerformClick();
             Application.DoEvents();
         }
 

@@ -1,0 +1,163 @@
+using System.Linq;
+using System.Windows.Forms;
+using MellazaImage.Components;
+using Xunit;
+
+namespace LisImages.Tests
+{
+    /// <summary>
+    /// Job 2 (database mode), job 3 (commune choice), job 14 (document order) and job 16 (GCN
+    /// number kind): what is chosen, saved and restored at the next start.
+    /// </summary>
+    public class OptionTests : FormTest
+    {
+        [Fact]
+        public void DatabaseModeFillsTheCommuneListsAndComesBackAtTheNextStart()
+        {
+            CreateDatabase();
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Choose("singleModeRadio");
+                    Assert.Empty(app.Messages);
+                    Assert.Equal("26", app.Get<ComboBox>("fontCombo").SelectedValue);
+                    Assert.Equal("243", app.Get<ComboBox>("watermarkPositionCombo").SelectedValue);
+                    Assert.Equal("08869", app.Text("fontSizeBox"));
+                    Assert.Equal("Tích Sơn, Vĩnh Yên, Vĩnh Phúc", app.Text("modeLabel"));
+                    Assert.Equal("08869", GlobalDefining.strMaXa);
+                    Assert.True(app.Get<GroupBox>("exifGroup").Visible);
+                    Assert.DoesNotContain("foldersTab", app.Tabs());
+                    Assert.Equal("1", Saved("bMellaza"));
+                }
+                using (Driver app = new Driver())
+                {
+                    Assert.True(app.Get<RadioButton>("singleModeRadio").Checked);
+                    Assert.Equal("08869", app.Text("fontSizeBox"));
+                    Assert.Equal(new[] { "imagesTab", "aboutTab" }, app.Tabs());
+                }
+            });
+        }
+
+        [Fact]
+        public void SavedDatabaseAndSortModesComeBackTogether()
+        {
+            CreateDatabase();
+            Save("bMellaza", 1);
+            Save("bSapXep", 1);
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    Assert.Empty(app.Messages);
+                    Assert.True(app.Get<RadioButton>("singleModeRadio").Checked);
+                    Assert.Equal(new[] { "helpTab" }, app.Tabs());
+                }
+            });
+        }
+
+        [Fact]
+        public void WithoutTheDatabaseDatabaseModeFallsBackToBatch()
+        {
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Choose("singleModeRadio");
+                    Assert.Equal(2, app.Messages.Count);
+                    Assert.StartsWith("Không kết nối CESDATA được", app.Messages[0]);
+                    Assert.StartsWith("Chưa kết nối CESDATA!", app.Messages[1]);
+                    Assert.True(app.Get<RadioButton>("batchModeRadio").Checked);
+                    Assert.Contains("foldersTab", app.Tabs());
+                    Assert.Equal("0", Saved("bMellaza"));
+                }
+            });
+        }
+
+        [Fact]
+        public void ChoosingAProvinceDistrictAndCommuneSetsTheCommuneCode()
+        {
+            CreateDatabase();
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Choose("singleModeRadio");
+                    app.Pick("fontCombo", "27");
+                    Assert.Equal(new[] { "256" }, Values(app.Get<ComboBox>("watermarkPositionCombo")));
+                    app.Pick("watermarkPositionCombo", "256");
+                    Assert.Equal(new[] { "09385" }, Values(app.Get<ComboBox>("opacityCombo")));
+                    app.Pick("opacityCombo", "09385");
+                    Assert.Equal("09385", app.Text("fontSizeBox"));
+                    Assert.Equal("Đông Ngàn, Từ Sơn, Bắc Ninh", app.Text("modeLabel"));
+                    Assert.Equal("09385", GlobalDefining.strMaXa);
+
+                    app.Type("fontSizeBox", "08872");
+                    Assert.Equal("08872", GlobalDefining.strMaXa);
+                }
+            });
+        }
+
+        private static string[] Values(ComboBox box)
+        {
+            return ((System.Data.DataTable)box.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r[box.ValueMember].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void TheDocumentOrderIsSavedAndRestored()
+        {
+            string[] boxes = { "makeBox", "lensBox", "serialBox", "modelBox", "softwareBox", "gpsBox", "flashBox", "isoBox", "focalLengthBox", "apertureBox", "exposureBox", "cameraBox", "orientationBox", "sizeBox", "dateBox", "creditBox", "keywordsBox", "commentBox", "titleBox", "authorBox", "websiteBox", "emailBox", "nameBox", "copyrightBox", "versionBox" };
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    for (int i = 0; i < boxes.Length; i++) app.Type(boxes[i], (25 - i).ToString());
+                    app.Type("lensBox", "x");
+                    app.Choose("mitLicenseRadio");
+                    app.Click("saveOrderButton");
+                    Assert.Equal("Đã ghi nhớ thứ tự ảnh này.", app.OneMessage());
+                }
+                Assert.Equal("0,25,0,23,22,21,20,19,18,17,16,15,14,13,12,11,10,9,8,7,6,5,4,3,2,1", Saved("sThuTu"));
+                using (Driver app = new Driver())
+                {
+                    Assert.Equal("25", app.Text("makeBox"));
+                    Assert.Equal("0", app.Text("lensBox"));
+                    Assert.Equal("1", app.Text("versionBox"));
+                    Assert.True(app.Get<RadioButton>("mitLicenseRadio").Checked);
+                    Assert.True(app.Get<CheckBox>("chkDirectMode").Checked);
+                    Assert.False(app.Get<CheckBox>("chkFolderMode").Checked);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheGcnNumberKindIsSavedAndRestoredWhenTheDatabaseConnects()
+        {
+            CreateDatabase();
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Choose("singleModeRadio");
+                    app.Choose("dutchRadio");
+                    Assert.Equal("0", Saved("bGCN"));
+                }
+                using (Driver app = new Driver())
+                {
+                    Assert.True(app.Get<RadioButton>("dutchRadio").Checked);
+                    app.Choose("spanishRadio");
+                    Assert.Equal("1", Saved("bGCN"));
+                }
+            });
+            RemoveDatabase();
+            Save("bGCN", 0);
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    Assert.True(app.Get<RadioButton>("spanishRadio").Checked);
+                }
+            });
+        }
+    }
+}

@@ -1,0 +1,197 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LisImages.Tests
+{
+    /// <summary>
+    /// Job 6 (finding a record folder), job 7 (saving a record in batch mode) and job 8 (saving a
+    /// record in database mode, by sheet and parcel or by GCN number).
+    /// </summary>
+    public class RecordTests : FormTest
+    {
+        [Fact]
+        public void TheSearchBoxFindsTheRecordFolderAndScanningGoesThere()
+        {
+            string work = Folder("work");
+            Folder("work", "0001-AB123");
+            string record = Folder("work", "0002-CD500");
+            Page(record, "old.jpg");
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Browse("browseOutputButton", work);
+                    app.Type("heightBox", "CD500");
+                    app.Check("chkSearchFolder", true);
+                    Assert.Empty(app.Messages);
+                    Assert.Single(app.Get<ListView>("thumbnailList").Items);
+                    app.Click("tkqdd");
+                    Assert.Equal(new[] { "0123456789kqdd1.jpg", "old.jpg" }, Names(record));
+
+                    app.Check("chkSearchFolder", false);
+                    Assert.Equal("", app.Get<string>("outputFolder"));
+                    Assert.Empty(app.Get<ListView>("thumbnailList").Items);
+
+                    app.Type("heightBox", "ZZ9");
+                    app.Check("chkSearchFolder", true);
+                    Assert.Equal("Không tồn tại thư mục Số phát hành: ZZ9", app.OneMessage());
+                    Assert.False(app.Get<CheckBox>("chkSearchFolder").Checked);
+
+                    app.Type("heightBox", "");
+                    app.Check("chkSearchFolder", true);
+                    Assert.Equal("Vui lòng nhập Số phát hành Giấy chứng nhận: ", app.OneMessage());
+                    Assert.False(app.Get<CheckBox>("chkSearchFolder").Checked);
+                }
+            });
+        }
+
+        [Fact]
+        public void SavingInFolderModeMovesThePagesOutOfTempIntoTheNumberedFolder()
+        {
+            string work = Folder("work");
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Browse("browseOutputButton", work);
+                    app.Click("tbtncn");
+                    app.Click("tttr");
+                    app.Type("heightBox", "AB123");
+                    app.Click("btnLuu");
+
+                    Assert.Equal("Đã tạo thư mục lưu các file ảnh\n" + work + "\\0001-AB123", app.OneMessage());
+                    Assert.Equal(new[] { "0123456789tbtncn1.jpg", "0123456789ttr1.jpg" }, Names(Path.Combine(work, "0001-AB123")));
+                    Assert.Empty(Names(Path.Combine(work, "Temp")));
+                    Assert.Equal("0002", app.Text("txtModeValue"));
+                    Assert.Equal("", app.Text("heightBox"));
+                    Assert.Empty(app.Get<ListView>("thumbnailList").Items);
+                }
+            });
+        }
+
+        [Fact]
+        public void SavingInDirectOrAutoModeCopiesTheFolderIntoASiblingAndRemovesIt()
+        {
+            string record = Folder("work", "rec");
+            string auto = Folder("work", "12-3ab4");
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Check("chkDirectMode", true);
+                    app.Browse("browseOutputButton", record);
+                    app.Click("tqd");
+                    app.Type("txtModeValue", "0007");
+                    app.Type("heightBox", "CD5");
+                    app.Click("btnLuu");
+                    Assert.Single(app.Messages);
+                    Assert.Equal(new[] { "0123456789qd1.jpg" }, Names(Path.Combine(Root, "work", "0007-CD5")));
+                    Assert.False(Directory.Exists(record));
+                    Assert.Equal("0008", app.Text("txtModeValue"));
+
+                    // Auto numbering takes the digits and dashes of the folder's name, then the GCN
+                    // box, then the rest of the name.
+                    app.Check("autoRotateCheck", true);
+                    app.Browse("browseOutputButton", auto);
+                    app.Click("tpdtt");
+                    app.Type("heightBox", "45");
+                    app.Click("btnLuu");
+                    Assert.Equal(new[] { "0123456789pdtt1.jpg" }, Names(Path.Combine(Root, "work", "12-34-45_ab")));
+                    Assert.False(Directory.Exists(auto));
+                }
+            });
+        }
+
+        [Fact]
+        public void SavingInBatchModeNeedsTheFolderNumberAndTheGcnNumber()
+        {
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Type("txtModeValue", "");
+                    app.Click("btnLuu");
+                    Assert.Equal("Vui lòng nhập đầu số vào ô Đầu số thư mục", app.OneMessage());
+                    app.Type("txtModeValue", "0001");
+                    app.Click("btnLuu");
+                    Assert.Equal("Vui lòng nhập số phát hành, hoặc số vào sổ, hoặc số thứ tự hồ sơ vào ô GCN", app.OneMessage());
+                }
+            });
+        }
+
+        [Fact]
+        public void SavingBySheetAndParcelMakesTheGcnAndGtFilesOfTheParcel()
+        {
+            CreateDatabase();
+            string scan = Folder("xa", "scan");
+            string temp = Folder("xa", "scan", "Temp");
+            Page(temp, "01GCN_p1.jpg");
+            Page(temp, "02GT_p2.jpg");
+            Page(temp, "03gcn_p3.jpg");
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Choose("singleModeRadio");
+                    app.Browse("browseOutputButton", scan);
+                    app.Type("numberStartBox", "10");
+                    app.Type("nameTemplateBox", "25");
+                    app.Click("btnLuu");
+
+                    string output = Path.Combine(Root, "xa", "10-25");
+                    Assert.Equal("Đã chuyển xong các file ảnh sang PDF vào thư mục " + Path.Combine(Root, "xa") + "\\10-25", app.OneMessage());
+                    Assert.Equal(new[] { "08869-GCN-AB 123456.pdf", "08869-GT-AB 123456.pdf" }, Names(output));
+                    Assert.Equal(new[] { 2, 0 }, app.Form.getNumberPage(Path.Combine(output, "08869-GCN-AB 123456.pdf")));
+                    Assert.Equal(new[] { 1, 0 }, app.Form.getNumberPage(Path.Combine(output, "08869-GT-AB 123456.pdf")));
+                    Assert.Equal(new[] { "01GCN_p1.jpg", "02GT_p2.jpg", "03gcn_p3.jpg" }, Names(Path.Combine(scan, "08869-10-25")));
+                    Assert.Equal("", app.Text("numberStartBox"));
+                    Assert.Equal("", app.Text("heightBox"));
+                }
+            });
+        }
+
+        [Fact]
+        public void SavingByGcnNumberFindsItsParcelAndListsSeveral()
+        {
+            CreateDatabase();
+            string scan = Folder("xa", "scan");
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Choose("singleModeRadio");
+                    app.Browse("browseOutputButton", scan);
+                    app.Click("btnLuu");
+                    Assert.Equal("Vui lòng nhập số hiệu tờ bản đồ, số thứ tự thửa hoặc phát hành GCN !", app.OneMessage());
+
+                    app.Type("numberStartBox", "99");
+                    app.Type("nameTemplateBox", "1");
+                    app.Click("btnLuu");
+                    Assert.Equal("Không tìm thấy số hiệu tờ bản đồ, số thứ tự thửa đất này !", app.OneMessage());
+
+                    app.Type("numberStartBox", "");
+                    app.Type("nameTemplateBox", "");
+                    app.Type("heightBox", "CD 500001");
+                    app.Click("btnLuu");
+                    Assert.Equal("Số phát hành GCN (hoặc số vào sổ) này có 2 thửa sau: \n Tờ - thửa: 11-3\n Tờ - thửa: 11-4"
+                        + "\nVui lòng chọn số hiệu tờ bản đồ, số thứ tự thửa nhập vào ô Tờ, Thửa.", app.OneMessage());
+
+                    app.Type("numberStartBox", "");
+                    app.Type("nameTemplateBox", "");
+                    app.Type("heightBox", "XY 1");
+                    app.Click("btnLuu");
+                    Assert.Equal("Không tìm thấy số hiệu GCN hoặc số vào sổ GCN này !", app.OneMessage());
+
+                    // TCVN3 text typed into the box is read as Unicode: "§" is "Đ".
+                    Page(Folder("xa", "scan", "Temp"), "01GCN_a.jpg");
+                    app.Choose("dutchRadio");
+                    app.Type("heightBox", "\u00A7 777");
+                    app.Click("btnLuu");
+                    Assert.Single(app.Messages);
+                    Assert.Equal(new[] { "08869-GCN-\u00A7 777.pdf" }, Names(Path.Combine(Root, "xa", "12-7")));
+                }
+            });
+        }
+    }
+}
