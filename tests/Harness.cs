@@ -100,19 +100,6 @@ namespace LisImages.Tests
             return (T)typeof(frmImages).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
         }
 
-        public void Set(string name, object value)
-        {
-            typeof(frmImages).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, value);
-        }
-
-        public object Call(string method, params object[] arguments)
-        {
-            MethodInfo found = typeof(frmImages).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Single(m => m.Name == method && m.GetParameters().Length == arguments.Length);
-            try { return found.Invoke(Form, arguments); }
-            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
-        }
-
         /// <summary>Clicks a browse button and answers its folder dialog with the folder.</summary>
         public void Browse(string button, string folder)
         {
