@@ -19,6 +19,14 @@ namespace System.Data.OleDb
         internal bool IsExcel;
         internal SqliteConnection Database;
 
+        // Registered once: each registration is added to every connection opened after it.
+        static OleDbConnection()
+        {
+            SqliteFunction.RegisterFunction(typeof(AccessLeft));
+            SqliteFunction.RegisterFunction(typeof(AccessRight));
+            SqliteFunction.RegisterFunction(typeof(AccessLen));
+        }
+
         public OleDbConnection() : this("")
         {
         }
@@ -49,9 +57,6 @@ namespace System.Data.OleDb
             IsExcel = Convert.ToString(extendedProperties).Contains("Excel");
             if (!IsExcel)
             {
-                SqliteFunction.RegisterFunction(typeof(AccessLeft));
-                SqliteFunction.RegisterFunction(typeof(AccessRight));
-                SqliteFunction.RegisterFunction(typeof(AccessLen));
                 Database = new SqliteConnection("Data Source=" + FilePath);
                 Database.Open();
             }
