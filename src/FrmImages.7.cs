@@ -20,6 +20,7 @@ namespace LisImages
             // chosen folder, or in deeper folders, are never counted. An empty or missing path
             // throws here, before the report file is created.
             string[] arrPathFolder = Directory.GetDirectories(getFolderPath);
+            Array.Sort(arrPathFolder, StringComparer.OrdinalIgnoreCase);
             int numberCNpage = 0, numberGTpage = 0;
             int sumOfSheet = 0;
             int sumOfLandId = 0;

@@ -388,6 +388,7 @@ namespace LisImages
 
             //Ghép ảnh
             list = Directory.GetFiles(inputPath, "*.pdf");
+            Array.Sort(list, StringComparer.OrdinalIgnoreCase);
             List<byte[]> source = new List<byte[]>(); ;
             int GCNCount = 0;
             int GTCount = 0;
@@ -517,9 +518,8 @@ namespace LisImages
 
             if (GCNCount > 0)
             {
-                // Pages follow the order Directory.GetFiles returned, which the file system does
-                // not promise to be sorted. Each merge is skipped when its group is empty, so no
-                // empty PDF is written.
+                // Pages follow the files' names, as the list was sorted above. Each merge is
+                // skipped when its group is empty, so no empty PDF is written.
                 MergePDF oMergePDF = new MergePDF(GCNSource);
 
                 oMergePDF.DestinationFile = inputPath + "\\" + oGCNName;
@@ -602,6 +602,7 @@ namespace LisImages
             
             //Ghép ảnh
             list = Directory.GetFiles(inputPath, "*.pdf");
+            Array.Sort(list, StringComparer.OrdinalIgnoreCase);
             List<byte[]> source = new List<byte[]>(); ;
             int GCNCount = 0;
             int GTCount = 0;

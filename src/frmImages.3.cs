@@ -665,8 +665,24 @@ namespace LisImages
                 // Create a graphics object to draw on the page
                 PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[0]);
 
-                // Load the source image
-                PdfSharp.Drawing.XImage img = PdfSharp.Drawing.XImage.FromFile(sourceImage);
+                // Load the source image. PDFsharp reads JPEG and PNG only, so BMP, GIF and TIFF
+                // are read by System.Drawing from the file's bytes and handed on as PNG.
+                PdfSharp.Drawing.XImage img;
+                string extension = Path.GetExtension(sourceImage).ToLower();
+                if (extension == ".bmp" || extension == ".gif" || extension == ".tif" || extension == ".tiff")
+                {
+                    MemoryStream pngStream = new MemoryStream();
+                    using (System.Drawing.Image source = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(sourceImage))))
+                    {
+                        source.Save(pngStream, System.Drawing.Imaging.ImageFormat.Png);
+                    }
+                    pngStream.Position = 0;
+                    img = PdfSharp.Drawing.XImage.FromStream(pngStream);
+                }
+                else
+                {
+                    img = PdfSharp.Drawing.XImage.FromFile(sourceImage);
+                }
 
                 // Determine correct size of page
                 float pWidth = 0;

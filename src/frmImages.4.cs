@@ -46,6 +46,7 @@ namespace LisImages
             // The folder is read again, so PDFs already present before the conversion are merged
             // and later deleted along with the new ones.
             files = Directory.GetFiles(path, "*.pdf");
+            Array.Sort(files, StringComparer.OrdinalIgnoreCase);
             List<byte[]> pdfByte = new List<byte[]>();
             int certificateCount = 0;
             int otherCount = 0;
@@ -237,6 +238,7 @@ namespace LisImages
                 }
             }
             files = Directory.GetFiles(inputPath, "*.pdf");
+            Array.Sort(files, StringComparer.OrdinalIgnoreCase);
             // The output folder is created only when there is at least one PDF. With none, both
             // counts stay 0 and nothing is copied.
             if (files.Length != 0)
@@ -371,6 +373,7 @@ namespace LisImages
             // not.
             if (inputPath.Contains("GCN") || inputPath.Contains("gcn"))documentType = "GCN";
             files = Directory.GetFiles(inputPath, "*.pdf");
+            Array.Sort(files, StringComparer.OrdinalIgnoreCase);
             if (files.Length != 0)
             {
                 if (!Directory.Exists(outputPath))

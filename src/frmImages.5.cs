@@ -168,6 +168,7 @@ namespace LisImages
                         {
                             string subName = "";
                             string[] innerFolders = Directory.GetDirectories(folder);
+                            Array.Sort(innerFolders, StringComparer.OrdinalIgnoreCase);
                             numberPart = "";
                             string sheetPart = "";
                             string parcelPart = "";

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace LisImages.Tests
@@ -45,6 +46,52 @@ namespace LisImages.Tests
                     Assert.Equal("Không tìm thấy file " + Root + "\\dc.xls, vui lòng kiểm tra lại", app.OneMessage());
                 }
             });
+        }
+
+        [Fact]
+        public void MergedPagesFollowTheFileNamesWhateverOrderTheyWereWrittenIn()
+        {
+            string record = Folder("xa", "0001-ORD");
+            for (int n = 6; n >= 1; n--) Page(record, "0" + n + "gcn_p.jpg", 40 + n);
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Browse("browseOutputButton", record);
+                    app.Click("convertFolderButton");
+                    Assert.Single(app.Messages);
+                    Assert.Equal(new[] { 41, 42, 43, 44, 45, 46 }, ImageWidths(Path.Combine(Root, "0001-ORD", "GCN-ORD.pdf")));
+                }
+            });
+        }
+
+        [Fact]
+        public void BmpGifAndTiffPagesAreMergedBesidePngAndJpeg()
+        {
+            string record = Folder("xa", "0002-ALL");
+            foreach (string name in new[] { "01gcn_a.tif", "01gcn_b.bmp", "01gcn_c.gif", "01gcn_d.png", "01gcn_e.jpg" }) Page(record, name);
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Browse("browseOutputButton", record);
+                    app.Click("convertFolderButton");
+                    Assert.Single(app.Messages);
+                    Assert.Equal(new[] { 5, 0 }, app.Form.getNumberPage(Path.Combine(Root, "0002-ALL", "GCN-ALL.pdf")));
+                }
+            });
+        }
+
+        /// <summary>The pixel width of the image drawn on each page, in page order.</summary>
+        private static int[] ImageWidths(string pdf)
+        {
+            iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(pdf);
+            return Enumerable.Range(1, reader.NumberOfPages).Select(n =>
+            {
+                iTextSharp.text.pdf.PdfDictionary images = reader.GetPageN(n).GetAsDict(iTextSharp.text.pdf.PdfName.Resources).GetAsDict(iTextSharp.text.pdf.PdfName.Xobject);
+                iTextSharp.text.pdf.PdfDictionary image = (iTextSharp.text.pdf.PdfDictionary)iTextSharp.text.pdf.PdfReader.GetPdfObject(images.Get(images.Keys.First()));
+                return image.GetAsNumber(iTextSharp.text.pdf.PdfName.Width).IntValue;
+            }).ToArray();
         }
 
         [Fact]

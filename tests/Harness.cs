@@ -237,15 +237,17 @@ namespace LisImages.Tests
             return path;
         }
 
-        /// <summary>A small white page saved as JPEG.</summary>
-        protected static void Page(string folder, string name)
+        /// <summary>A small white page, in the format its extension names (JPEG, PNG, BMP, GIF, TIFF).</summary>
+        protected static void Page(string folder, string name, int width = 62)
         {
-            using (Bitmap page = new Bitmap(62, 88))
+            string extension = "*" + Path.GetExtension(name).ToUpper();
+            ImageCodecInfo codec = ImageCodecInfo.GetImageEncoders().First(c => c.FilenameExtension.Split(';').Contains(extension));
+            using (Bitmap page = new Bitmap(width, 88))
             using (Graphics graphics = Graphics.FromImage(page))
             using (FileStream stream = File.Create(Path.Combine(folder, name)))
             {
                 graphics.Clear(Color.White);
-                page.Save(stream, ImageFormat.Jpeg);
+                page.Save(stream, codec, null);
             }
         }
 
