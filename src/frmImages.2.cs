@@ -182,7 +182,7 @@ namespace LisImages
                             // Delete failures are ignored, leaving the source folder in place next
                             // to the copies.
                             this.thumbnailList.Clear();
-                            this.previewBox.Image.Dispose();
+                            if (this.previewBox.Image != null) this.previewBox.Image.Dispose();
                             this.previewBox.Image = null;
                             try
                             {
@@ -331,7 +331,7 @@ namespace LisImages
                     InputCutFile(strInput + "\\" + strDirectory);
 
                     this.thumbnailList.Clear();
-                    this.previewBox.Image.Dispose();
+                    if (this.previewBox.Image != null) this.previewBox.Image.Dispose();
                     this.previewBox.Image = null;
                     try
                     {

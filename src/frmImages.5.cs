@@ -614,8 +614,8 @@ namespace LisImages
             DialogResult result = folderBrowser.ShowDialog();
             if (result == DialogResult.OK)
             {
-                baseFolder = folderBrowser.SelectedPath;
-                helpBox.Text = baseFolder;
+                currentFolder = folderBrowser.SelectedPath;
+                helpBox.Text = currentFolder;
                 // The index is looked up beside the browsed folder. The conversion checks for the
                 // file beside the output path text.
                 imagesTable = LoadIndexTable(helpBox.Text.Trim());

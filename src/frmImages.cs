@@ -23,6 +23,7 @@ namespace LisImages
 
         System.Drawing.Drawing2D.Matrix drawMatrix = new System.Drawing.Drawing2D.Matrix();
         string baseFolder = "";
+        string currentFolder = "";
         string outputFolder = "";
 
         int numericSetting01 = 1;
@@ -697,8 +698,9 @@ namespace LisImages
         }
 
         /// <summary>
-        /// Scans one page as &lt;key&gt;.jpg into the record found by the search box, else into
-        /// baseFolder\Temp in folder mode, else into baseFolder. Returns true when a page was saved.
+        /// Scans one page into the record found by the search box, else into baseFolder\Temp in
+        /// folder mode, else into baseFolder, under the first free name of &lt;key&gt;.jpg,
+        /// &lt;key&gt;_2.jpg, &lt;key&gt;_3.jpg, ... Returns true when a page was saved.
         /// </summary>
         private bool TestMode(string key)
         {
@@ -721,6 +723,10 @@ namespace LisImages
             WIA.ImageFile page = scanDialog.ShowAcquireImage(WIA.WiaDeviceType.ScannerDeviceType, FormatID: WIA.FormatID.wiaFormatJPEG);
             if (page == null) return false;
             string pageFile = scanFolder + "\\" + key + ".jpg";
+            for (int copy = 2; File.Exists(pageFile); copy++)
+            {
+                pageFile = scanFolder + "\\" + key + "_" + copy + ".jpg";
+            }
             page.SaveFile(pageFile);
             ShowPage(pageFile);
             return true;

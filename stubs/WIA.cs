@@ -1,6 +1,7 @@
 // Stand-in for the WIA scanner (Windows Image Acquisition, a COM library): compiled only off
 // Windows. There is no scanner here: each acquisition gives a blank white A4 page (1240 x 1754
-// pixels, 150 dpi) that is saved as JPEG. Only the members TestMode calls.
+// pixels, 150 dpi) that is saved as JPEG; as WIA does, an existing file is refused. Only the
+// members TestMode calls.
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -31,7 +32,7 @@ namespace WIA
         {
             using (Bitmap page = new Bitmap(1240, 1754))
             using (Graphics graphics = Graphics.FromImage(page))
-            using (FileStream stream = new FileStream(Filename, FileMode.Create))
+            using (FileStream stream = new FileStream(Filename, FileMode.CreateNew))
             {
                 graphics.Clear(Color.White);
                 page.Save(stream, ImageFormat.Jpeg);

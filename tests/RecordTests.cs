@@ -47,6 +47,27 @@ namespace LisImages.Tests
         }
 
         [Fact]
+        public void ScanningIntoAFoundRecordKeepsThePageAlreadyThere()
+        {
+            string work = Folder("work");
+            string record = Folder("work", "0001-AB 123456");
+            Page(record, "0123456789tbtncn1.jpg", 300);
+            byte[] kept = File.ReadAllBytes(Path.Combine(record, "0123456789tbtncn1.jpg"));
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Browse("browseOutputButton", work);
+                    app.Type("heightBox", "AB 123456");
+                    app.Check("chkSearchFolder", true);
+                    app.Click("tbtncn");
+                    Assert.Equal(new[] { "0123456789tbtncn1.jpg", "0123456789tbtncn1_2.jpg" }, Names(record));
+                    Assert.Equal(kept, File.ReadAllBytes(Path.Combine(record, "0123456789tbtncn1.jpg")));
+                }
+            });
+        }
+
+        [Fact]
         public void SavingInFolderModeMovesThePagesOutOfTempIntoTheNumberedFolder()
         {
             string work = Folder("work");
@@ -73,7 +94,10 @@ namespace LisImages.Tests
         [Fact]
         public void SavingInDirectOrAutoModeCopiesTheFolderIntoASiblingAndRemovesIt()
         {
-            string record = Folder("work", "rec");
+            // A prepared folder: its pages are already there, none is scanned in this run.
+            string record = Folder("work", "ready");
+            Page(record, "p1.jpg");
+            Page(record, "p2.jpg");
             string auto = Folder("work", "12-3ab4");
             Ui.Run(() =>
             {
@@ -81,12 +105,11 @@ namespace LisImages.Tests
                 {
                     app.Check("chkDirectMode", true);
                     app.Browse("browseOutputButton", record);
-                    app.Click("tqd");
                     app.Type("txtModeValue", "0007");
-                    app.Type("heightBox", "CD5");
+                    app.Type("heightBox", "GH 7");
                     app.Click("btnLuu");
                     Assert.Single(app.Messages);
-                    Assert.Equal(new[] { "0123456789qd1.jpg" }, Names(Path.Combine(Root, "work", "0007-CD5")));
+                    Assert.Equal(new[] { "p1.jpg", "p2.jpg" }, Names(Path.Combine(Root, "work", "0007-GH 7")));
                     Assert.False(Directory.Exists(record));
                     Assert.Equal("0008", app.Text("txtModeValue"));
 

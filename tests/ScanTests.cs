@@ -54,6 +54,29 @@ namespace LisImages.Tests
         }
 
         [Fact]
+        public void BrowsingOnTheSortTabLeavesTheScanFolder()
+        {
+            CreateDatabase();
+            string scans = Folder("scanA");
+            string sort = Folder("sortB");
+            Ui.Run(() =>
+            {
+                using (Driver app = new Driver())
+                {
+                    app.Choose("singleModeRadio");
+                    app.Browse("browseOutputButton", scans);
+                    app.Choose("bmpRadio");
+                    app.Browse("browseHelpButton", sort);
+                    app.Choose("tiffRadio");
+                    app.Click("tbtncn");
+                    Assert.Equal(sort, app.Text("helpBox"));
+                    Assert.Equal(new[] { "0123456789tbtncn1.jpg" }, Names(Path.Combine(scans, "Temp")));
+                    Assert.False(Directory.Exists(Path.Combine(sort, "Temp")));
+                }
+            });
+        }
+
+        [Fact]
         public void WithoutAWorkingFolderNothingIsScanned()
         {
             Ui.Run(() =>
