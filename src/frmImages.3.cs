@@ -665,11 +665,16 @@ namespace LisImages
                 // Create a graphics object to draw on the page
                 PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[0]);
 
-                // Load the source image. PDFsharp reads JPEG and PNG only, so BMP, GIF and TIFF
-                // are read by System.Drawing from the file's bytes and handed on as PNG.
+                // Load the source image. What PDFsharp reads itself (baseline JPEG, 8-bit PNG,
+                // BMP) is embedded as it is; any other image it refuses (GIF, TIFF, 1- or 16-bit
+                // PNG, CMYK JPEG) is read by System.Drawing from the file's bytes and handed on
+                // as PNG.
                 PdfSharp.Drawing.XImage img;
-                string extension = Path.GetExtension(sourceImage).ToLower();
-                if (extension == ".bmp" || extension == ".gif" || extension == ".tif" || extension == ".tiff")
+                try
+                {
+                    img = PdfSharp.Drawing.XImage.FromFile(sourceImage);
+                }
+                catch (InvalidOperationException)
                 {
                     MemoryStream pngStream = new MemoryStream();
                     using (System.Drawing.Image source = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(sourceImage))))
@@ -678,10 +683,6 @@ namespace LisImages
                     }
                     pngStream.Position = 0;
                     img = PdfSharp.Drawing.XImage.FromStream(pngStream);
-                }
-                else
-                {
-                    img = PdfSharp.Drawing.XImage.FromFile(sourceImage);
                 }
 
                 // Determine correct size of page

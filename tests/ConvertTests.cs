@@ -66,10 +66,14 @@ namespace LisImages.Tests
         }
 
         [Fact]
-        public void BmpGifAndTiffPagesAreMergedBesidePngAndJpeg()
+        public void BmpGifTiffAndOneBitPngPagesAreMergedBesidePngAndJpeg()
         {
             string record = Folder("xa", "0002-ALL");
             foreach (string name in new[] { "01gcn_a.tif", "01gcn_b.bmp", "01gcn_c.gif", "01gcn_d.png", "01gcn_e.jpg" }) Page(record, name);
+            // A 62 x 88 white 1-bit grey PNG, as a scanner's black-and-white mode saves it. PDFsharp
+            // refuses it and System.Drawing cannot write it.
+            File.WriteAllBytes(Path.Combine(record, "01gcn_f.png"), System.Convert.FromBase64String(
+                "iVBORw0KGgoAAAANSUhEUgAAAD4AAABYAQAAAACFF3muAAAAFUlEQVQoz2P4DwF/GEYZo4xRBowBAGzJvFcfyn1WAAAAAElFTkSuQmCC"));
             Ui.Run(() =>
             {
                 using (Driver app = new Driver())
@@ -77,7 +81,7 @@ namespace LisImages.Tests
                     app.Browse("browseOutputButton", record);
                     app.Click("convertFolderButton");
                     Assert.Single(app.Messages);
-                    Assert.Equal(new[] { 5, 0 }, app.Form.getNumberPage(Path.Combine(Root, "0002-ALL", "GCN-ALL.pdf")));
+                    Assert.Equal(new[] { 6, 0 }, app.Form.getNumberPage(Path.Combine(Root, "0002-ALL", "GCN-ALL.pdf")));
                 }
             });
         }
