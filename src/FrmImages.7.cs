@@ -38,7 +38,7 @@ namespace LisImages
             // names no encoding, so the writer must stay UTF-8 for the Vietnamese text to read
             // back correctly.
             StreamWriter writer = new StreamWriter(System.Windows.Forms.Application.StartupPath + "\\Export\\SoTrangHoSoPDF.xls");
-            writer.WriteLine(" <?xml version='1.0'?>");
+            writer.WriteLine("<?xml version='1.0'?>");
             writer.WriteLine("<?mso-application progid='Excel.Sheet'?>");
             writer.WriteLine("<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             writer.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office'");
@@ -408,7 +408,8 @@ namespace LisImages
                 // yields "Thua01". With no separator, -1 + 1 = 0 keeps the whole string.
                 slash = dir.LastIndexOfAny(new char[] { '\\', '/' });
                 slash++;
-                string dirName = dir.Substring(slash);
+                // The name is escaped for the XML cell, so "A & B" is written "A &amp; B".
+                string dirName = System.Security.SecurityElement.Escape(dir.Substring(slash));
                 string CNpdf = "";
                 string GTpdf = "";
                 // Only the files directly inside each sub-folder are taken.
@@ -428,7 +429,8 @@ namespace LisImages
                     bool isPdf = fileInfo.Extension.Contains(".PDF") || fileInfo.Extension.Contains(".pdf");
                     if (isPdf)
                     {
-                        string filename = Path.GetFileNameWithoutExtension(file);
+                        // Escaped for the XML cells, like the folder name.
+                        string filename = System.Security.SecurityElement.Escape(Path.GetFileNameWithoutExtension(file));
 
                         // Any PDF whose name holds "gcn" in any case, anywhere in the name, is a
                         // certificate file. Every other PDF is counted as another paper, so there

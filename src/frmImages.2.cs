@@ -397,9 +397,8 @@ namespace LisImages
                 string subFileName = Path.GetFileNameWithoutExtension(file);
                 // A PDF counts as a certificate page when characters 2 to 4 of its name read "gcn"
                 // in any case, for example "01GCN_a". Every other PDF goes to the
-                // attached-documents file. Names shorter than five characters make Substring
-                // throw.
-                if (subFileName.Substring(2, 3).ToLower() == "gcn")
+                // attached-documents file, as does any name shorter than five characters.
+                if (subFileName.Length >= 5 && subFileName.Substring(2, 3).ToLower() == "gcn")
                 {
                     GCNCount ++;
                 }
@@ -428,7 +427,7 @@ namespace LisImages
             foreach (string file in list)
             {
                 string subFileName = Path.GetFileNameWithoutExtension(file);
-                if (subFileName.Substring(2, 3).ToLower() == "gcn")
+                if (subFileName.Length >= 5 && subFileName.Substring(2, 3).ToLower() == "gcn")
                 {
                     GCNSource[iGCN] = file;
                     iGCN++;
@@ -611,8 +610,8 @@ namespace LisImages
                 string subFileName = Path.GetFileNameWithoutExtension(file);
                 // This overload counts a PDF as a certificate page when its name starts with "gcn"
                 // in any case, starts with "s" or "S", or contains "gcn" or "GCN". The rest are
-                // attached documents. Names shorter than three characters make Substring throw.
-                bool regx = (subFileName.Substring(0, 3).ToLower() == "gcn" || subFileName.Substring(0, 1).ToLower() == "s" || subFileName.Contains("gcn") || subFileName.Contains("GCN"));
+                // attached documents.
+                bool regx = (subFileName.ToLower().StartsWith("gcn") || subFileName.ToLower().StartsWith("s") || subFileName.Contains("gcn") || subFileName.Contains("GCN"));
                 if (regx)
                 {
                     GCNCount++;
@@ -639,7 +638,7 @@ namespace LisImages
             foreach (string file in list)
             {
                 string subFileName = Path.GetFileNameWithoutExtension(file);
-                bool regx = (subFileName.Substring(0, 3).ToLower() == "gcn" || subFileName.Substring(0, 1).ToLower() == "s" || subFileName.Contains("gcn") || subFileName.Contains("GCN"));
+                bool regx = (subFileName.ToLower().StartsWith("gcn") || subFileName.ToLower().StartsWith("s") || subFileName.Contains("gcn") || subFileName.Contains("GCN"));
                 if (regx)
                 {
                     GCNSource[iGCN] = file;

@@ -708,8 +708,10 @@ namespace LisImages
                 document.Save(destFile);
                 document.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                // The page is left out of the merged files, and the user is told which image.
+                MessageBox.Show("Không chuyển được file ảnh " + sourceImage + " sang PDF: " + ex.Message, MellazaImage.Components.GlobalDefining.messCaption);
             }
 
         }

@@ -53,10 +53,9 @@ namespace LisImages
             foreach (string pdfFile in files)
             {
                 string fileName = System.IO.Path.GetFileNameWithoutExtension(pdfFile);
-                // Every PDF base name must have at least 5 characters, or Substring(2, 3) throws.
                 // Files with "gcn" in any case at characters 2 to 4, such as "01GCN_p1", go to the
-                // certificate file.
-                if (fileName.Substring(2, 3).ToLower() == "gcn")
+                // certificate file. Names shorter than five characters go to the other file.
+                if (fileName.Length >= 5 && fileName.Substring(2, 3).ToLower() == "gcn")
                 {
                     certificateCount++;
                 }
@@ -84,7 +83,7 @@ namespace LisImages
             foreach (string pdfFile in files)
             {
                 string fileName = System.IO.Path.GetFileNameWithoutExtension(pdfFile);
-                if (fileName.Substring(2, 3).ToLower() == "gcn")
+                if (fileName.Length >= 5 && fileName.Substring(2, 3).ToLower() == "gcn")
                 {
                     certificateFiles[certificateIndex] = pdfFile;
                     certificateIndex++;
@@ -254,9 +253,9 @@ namespace LisImages
             foreach (string pdfFile in files)
             {
                 string fileName = System.IO.Path.GetFileNameWithoutExtension(pdfFile);
-                // Here "ban" and "tlt" at characters 2 to 4 also go to the certificate file. The
-                // same five-character minimum applies to file names.
-                if (((fileName.Substring(2, 3).ToLower() == "gcn") || (fileName.Substring(2, 3).ToLower() == "ban")) || (fileName.Substring(2, 3).ToLower() == "tlt"))
+                // Here "ban" and "tlt" at characters 2 to 4 also go to the certificate file. Names
+                // shorter than five characters go to the other file here too.
+                if (fileName.Length >= 5 && (((fileName.Substring(2, 3).ToLower() == "gcn") || (fileName.Substring(2, 3).ToLower() == "ban")) || (fileName.Substring(2, 3).ToLower() == "tlt")))
                 {
                     certificateCount++;
                 }
@@ -281,7 +280,7 @@ namespace LisImages
             foreach (string pdfFile in files)
             {
                 string fileName = System.IO.Path.GetFileNameWithoutExtension(pdfFile);
-                if (((fileName.Substring(2, 3).ToLower() == "gcn") || (fileName.Substring(2, 3).ToLower() == "ban")) || (fileName.Substring(2, 3).ToLower() == "tlt"))
+                if (fileName.Length >= 5 && (((fileName.Substring(2, 3).ToLower() == "gcn") || (fileName.Substring(2, 3).ToLower() == "ban")) || (fileName.Substring(2, 3).ToLower() == "tlt")))
                 {
                     certificateFiles[certificateIndex] = pdfFile;
                     certificateIndex++;
@@ -525,7 +524,7 @@ namespace LisImages
             }
             foreach (string subfolder in directories)
             {
-                if (subfolder != "Temp")
+                if (System.IO.Path.GetFileName(subfolder) != "Temp")
                 {
                     separator = subfolder.LastIndexOfAny(new char[] { '\\', '/' });
                     separator++;
@@ -562,7 +561,7 @@ namespace LisImages
                         int separatorIndex = numberPart.IndexOf('_');
                         if (separatorIndex < 1)
                         {
-                            
+                            numberPart = "";
                             foreach (char ch in subfolderName)
                             {
                                 
@@ -579,48 +578,51 @@ namespace LisImages
                             numberPart = numberPart.Substring(0, separatorIndex);
                         }
                         separatorIndex = numberPart.IndexOf( @"-");
-                        // In the metadata branch numberPart must contain a '-' here, because
-                        // IndexOf returns -1 otherwise and Substring(0, -1) throws. For
-                        // "12-345-7_scan" the underscore cut leaves "12-345-7", which gives block
-                        // "12", parcel "345" and document "7".
-                        blockNumber = numberPart.Substring(0, separatorIndex);
-                        separatorIndex++;
-                        numberPart = numberPart.Substring(separatorIndex);
-                        separatorIndex = numberPart.IndexOf(@"-");
-                        if (separatorIndex > 0)
+                        // For "12-345-7_scan" the underscore cut leaves "12-345-7", which gives block
+                        // "12", parcel "345" and document "7". A name without a dash is not split, so
+                        // the folder is named by its digits, or keeps its own name when it has none.
+                        if (separatorIndex >= 0)
                         {
-                            parcelNumber = numberPart.Substring(0, separatorIndex);
+                            blockNumber = numberPart.Substring(0, separatorIndex);
                             separatorIndex++;
-                            documentNumber = numberPart.Substring(separatorIndex);
-                        }
-                        else
-                        {
-                            parcelNumber = numberPart;
-                            documentNumber = "";
-                        }
-                        // With no third dash-separated part, the document number falls back to
-                        // "block-parcel", for example "12-345".
-                        if (documentNumber == "")
-                        {
-                            documentNumber = blockNumber + "-" + parcelNumber;
-                        }
+                            numberPart = numberPart.Substring(separatorIndex);
+                            separatorIndex = numberPart.IndexOf(@"-");
+                            if (separatorIndex > 0)
+                            {
+                                parcelNumber = numberPart.Substring(0, separatorIndex);
+                                separatorIndex++;
+                                documentNumber = numberPart.Substring(separatorIndex);
+                            }
+                            else
+                            {
+                                parcelNumber = numberPart;
+                                documentNumber = "";
+                            }
+                            // With no third dash-separated part, the document number falls back to
+                            // "block-parcel", for example "12-345".
+                            if (documentNumber == "")
+                            {
+                                documentNumber = blockNumber + "-" + parcelNumber;
+                            }
                         
-                        numberPart = blockNumber + "-" + parcelNumber;
-                        if (this.pngFormatRadio.Checked)
-                        {
-                            string documentTitle = "";
-                            // The lookup matches block on column A and parcel on column B. When
-                            // several rows match, the sixth column (index 5) of the last one wins.
-                            // An empty value falls back to "block-parcel".
-                            foreach (DataRow row in this.imagesTable.Select("A='" + blockNumber.Replace("'", "''") + "' and B='" + parcelNumber.Replace("'", "''") + "'"))
+                            numberPart = blockNumber + "-" + parcelNumber;
+                            if (this.pngFormatRadio.Checked)
                             {
-                                documentTitle = row[5].ToString().Trim();
+                                string documentTitle = "";
+                                // The lookup matches block on column A and parcel on column B. When
+                                // several rows match, the sixth column (index 5) of the last one wins.
+                                // An empty value, or a sheet of five columns, falls back to
+                                // "block-parcel".
+                                foreach (DataRow row in this.imagesTable.Select("A='" + blockNumber.Replace("'", "''") + "' and B='" + parcelNumber.Replace("'", "''") + "'"))
+                                {
+                                    if (this.imagesTable.Columns.Count > 5) documentTitle = row[5].ToString().Trim();
+                                }
+                                if (documentTitle == "")
+                                {
+                                    documentTitle = blockNumber + "-" + parcelNumber;
+                                }
+                                documentNumber = documentTitle;
                             }
-                            if (documentTitle == "")
-                            {
-                                documentTitle = blockNumber + "-" + parcelNumber;
-                            }
-                            documentNumber = documentTitle;
                         }
                     }
                     else
@@ -655,8 +657,8 @@ namespace LisImages
                         separator++;
                         lastChildPath = lastChildPath.Substring(separator);
                         documentNumber = lastChildPath;
-                        // Only digits and '-' are kept, so "Thua 12-345" gives "12-345". The
-                        // result must contain a '-', or the Substring below throws.
+                        // Only digits and '-' are kept, so "Thua 12-345" gives "12-345". A result
+                        // without a '-' has no block number.
                         for (int i = 0; i < subfolderName.Length; i++)
                         {
 
@@ -667,7 +669,7 @@ namespace LisImages
                             }
                         }
                         separator = numberPart.IndexOf("-");
-                        blockNumber = numberPart.Substring(0, separator);
+                        if (separator >= 0) blockNumber = numberPart.Substring(0, separator);
                         separator++;
                         parcelNumber = numberPart.Substring(separator);
                     }

@@ -114,54 +114,59 @@ namespace LisImages
                                 numberPart = numberPart.Substring(0, sepPos);
                             }
                             sepPos = numberPart.IndexOf('-');
-                            // The text before the first dash becomes the sheet number, so a name
-                            // reaching this point is expected to hold at least one dash. For
-                            // example, "12-345-7" gives sheet "12" and leaves "345-7".
-                            sheetNo = numberPart.Substring(0, sepPos);
-                            sepPos++;
-                            numberPart = numberPart.Substring(sepPos);
-                            sepPos = numberPart.IndexOf('-');
-                            // A second dash splits the parcel number from a file-name suffix.
-                            // "345-7" gives parcel "345" and file "7". Without a second dash the
-                            // whole rest is the parcel number, and the file name falls back to
-                            // sheet-parcel below.
-                            if (sepPos > 0)
+                            // The text before the first dash becomes the sheet number. For
+                            // example, "12-345-7" gives sheet "12" and leaves "345-7". A name
+                            // without a dash is not split, so the folder is named by its digits,
+                            // or keeps its own name when it has none.
+                            if (sepPos >= 0)
                             {
-                                parcelNo = numberPart.Substring(0, sepPos);
+                                sheetNo = numberPart.Substring(0, sepPos);
                                 sepPos++;
-                                fileName = numberPart.Substring(sepPos);
-                            }
-                            else
-                            {
-                                parcelNo = numberPart;
-                                fileName = "";
-                            }
-                            if (fileName == "")
-                            {
-                                fileName = sheetNo + "-" + parcelNo;
-                            }
-                            // From here on, numberPart holds only "sheet-parcel". The output
-                            // folder at the end of the loop is named from it, not from the raw
-                            // folder name.
-                            numberPart = sheetNo + "-" + parcelNo;
-                            if (pngFormatRadio.Checked)
-                            {
-                                DataRow[] matches;
-                                string indexedName = "";
-                                // In Excel mode, the name comes from the sixth column of the row
-                                // that matches sheet in A and parcel in B. When several rows
-                                // match, the last one wins. Any suffix found above is dropped, and
-                                // a missing or blank entry falls back to "sheet-parcel".
-                                matches = imagesTable.Select("A='" + sheetNo.Replace("'", "''") + "' and B='" + parcelNo.Replace("'", "''") + "'");
-                                for (int matchIndex = 0; matchIndex < matches.Length; matchIndex++)
+                                numberPart = numberPart.Substring(sepPos);
+                                sepPos = numberPart.IndexOf('-');
+                                // A second dash splits the parcel number from a file-name suffix.
+                                // "345-7" gives parcel "345" and file "7". Without a second dash the
+                                // whole rest is the parcel number, and the file name falls back to
+                                // sheet-parcel below.
+                                if (sepPos > 0)
                                 {
-                                    indexedName = matches[matchIndex][5].ToString().Trim();
+                                    parcelNo = numberPart.Substring(0, sepPos);
+                                    sepPos++;
+                                    fileName = numberPart.Substring(sepPos);
                                 }
-                                if (indexedName == "")
+                                else
                                 {
-                                    indexedName = sheetNo + "-" + parcelNo;
+                                    parcelNo = numberPart;
+                                    fileName = "";
                                 }
-                                fileName = indexedName;
+                                if (fileName == "")
+                                {
+                                    fileName = sheetNo + "-" + parcelNo;
+                                }
+                                // From here on, numberPart holds only "sheet-parcel". The output
+                                // folder at the end of the loop is named from it, not from the raw
+                                // folder name.
+                                numberPart = sheetNo + "-" + parcelNo;
+                                if (pngFormatRadio.Checked)
+                                {
+                                    DataRow[] matches;
+                                    string indexedName = "";
+                                    // In Excel mode, the name comes from the sixth column of the row
+                                    // that matches sheet in A and parcel in B. When several rows
+                                    // match, the last one wins. Any suffix found above is dropped, and
+                                    // a missing or blank entry, or a sheet of five columns, falls back
+                                    // to "sheet-parcel".
+                                    matches = imagesTable.Select("A='" + sheetNo.Replace("'", "''") + "' and B='" + parcelNo.Replace("'", "''") + "'");
+                                    for (int matchIndex = 0; matchIndex < matches.Length; matchIndex++)
+                                    {
+                                        if (imagesTable.Columns.Count > 5) indexedName = matches[matchIndex][5].ToString().Trim();
+                                    }
+                                    if (indexedName == "")
+                                    {
+                                        indexedName = sheetNo + "-" + parcelNo;
+                                    }
+                                    fileName = indexedName;
+                                }
                             }
                         }
                         else
@@ -184,7 +189,9 @@ namespace LisImages
                             sheetPart = "";
                             parcelPart = "";
                             dashPos = numberPart.IndexOf('-');
-                            sheetPart = numberPart.Substring(0, dashPos);
+                            // A name without a dash has no sheet, and the folder is named by its
+                            // digits, or keeps its own name when it has none.
+                            if (dashPos >= 0) sheetPart = numberPart.Substring(0, dashPos);
                             dashPos++;
                             parcelPart = numberPart.Substring(dashPos);
                             foreach (string innerFolder in innerFolders)
@@ -271,6 +278,8 @@ namespace LisImages
                 string query = "SELECT * FROM [Sheet1$]";
                 // The connection is kept in databaseConnection and stays open after loading.
                 // ResetIndexConnection closes it.
+                // An index loaded from an earlier browse is closed first.
+                ResetIndexConnection();
                 databaseConnection = new OleDbConnection(townCode);
                 if (databaseConnection.State == ConnectionState.Closed) databaseConnection.Open();
                 OleDbCommand command = new OleDbCommand(query, databaseConnection);
@@ -400,8 +409,10 @@ namespace LisImages
             }
             try
             {
-                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
-                key.SetValue("sThuTu", orderText);
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL"))
+                {
+                    key.SetValue("sThuTu", orderText);
+                }
                 MessageBox.Show("Đã ghi nhớ thứ tự ảnh này.", MellazaImage.Components.GlobalDefining.messCaption);
             }
             catch
@@ -482,10 +493,12 @@ namespace LisImages
                 HideTabPage(helpTab);
                 try
                 {
-                    Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
                     // The layout choice is stored as a DWORD. Registry failures are ignored, so
                     // the layout still changes.
-                    key.SetValue("bMellaza", 0);
+                    using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL"))
+                    {
+                        key.SetValue("bMellaza", 0);
+                    }
                 }
                 catch
                 {
@@ -543,8 +556,10 @@ namespace LisImages
                     }
                     try
                     {
-                        Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
-                        key.SetValue("bMellaza", 1);
+                        using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL"))
+                        {
+                            key.SetValue("bMellaza", 1);
+                        }
                     }
                     catch
                     {
@@ -562,8 +577,10 @@ namespace LisImages
                 ShowTabPage(aboutTab);
                 try
                 {
-                    Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
-                    key.SetValue("bSapXep", 0);
+                    using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL"))
+                    {
+                        key.SetValue("bSapXep", 0);
+                    }
                 }
                 catch { }
             }
@@ -578,8 +595,10 @@ namespace LisImages
                 HideTabPage(aboutTab);
                 try
                 {
-                    Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
-                    key.SetValue("bSapXep", 1);
+                    using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL"))
+                    {
+                        key.SetValue("bSapXep", 1);
+                    }
                 }
                 catch { }
             }

@@ -16,6 +16,12 @@ namespace LisImages
         {
             conversionProgress.Visible = true;
             string strMainDir = helpBox.Text.Trim();
+            if (strMainDir == "")
+            {
+                conversionProgress.Visible = false;
+                MessageBox.Show("Vui lòng chọn thư mục chứa ảnh!", MellazaImage.Components.GlobalDefining.messCaption);
+                return;
+            }
             string[] strDirs = Directory.GetDirectories(strMainDir);
 
             int pos = strMainDir.LastIndexOfAny(new char[] { '\\', '/' });
@@ -198,8 +204,10 @@ namespace LisImages
             {
                 // CreateSubKey opens the key if it exists and creates it under HKCU otherwise. Any
                 // failure is swallowed, leaving the previous flag value in place.
-                RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
-                key.SetValue("bGCN", 1);
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL"))
+                {
+                    key.SetValue("bGCN", 1);
+                }
             }
             catch
             {
@@ -211,8 +219,10 @@ namespace LisImages
         {
             try
             {
-                RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL");
-                key.SetValue("bGCN", 0);
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL"))
+                {
+                    key.SetValue("bGCN", 0);
+                }
             }
             catch
             {
@@ -285,6 +295,7 @@ namespace LisImages
                     iPage[0] = iPage[0] + 1;
                 }
             }
+            reader.Close();
             return iPage;
         }
         private void AnalyzeFolderContents(object sender, EventArgs e)

@@ -323,8 +323,10 @@ namespace LisImages
                 // If the key or the value is missing, a null reaches the member call, it throws,
                 // and the method returns with the radios unchanged. The other registry loaders
                 // follow the same rule.
-                Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL");
-                strApp = Reg.GetValue("bMellaza").ToString();
+                using (Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL"))
+                {
+                    strApp = Reg.GetValue("bMellaza").ToString();
+                }
             }
             catch
             {
@@ -348,8 +350,10 @@ namespace LisImages
             string strApp = "1";
             try
             {
-                Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL");
-                strApp = Reg.GetValue("bGCN").ToString();
+                using (Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL"))
+                {
+                    strApp = Reg.GetValue("bGCN").ToString();
+                }
             }
             catch
             {
@@ -373,8 +377,10 @@ namespace LisImages
             string strApp = "1";
             try
             {
-                Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL");
-                strApp = Reg.GetValue("bSapXep").ToString();
+                using (Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL"))
+                {
+                    strApp = Reg.GetValue("bSapXep").ToString();
+                }
             }
             catch
             {
@@ -400,8 +406,10 @@ namespace LisImages
 
             try
             {
-                Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL");
-                strApp = Reg.GetValue("sThuTu").ToString();
+                using (Microsoft.Win32.RegistryKey Reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LisImages\SQL"))
+                {
+                    strApp = Reg.GetValue("sThuTu").ToString();
+                }
             }
             catch
             {

@@ -19,6 +19,7 @@ namespace LisImages.Tests
             Page(record, "01GCN_1.jpg");
             Page(record, "02gcn_2.jpg");
             Page(record, "03abc.jpg");
+            Page(record, "4.jpg");
             Ui.Run(() =>
             {
                 using (Driver app = new Driver())
@@ -30,6 +31,7 @@ namespace LisImages.Tests
                     string output = Path.Combine(Root, "0012-ABC");
                     Assert.Equal(new[] { "HN-GCN-ABC.pdf", "HN-GT-ABC.pdf" }, Names(output));
                     Assert.Equal(new[] { 2, 0 }, app.Form.getNumberPage(Path.Combine(output, "HN-GCN-ABC.pdf")));
+                    Assert.Equal(new[] { 2, 0 }, app.Form.getNumberPage(Path.Combine(output, "HN-GT-ABC.pdf")));
                     Assert.Empty(Names(record, "*.pdf"));
 
                     // With the index, the folder beside the parent is named A-B of the row whose
@@ -53,13 +55,16 @@ namespace LisImages.Tests
         {
             string record = Folder("xa", "0001-ORD");
             for (int n = 6; n >= 1; n--) Page(record, "0" + n + "gcn_p.jpg", 40 + n);
+            File.WriteAllText(Path.Combine(record, "07gcn_bad.jpg"), "not an image");
             Ui.Run(() =>
             {
                 using (Driver app = new Driver())
                 {
                     app.Browse("browseOutputButton", record);
                     app.Click("convertFolderButton");
-                    Assert.Single(app.Messages);
+                    // An image that can't be read is named, and left out.
+                    Assert.Equal(2, app.Messages.Count);
+                    Assert.StartsWith("Không chuyển được file ảnh " + record + "/07gcn_bad.jpg sang PDF: ", app.Messages[0]);
                     Assert.Equal(new[] { 41, 42, 43, 44, 45, 46 }, ImageWidths(Path.Combine(Root, "0001-ORD", "GCN-ORD.pdf")));
                 }
             });
@@ -105,7 +110,9 @@ namespace LisImages.Tests
             Page(Folder("xa", "12-345-7_scan"), "01tlt_1.jpg");
             Page(Folder("xa", "10-25"), "02ban_1.jpg");
             Page(Folder("xa", "10-25"), "03xyz_1.jpg");
+            Page(Folder("xa", "10-25"), "4.jpg");
             Page(Folder("xa", "Temp"), "01GCN_9.jpg");
+            Page(Folder("xa", "scan"), "01gcn_1.jpg");
             Index(Path.Combine(Root, "dc.xlsx"), IndexHeader, new[] { "10", "25", "", "", "0012", "" });
             Ui.Run(() =>
             {
@@ -120,6 +127,8 @@ namespace LisImages.Tests
                     Assert.Equal(new[] { "GCN-7.pdf" }, Names(Path.Combine(Root, "12-345")));
                     Assert.Equal(new[] { "GCN-10-25.pdf", "GT-10-25.pdf" }, Names(Path.Combine(Root, "10-25")));
                     Assert.False(Directory.Exists(Path.Combine(Root, "Temp")));
+                    // A name without sheet-parcel keeps its own name.
+                    Assert.Equal(new[] { "GCN-scan.pdf" }, Names(Path.Combine(Root, "scan")));
 
                     // With the index: column E names the folder A-B.
                     Directory.Delete(Path.Combine(Root, "10-25"), true);
@@ -129,6 +138,17 @@ namespace LisImages.Tests
                     app.Click("convertSubfoldersButton");
                     Assert.Single(app.Messages);
                     Assert.Equal(new[] { "GCN-10-25.pdf", "GCN-ABC.pdf", "GT-10-25.pdf" }, Names(Path.Combine(Root, "10-25")));
+
+                    // Sheet-parcel names with dc.xls of five columns: no sixth column names the file.
+                    app.Messages.Clear();
+                    File.Delete(Path.Combine(Root, "dc.xlsx"));
+                    Index(Path.Combine(Root, "dc.xlsx"), IndexHeader.Take(5).ToArray(), new[] { "12", "345", "", "", "" });
+                    app.Check("embedMetadataCheck", true);
+                    app.Choose("pngFormatRadio");
+                    app.Browse("browseOutputButton", xa);
+                    app.Click("convertSubfoldersButton");
+                    Assert.Single(app.Messages);
+                    Assert.Equal(new[] { "GCN-12-345.pdf", "GCN-7.pdf" }, Names(Path.Combine(Root, "12-345")));
                 }
             });
         }
@@ -141,6 +161,7 @@ namespace LisImages.Tests
             Page(record, "00own_1.jpg");
             Page(Folder("xa", "Thua 12-345", "GCN-01"), "p1.jpg");
             Page(Folder("xa", "Thua 12-345", "GT-02"), "p2.jpg");
+            Page(Folder("xa", "Thua 7"), "00own_1.jpg");
             Ui.Run(() =>
             {
                 using (Driver app = new Driver())
@@ -156,6 +177,7 @@ namespace LisImages.Tests
                     app.Check("keepAspectCheck", false);
                     app.Click("convertSubfoldersButton");
                     Assert.Equal(3, Names(Path.Combine(Root, "12-345")).Length);
+                    Assert.Equal(new[] { "GT-7.pdf" }, Names(Path.Combine(Root, "7")));
                 }
             });
         }
@@ -168,6 +190,7 @@ namespace LisImages.Tests
             Page(Folder("xa", "sort", "AB 123456"), "gcn1.jpg");
             Page(Folder("xa", "sort", "AB 123456"), "scan2.jpg");
             Page(Folder("xa", "sort", "AB 123456"), "p03.jpg");
+            Page(Folder("xa", "sort", "AB 123456"), "p.jpg");
             Page(Folder("xa", "sort", "123%2FQĐ"), "gcn1.jpg");
             Ui.Run(() =>
             {
@@ -175,11 +198,15 @@ namespace LisImages.Tests
                 {
                     app.Choose("singleModeRadio");
                     app.Choose("bmpRadio");
+                    app.Click("sortMergeButton");
+                    Assert.Equal("Vui lòng chọn thư mục chứa ảnh!", app.OneMessage());
+                    Assert.False(app.Get<System.Windows.Forms.ProgressBar>("conversionProgress").Visible);
                     app.Browse("browseHelpButton", sort);
                     app.Click("sortMergeButton");
                     Assert.Equal("Đã ghép và chuyển xong file ảnh ở tất cả các thư mục con sang PDF.", app.OneMessage());
                     Assert.Equal(new[] { "08869-GCN-AB 123456.pdf", "08869-GT-AB 123456.pdf" }, Names(Path.Combine(Root, "xa", "10-25")));
                     Assert.Equal(new[] { 2, 0 }, app.Form.getNumberPage(Path.Combine(Root, "xa", "10-25", "08869-GCN-AB 123456.pdf")));
+                    Assert.Equal(new[] { 2, 0 }, app.Form.getNumberPage(Path.Combine(Root, "xa", "10-25", "08869-GT-AB 123456.pdf")));
                     Assert.Equal(new[] { "08869-GCN-123%2FQĐ.pdf" }, Names(Path.Combine(Root, "xa", "12-7")));
                     Assert.Empty(Names(Path.Combine(sort, "AB 123456"), "*.pdf"));
                 }

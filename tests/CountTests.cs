@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace LisImages.Tests
@@ -74,8 +75,8 @@ namespace LisImages.Tests
             Pdf(Path.Combine(Folder("records", "rec1"), "08869-GCN-1.pdf"), A4, A3);
             Pdf(Path.Combine(Folder("records", "rec1"), "08869-GT-1.pdf"), A4, A4);
             Pdf(Path.Combine(Folder("records", "rec2"), "GCN-a.pdf"), A4);
-            Pdf(Path.Combine(Folder("records", "rec2"), "gcn-b.pdf"), A4);
-            Folder("records", "rec3");
+            Pdf(Path.Combine(Folder("records", "rec2"), "gcn-b&c.pdf"), A4);
+            Folder("records", "rec3 & co");
             foreach (string name in new[] { "GCN-1.pdf", "GCN-2.pdf", "GCN-3.pdf" }) Pdf(Path.Combine(Folder("records", "rec4"), name), A3);
             string report = StartupPath + "/Export/SoTrangHoSoPDF.xls";
             if (File.Exists(report)) File.Delete(report);
@@ -104,6 +105,11 @@ namespace LisImages.Tests
                         + "<Cell ss:StyleID='s89'><Data ss:Type='String'>2</Data></Cell> \n<Cell ss:StyleID='s89'><Data ss:Type='String'>0</Data></Cell>", text);
                     Assert.Contains("Tổng cộng có: 4 hồ sơ lưu trữ 7 file.", text);
                     Assert.Contains("Trong đó có: 6 file GCN bao gồm 4 trang A3,  3 trang A4.", text);
+                    // The report loads as XML, with an ampersand in a folder or file name.
+                    XmlDocument xml = new XmlDocument();
+                    xml.Load(report);
+                    Assert.Contains("rec3 & co", xml.DocumentElement.InnerText);
+                    Assert.Contains("gcn-b&c", xml.DocumentElement.InnerText);
 
                     app.Click("ExportButton");
                     Assert.Equal(new FileInfo(report).FullName, Opened());

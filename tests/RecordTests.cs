@@ -152,6 +152,7 @@ namespace LisImages.Tests
             Page(temp, "01GCN_p1.jpg");
             Page(temp, "02GT_p2.jpg");
             Page(temp, "03gcn_p3.jpg");
+            Page(temp, "4.jpg");
             Ui.Run(() =>
             {
                 using (Driver app = new Driver())
@@ -166,8 +167,8 @@ namespace LisImages.Tests
                     Assert.Equal("Đã chuyển xong các file ảnh sang PDF vào thư mục " + Path.Combine(Root, "xa") + "\\10-25", app.OneMessage());
                     Assert.Equal(new[] { "08869-GCN-AB 123456.pdf", "08869-GT-AB 123456.pdf" }, Names(output));
                     Assert.Equal(new[] { 2, 0 }, app.Form.getNumberPage(Path.Combine(output, "08869-GCN-AB 123456.pdf")));
-                    Assert.Equal(new[] { 1, 0 }, app.Form.getNumberPage(Path.Combine(output, "08869-GT-AB 123456.pdf")));
-                    Assert.Equal(new[] { "01GCN_p1.jpg", "02GT_p2.jpg", "03gcn_p3.jpg" }, Names(Path.Combine(scan, "08869-10-25")));
+                    Assert.Equal(new[] { 2, 0 }, app.Form.getNumberPage(Path.Combine(output, "08869-GT-AB 123456.pdf")));
+                    Assert.Equal(new[] { "01GCN_p1.jpg", "02GT_p2.jpg", "03gcn_p3.jpg", "4.jpg" }, Names(Path.Combine(scan, "08869-10-25")));
                     Assert.Equal("", app.Text("numberStartBox"));
                     Assert.Equal("", app.Text("heightBox"));
                 }
