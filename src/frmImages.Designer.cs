@@ -14,69 +14,69 @@ namespace LisImages
         private System.Windows.Forms.Label StatusLabel;
         private LisImages.Components.MyXPButton ExportButton;
         private System.Windows.Forms.Panel optionsPanel;
-        private System.Windows.Forms.Panel layoutPanel;
-        private System.Windows.Forms.Panel gridPanel;
-        private System.Windows.Forms.GroupBox exifGroup;
+        private System.Windows.Forms.Panel scanSortPanel;
+        private System.Windows.Forms.Panel orderPanel;
+        private System.Windows.Forms.GroupBox communeGroup;
         private System.Windows.Forms.GroupBox modeGroup;
         private System.Windows.Forms.TextBox outputPathBox;
         private System.Windows.Forms.Button browseOutputButton;
         private System.Windows.Forms.TabControl mainTabs;
         private System.Windows.Forms.ProgressBar exportProgress;
-        private System.Windows.Forms.RadioButton singleModeRadio;
+        private System.Windows.Forms.RadioButton databaseModeRadio;
         private System.Windows.Forms.RadioButton batchModeRadio;
-        private System.Windows.Forms.RadioButton tiffRadio;
-        private System.Windows.Forms.RadioButton bmpRadio;
+        private System.Windows.Forms.RadioButton scanRadio;
+        private System.Windows.Forms.RadioButton sortRadio;
         private System.Windows.Forms.CheckBox chkDirectMode;
         private System.Windows.Forms.CheckBox chkFolderMode;
-        private System.Windows.Forms.CheckBox autoRotateCheck;
+        private System.Windows.Forms.CheckBox autoNumberCheck;
         private System.Windows.Forms.CheckBox chkSearchFolder;
-        private System.Windows.Forms.Label numberStartLabel;
-        private System.Windows.Forms.TextBox numberStartBox;
-        private System.Windows.Forms.Label nameTemplateLabel;
-        private System.Windows.Forms.TextBox nameTemplateBox;
-        private System.Windows.Forms.Label heightLabel;
-        private System.Windows.Forms.TextBox heightBox;
-        private System.Windows.Forms.Label widthLabel;
-        private System.Windows.Forms.TextBox txtModeValue;
+        private System.Windows.Forms.Label sheetLabel;
+        private System.Windows.Forms.TextBox sheetBox;
+        private System.Windows.Forms.Label parcelLabel;
+        private System.Windows.Forms.TextBox parcelBox;
+        private System.Windows.Forms.Label gcnLabel;
+        private System.Windows.Forms.TextBox gcnBox;
+        private System.Windows.Forms.Label folderNumberLabel;
+        private System.Windows.Forms.TextBox txtFolderNumber;
         private System.Windows.Forms.RadioButton sortByDateRadio;
         private System.Windows.Forms.Label columnsLabel;
         private System.Windows.Forms.Label thumbnailSizeLabel;
         private System.Windows.Forms.Label marginLabel;
         private System.Windows.Forms.Button cancelButton;
-        private System.Windows.Forms.ComboBox fontCombo;
-        private System.Windows.Forms.ComboBox watermarkPositionCombo;
-        private System.Windows.Forms.ComboBox opacityCombo;
-        private System.Windows.Forms.TextBox fontSizeBox;
-        private System.Windows.Forms.Label modeLabel;
-        private System.Windows.Forms.RadioButton spanishRadio;
-        private System.Windows.Forms.RadioButton dutchRadio;
-        private System.Windows.Forms.RadioButton gplLicenseRadio;
-        private System.Windows.Forms.RadioButton mitLicenseRadio;
-        private System.Windows.Forms.TextBox makeBox;
-        private System.Windows.Forms.TextBox lensBox;
-        private System.Windows.Forms.TextBox serialBox;
-        private System.Windows.Forms.TextBox modelBox;
-        private System.Windows.Forms.TextBox softwareBox;
-        private System.Windows.Forms.TextBox gpsBox;
-        private System.Windows.Forms.TextBox flashBox;
-        private System.Windows.Forms.TextBox isoBox;
-        private System.Windows.Forms.TextBox focalLengthBox;
-        private System.Windows.Forms.TextBox apertureBox;
-        private System.Windows.Forms.TextBox exposureBox;
-        private System.Windows.Forms.TextBox cameraBox;
-        private System.Windows.Forms.TextBox orientationBox;
-        private System.Windows.Forms.TextBox sizeBox;
-        private System.Windows.Forms.TextBox dateBox;
-        private System.Windows.Forms.TextBox creditBox;
-        private System.Windows.Forms.TextBox keywordsBox;
-        private System.Windows.Forms.TextBox commentBox;
-        private System.Windows.Forms.TextBox titleBox;
-        private System.Windows.Forms.TextBox authorBox;
-        private System.Windows.Forms.TextBox websiteBox;
-        private System.Windows.Forms.TextBox emailBox;
-        private System.Windows.Forms.TextBox nameBox;
-        private System.Windows.Forms.TextBox copyrightBox;
-        private System.Windows.Forms.TextBox versionBox;
+        private System.Windows.Forms.ComboBox provinceCombo;
+        private System.Windows.Forms.ComboBox districtCombo;
+        private System.Windows.Forms.ComboBox communeCombo;
+        private System.Windows.Forms.TextBox communeCodeBox;
+        private System.Windows.Forms.Label communeLabel;
+        private System.Windows.Forms.RadioButton currentGcnRadio;
+        private System.Windows.Forms.RadioButton oldGcnRadio;
+        private System.Windows.Forms.RadioButton defaultOrderRadio;
+        private System.Windows.Forms.RadioButton ownOrderRadio;
+        private System.Windows.Forms.TextBox orderBox01;
+        private System.Windows.Forms.TextBox orderBox02;
+        private System.Windows.Forms.TextBox orderBox03;
+        private System.Windows.Forms.TextBox orderBox04;
+        private System.Windows.Forms.TextBox orderBox05;
+        private System.Windows.Forms.TextBox orderBox06;
+        private System.Windows.Forms.TextBox orderBox07;
+        private System.Windows.Forms.TextBox orderBox08;
+        private System.Windows.Forms.TextBox orderBox09;
+        private System.Windows.Forms.TextBox orderBox10;
+        private System.Windows.Forms.TextBox orderBox11;
+        private System.Windows.Forms.TextBox orderBox12;
+        private System.Windows.Forms.TextBox orderBox13;
+        private System.Windows.Forms.TextBox orderBox14;
+        private System.Windows.Forms.TextBox orderBox15;
+        private System.Windows.Forms.TextBox orderBox16;
+        private System.Windows.Forms.TextBox orderBox17;
+        private System.Windows.Forms.TextBox orderBox18;
+        private System.Windows.Forms.TextBox orderBox19;
+        private System.Windows.Forms.TextBox orderBox20;
+        private System.Windows.Forms.TextBox orderBox21;
+        private System.Windows.Forms.TextBox orderBox22;
+        private System.Windows.Forms.TextBox orderBox23;
+        private System.Windows.Forms.TextBox orderBox24;
+        private System.Windows.Forms.TextBox orderBox25;
         private System.Windows.Forms.Button saveOrderButton;
         private System.Windows.Forms.TabPage imagesTab;
         private System.Windows.Forms.TabPage foldersTab;
@@ -150,61 +150,61 @@ namespace LisImages
         {
             this.components = new System.ComponentModel.Container();
             this.optionsPanel = new System.Windows.Forms.Panel();
-            this.singleModeRadio = new System.Windows.Forms.RadioButton();
+            this.databaseModeRadio = new System.Windows.Forms.RadioButton();
             this.batchModeRadio = new System.Windows.Forms.RadioButton();
-            this.layoutPanel = new System.Windows.Forms.Panel();
-            this.tiffRadio = new System.Windows.Forms.RadioButton();
-            this.bmpRadio = new System.Windows.Forms.RadioButton();
-            this.gridPanel = new System.Windows.Forms.Panel();
-            this.gplLicenseRadio = new System.Windows.Forms.RadioButton();
-            this.mitLicenseRadio = new System.Windows.Forms.RadioButton();
-            this.makeBox = new System.Windows.Forms.TextBox();
-            this.lensBox = new System.Windows.Forms.TextBox();
-            this.serialBox = new System.Windows.Forms.TextBox();
-            this.modelBox = new System.Windows.Forms.TextBox();
-            this.softwareBox = new System.Windows.Forms.TextBox();
-            this.gpsBox = new System.Windows.Forms.TextBox();
-            this.flashBox = new System.Windows.Forms.TextBox();
-            this.isoBox = new System.Windows.Forms.TextBox();
-            this.focalLengthBox = new System.Windows.Forms.TextBox();
-            this.apertureBox = new System.Windows.Forms.TextBox();
-            this.exposureBox = new System.Windows.Forms.TextBox();
-            this.cameraBox = new System.Windows.Forms.TextBox();
-            this.orientationBox = new System.Windows.Forms.TextBox();
-            this.sizeBox = new System.Windows.Forms.TextBox();
-            this.dateBox = new System.Windows.Forms.TextBox();
-            this.creditBox = new System.Windows.Forms.TextBox();
-            this.keywordsBox = new System.Windows.Forms.TextBox();
-            this.commentBox = new System.Windows.Forms.TextBox();
-            this.titleBox = new System.Windows.Forms.TextBox();
-            this.authorBox = new System.Windows.Forms.TextBox();
-            this.websiteBox = new System.Windows.Forms.TextBox();
-            this.emailBox = new System.Windows.Forms.TextBox();
-            this.nameBox = new System.Windows.Forms.TextBox();
-            this.copyrightBox = new System.Windows.Forms.TextBox();
-            this.versionBox = new System.Windows.Forms.TextBox();
+            this.scanSortPanel = new System.Windows.Forms.Panel();
+            this.scanRadio = new System.Windows.Forms.RadioButton();
+            this.sortRadio = new System.Windows.Forms.RadioButton();
+            this.orderPanel = new System.Windows.Forms.Panel();
+            this.defaultOrderRadio = new System.Windows.Forms.RadioButton();
+            this.ownOrderRadio = new System.Windows.Forms.RadioButton();
+            this.orderBox01 = new System.Windows.Forms.TextBox();
+            this.orderBox02 = new System.Windows.Forms.TextBox();
+            this.orderBox03 = new System.Windows.Forms.TextBox();
+            this.orderBox04 = new System.Windows.Forms.TextBox();
+            this.orderBox05 = new System.Windows.Forms.TextBox();
+            this.orderBox06 = new System.Windows.Forms.TextBox();
+            this.orderBox07 = new System.Windows.Forms.TextBox();
+            this.orderBox08 = new System.Windows.Forms.TextBox();
+            this.orderBox09 = new System.Windows.Forms.TextBox();
+            this.orderBox10 = new System.Windows.Forms.TextBox();
+            this.orderBox11 = new System.Windows.Forms.TextBox();
+            this.orderBox12 = new System.Windows.Forms.TextBox();
+            this.orderBox13 = new System.Windows.Forms.TextBox();
+            this.orderBox14 = new System.Windows.Forms.TextBox();
+            this.orderBox15 = new System.Windows.Forms.TextBox();
+            this.orderBox16 = new System.Windows.Forms.TextBox();
+            this.orderBox17 = new System.Windows.Forms.TextBox();
+            this.orderBox18 = new System.Windows.Forms.TextBox();
+            this.orderBox19 = new System.Windows.Forms.TextBox();
+            this.orderBox20 = new System.Windows.Forms.TextBox();
+            this.orderBox21 = new System.Windows.Forms.TextBox();
+            this.orderBox22 = new System.Windows.Forms.TextBox();
+            this.orderBox23 = new System.Windows.Forms.TextBox();
+            this.orderBox24 = new System.Windows.Forms.TextBox();
+            this.orderBox25 = new System.Windows.Forms.TextBox();
             this.saveOrderButton = new System.Windows.Forms.Button();
-            this.exifGroup = new System.Windows.Forms.GroupBox();
-            this.fontCombo = new System.Windows.Forms.ComboBox();
-            this.watermarkPositionCombo = new System.Windows.Forms.ComboBox();
-            this.opacityCombo = new System.Windows.Forms.ComboBox();
-            this.fontSizeBox = new System.Windows.Forms.TextBox();
-            this.modeLabel = new System.Windows.Forms.Label();
-            this.spanishRadio = new System.Windows.Forms.RadioButton();
-            this.dutchRadio = new System.Windows.Forms.RadioButton();
+            this.communeGroup = new System.Windows.Forms.GroupBox();
+            this.provinceCombo = new System.Windows.Forms.ComboBox();
+            this.districtCombo = new System.Windows.Forms.ComboBox();
+            this.communeCombo = new System.Windows.Forms.ComboBox();
+            this.communeCodeBox = new System.Windows.Forms.TextBox();
+            this.communeLabel = new System.Windows.Forms.Label();
+            this.currentGcnRadio = new System.Windows.Forms.RadioButton();
+            this.oldGcnRadio = new System.Windows.Forms.RadioButton();
             this.modeGroup = new System.Windows.Forms.GroupBox();
             this.chkDirectMode = new System.Windows.Forms.CheckBox();
             this.chkFolderMode = new System.Windows.Forms.CheckBox();
-            this.autoRotateCheck = new System.Windows.Forms.CheckBox();
+            this.autoNumberCheck = new System.Windows.Forms.CheckBox();
             this.chkSearchFolder = new System.Windows.Forms.CheckBox();
-            this.numberStartLabel = new System.Windows.Forms.Label();
-            this.numberStartBox = new System.Windows.Forms.TextBox();
-            this.nameTemplateLabel = new System.Windows.Forms.Label();
-            this.nameTemplateBox = new System.Windows.Forms.TextBox();
-            this.heightLabel = new System.Windows.Forms.Label();
-            this.heightBox = new System.Windows.Forms.TextBox();
-            this.widthLabel = new System.Windows.Forms.Label();
-            this.txtModeValue = new System.Windows.Forms.TextBox();
+            this.sheetLabel = new System.Windows.Forms.Label();
+            this.sheetBox = new System.Windows.Forms.TextBox();
+            this.parcelLabel = new System.Windows.Forms.Label();
+            this.parcelBox = new System.Windows.Forms.TextBox();
+            this.gcnLabel = new System.Windows.Forms.Label();
+            this.gcnBox = new System.Windows.Forms.TextBox();
+            this.folderNumberLabel = new System.Windows.Forms.Label();
+            this.txtFolderNumber = new System.Windows.Forms.TextBox();
             this.sortByDateRadio = new System.Windows.Forms.RadioButton();
             this.columnsLabel = new System.Windows.Forms.Label();
             this.thumbnailSizeLabel = new System.Windows.Forms.Label();
@@ -281,9 +281,9 @@ namespace LisImages
             this.folderBrowser = new System.Windows.Forms.FolderBrowserDialog();
             this.thumbnailImages = new System.Windows.Forms.ImageList(this.components);
             this.optionsPanel.SuspendLayout();
-            this.layoutPanel.SuspendLayout();
-            this.gridPanel.SuspendLayout();
-            this.exifGroup.SuspendLayout();
+            this.scanSortPanel.SuspendLayout();
+            this.orderPanel.SuspendLayout();
+            this.communeGroup.SuspendLayout();
             this.modeGroup.SuspendLayout();
             this.mainTabs.SuspendLayout();
             this.imagesTab.SuspendLayout();
@@ -300,23 +300,23 @@ namespace LisImages
             // 
             // optionsPanel
             // 
-            this.optionsPanel.Controls.Add(this.singleModeRadio);
+            this.optionsPanel.Controls.Add(this.databaseModeRadio);
             this.optionsPanel.Controls.Add(this.batchModeRadio);
             this.optionsPanel.Location = new System.Drawing.Point(3, 3);
             this.optionsPanel.Name = "optionsPanel";
             this.optionsPanel.Size = new System.Drawing.Size(270, 26);
             this.optionsPanel.TabIndex = 0;
             // 
-            // singleModeRadio
+            // databaseModeRadio
             // 
-            this.singleModeRadio.AutoSize = true;
-            this.singleModeRadio.Location = new System.Drawing.Point(3, 4);
-            this.singleModeRadio.Name = "singleModeRadio";
-            this.singleModeRadio.Size = new System.Drawing.Size(113, 17);
-            this.singleModeRadio.TabIndex = 0;
-            this.singleModeRadio.Text = "Kết nối CESDATA";
-            this.singleModeRadio.UseVisualStyleBackColor = true;
-            this.singleModeRadio.CheckedChanged += new System.EventHandler(this.OnMellazaModeChanged);
+            this.databaseModeRadio.AutoSize = true;
+            this.databaseModeRadio.Location = new System.Drawing.Point(3, 4);
+            this.databaseModeRadio.Name = "databaseModeRadio";
+            this.databaseModeRadio.Size = new System.Drawing.Size(113, 17);
+            this.databaseModeRadio.TabIndex = 0;
+            this.databaseModeRadio.Text = "Kết nối CESDATA";
+            this.databaseModeRadio.UseVisualStyleBackColor = true;
+            this.databaseModeRadio.CheckedChanged += new System.EventHandler(this.OnMellazaModeChanged);
             // 
             // batchModeRadio
             // 
@@ -331,270 +331,270 @@ namespace LisImages
             this.batchModeRadio.UseVisualStyleBackColor = true;
             this.batchModeRadio.CheckedChanged += new System.EventHandler(this.OnCompactLayoutChanged);
             // 
-            // layoutPanel
+            // scanSortPanel
             // 
-            this.layoutPanel.Controls.Add(this.tiffRadio);
-            this.layoutPanel.Controls.Add(this.bmpRadio);
-            this.layoutPanel.Location = new System.Drawing.Point(3, 31);
-            this.layoutPanel.Name = "layoutPanel";
-            this.layoutPanel.Size = new System.Drawing.Size(270, 26);
-            this.layoutPanel.TabIndex = 1;
+            this.scanSortPanel.Controls.Add(this.scanRadio);
+            this.scanSortPanel.Controls.Add(this.sortRadio);
+            this.scanSortPanel.Location = new System.Drawing.Point(3, 31);
+            this.scanSortPanel.Name = "scanSortPanel";
+            this.scanSortPanel.Size = new System.Drawing.Size(270, 26);
+            this.scanSortPanel.TabIndex = 1;
             // 
-            // tiffRadio
+            // scanRadio
             // 
-            this.tiffRadio.AutoSize = true;
-            this.tiffRadio.Checked = true;
-            this.tiffRadio.Location = new System.Drawing.Point(3, 4);
-            this.tiffRadio.Name = "tiffRadio";
-            this.tiffRadio.Size = new System.Drawing.Size(69, 17);
-            this.tiffRadio.TabIndex = 0;
-            this.tiffRadio.TabStop = true;
-            this.tiffRadio.Text = "Quét ảnh";
-            this.tiffRadio.UseVisualStyleBackColor = true;
-            this.tiffRadio.CheckedChanged += new System.EventHandler(this.OnSortDisabledChanged);
+            this.scanRadio.AutoSize = true;
+            this.scanRadio.Checked = true;
+            this.scanRadio.Location = new System.Drawing.Point(3, 4);
+            this.scanRadio.Name = "scanRadio";
+            this.scanRadio.Size = new System.Drawing.Size(69, 17);
+            this.scanRadio.TabIndex = 0;
+            this.scanRadio.TabStop = true;
+            this.scanRadio.Text = "Quét ảnh";
+            this.scanRadio.UseVisualStyleBackColor = true;
+            this.scanRadio.CheckedChanged += new System.EventHandler(this.OnSortDisabledChanged);
             // 
-            // bmpRadio
+            // sortRadio
             // 
-            this.bmpRadio.AutoSize = true;
-            this.bmpRadio.Location = new System.Drawing.Point(135, 4);
-            this.bmpRadio.Name = "bmpRadio";
-            this.bmpRadio.Size = new System.Drawing.Size(63, 17);
-            this.bmpRadio.TabIndex = 1;
-            this.bmpRadio.Text = "Sắp xếp";
-            this.bmpRadio.UseVisualStyleBackColor = true;
-            this.bmpRadio.CheckedChanged += new System.EventHandler(this.OnSortEnabledChanged);
+            this.sortRadio.AutoSize = true;
+            this.sortRadio.Location = new System.Drawing.Point(135, 4);
+            this.sortRadio.Name = "sortRadio";
+            this.sortRadio.Size = new System.Drawing.Size(63, 17);
+            this.sortRadio.TabIndex = 1;
+            this.sortRadio.Text = "Sắp xếp";
+            this.sortRadio.UseVisualStyleBackColor = true;
+            this.sortRadio.CheckedChanged += new System.EventHandler(this.OnSortEnabledChanged);
             // 
-            // gridPanel
+            // orderPanel
             // 
-            this.gridPanel.Controls.Add(this.gplLicenseRadio);
-            this.gridPanel.Controls.Add(this.mitLicenseRadio);
-            this.gridPanel.Controls.Add(this.makeBox);
-            this.gridPanel.Controls.Add(this.lensBox);
-            this.gridPanel.Controls.Add(this.serialBox);
-            this.gridPanel.Controls.Add(this.modelBox);
-            this.gridPanel.Controls.Add(this.softwareBox);
-            this.gridPanel.Controls.Add(this.gpsBox);
-            this.gridPanel.Controls.Add(this.flashBox);
-            this.gridPanel.Controls.Add(this.isoBox);
-            this.gridPanel.Controls.Add(this.focalLengthBox);
-            this.gridPanel.Controls.Add(this.apertureBox);
-            this.gridPanel.Controls.Add(this.exposureBox);
-            this.gridPanel.Controls.Add(this.cameraBox);
-            this.gridPanel.Controls.Add(this.orientationBox);
-            this.gridPanel.Controls.Add(this.sizeBox);
-            this.gridPanel.Controls.Add(this.dateBox);
-            this.gridPanel.Controls.Add(this.creditBox);
-            this.gridPanel.Controls.Add(this.keywordsBox);
-            this.gridPanel.Controls.Add(this.commentBox);
-            this.gridPanel.Controls.Add(this.titleBox);
-            this.gridPanel.Controls.Add(this.authorBox);
-            this.gridPanel.Controls.Add(this.websiteBox);
-            this.gridPanel.Controls.Add(this.emailBox);
-            this.gridPanel.Controls.Add(this.nameBox);
-            this.gridPanel.Controls.Add(this.copyrightBox);
-            this.gridPanel.Controls.Add(this.versionBox);
-            this.gridPanel.Controls.Add(this.saveOrderButton);
-            this.gridPanel.Location = new System.Drawing.Point(3, 350);
-            this.gridPanel.Name = "gridPanel";
-            this.gridPanel.Size = new System.Drawing.Size(270, 192);
-            this.gridPanel.TabIndex = 2;
+            this.orderPanel.Controls.Add(this.defaultOrderRadio);
+            this.orderPanel.Controls.Add(this.ownOrderRadio);
+            this.orderPanel.Controls.Add(this.orderBox01);
+            this.orderPanel.Controls.Add(this.orderBox02);
+            this.orderPanel.Controls.Add(this.orderBox03);
+            this.orderPanel.Controls.Add(this.orderBox04);
+            this.orderPanel.Controls.Add(this.orderBox05);
+            this.orderPanel.Controls.Add(this.orderBox06);
+            this.orderPanel.Controls.Add(this.orderBox07);
+            this.orderPanel.Controls.Add(this.orderBox08);
+            this.orderPanel.Controls.Add(this.orderBox09);
+            this.orderPanel.Controls.Add(this.orderBox10);
+            this.orderPanel.Controls.Add(this.orderBox11);
+            this.orderPanel.Controls.Add(this.orderBox12);
+            this.orderPanel.Controls.Add(this.orderBox13);
+            this.orderPanel.Controls.Add(this.orderBox14);
+            this.orderPanel.Controls.Add(this.orderBox15);
+            this.orderPanel.Controls.Add(this.orderBox16);
+            this.orderPanel.Controls.Add(this.orderBox17);
+            this.orderPanel.Controls.Add(this.orderBox18);
+            this.orderPanel.Controls.Add(this.orderBox19);
+            this.orderPanel.Controls.Add(this.orderBox20);
+            this.orderPanel.Controls.Add(this.orderBox21);
+            this.orderPanel.Controls.Add(this.orderBox22);
+            this.orderPanel.Controls.Add(this.orderBox23);
+            this.orderPanel.Controls.Add(this.orderBox24);
+            this.orderPanel.Controls.Add(this.orderBox25);
+            this.orderPanel.Controls.Add(this.saveOrderButton);
+            this.orderPanel.Location = new System.Drawing.Point(3, 350);
+            this.orderPanel.Name = "orderPanel";
+            this.orderPanel.Size = new System.Drawing.Size(270, 192);
+            this.orderPanel.TabIndex = 2;
             // 
-            // gplLicenseRadio
+            // defaultOrderRadio
             // 
-            this.gplLicenseRadio.AutoSize = true;
-            this.gplLicenseRadio.Checked = true;
-            this.gplLicenseRadio.Location = new System.Drawing.Point(3, 3);
-            this.gplLicenseRadio.Name = "gplLicenseRadio";
-            this.gplLicenseRadio.Size = new System.Drawing.Size(113, 17);
-            this.gplLicenseRadio.TabIndex = 0;
-            this.gplLicenseRadio.TabStop = true;
-            this.gplLicenseRadio.Text = "Thứ tự mặc định";
-            this.gplLicenseRadio.UseVisualStyleBackColor = true;
+            this.defaultOrderRadio.AutoSize = true;
+            this.defaultOrderRadio.Checked = true;
+            this.defaultOrderRadio.Location = new System.Drawing.Point(3, 3);
+            this.defaultOrderRadio.Name = "defaultOrderRadio";
+            this.defaultOrderRadio.Size = new System.Drawing.Size(113, 17);
+            this.defaultOrderRadio.TabIndex = 0;
+            this.defaultOrderRadio.TabStop = true;
+            this.defaultOrderRadio.Text = "Thứ tự mặc định";
+            this.defaultOrderRadio.UseVisualStyleBackColor = true;
             // 
-            // mitLicenseRadio
+            // ownOrderRadio
             // 
-            this.mitLicenseRadio.AutoSize = true;
-            this.mitLicenseRadio.Location = new System.Drawing.Point(135, 3);
-            this.mitLicenseRadio.Name = "mitLicenseRadio";
-            this.mitLicenseRadio.Size = new System.Drawing.Size(94, 17);
-            this.mitLicenseRadio.TabIndex = 1;
-            this.mitLicenseRadio.Text = "Thứ tự riêng";
-            this.mitLicenseRadio.UseVisualStyleBackColor = true;
+            this.ownOrderRadio.AutoSize = true;
+            this.ownOrderRadio.Location = new System.Drawing.Point(135, 3);
+            this.ownOrderRadio.Name = "ownOrderRadio";
+            this.ownOrderRadio.Size = new System.Drawing.Size(94, 17);
+            this.ownOrderRadio.TabIndex = 1;
+            this.ownOrderRadio.Text = "Thứ tự riêng";
+            this.ownOrderRadio.UseVisualStyleBackColor = true;
             // 
-            // makeBox
+            // orderBox01
             // 
-            this.makeBox.Location = new System.Drawing.Point(3, 28);
-            this.makeBox.Name = "makeBox";
-            this.makeBox.Size = new System.Drawing.Size(40, 20);
-            this.makeBox.TabIndex = 2;
+            this.orderBox01.Location = new System.Drawing.Point(3, 28);
+            this.orderBox01.Name = "orderBox01";
+            this.orderBox01.Size = new System.Drawing.Size(40, 20);
+            this.orderBox01.TabIndex = 2;
             // 
-            // lensBox
+            // orderBox02
             // 
-            this.lensBox.Location = new System.Drawing.Point(47, 28);
-            this.lensBox.Name = "lensBox";
-            this.lensBox.Size = new System.Drawing.Size(40, 20);
-            this.lensBox.TabIndex = 3;
+            this.orderBox02.Location = new System.Drawing.Point(47, 28);
+            this.orderBox02.Name = "orderBox02";
+            this.orderBox02.Size = new System.Drawing.Size(40, 20);
+            this.orderBox02.TabIndex = 3;
             // 
-            // serialBox
+            // orderBox03
             // 
-            this.serialBox.Location = new System.Drawing.Point(91, 28);
-            this.serialBox.Name = "serialBox";
-            this.serialBox.Size = new System.Drawing.Size(40, 20);
-            this.serialBox.TabIndex = 4;
+            this.orderBox03.Location = new System.Drawing.Point(91, 28);
+            this.orderBox03.Name = "orderBox03";
+            this.orderBox03.Size = new System.Drawing.Size(40, 20);
+            this.orderBox03.TabIndex = 4;
             // 
-            // modelBox
+            // orderBox04
             // 
-            this.modelBox.Location = new System.Drawing.Point(135, 28);
-            this.modelBox.Name = "modelBox";
-            this.modelBox.Size = new System.Drawing.Size(40, 20);
-            this.modelBox.TabIndex = 5;
+            this.orderBox04.Location = new System.Drawing.Point(135, 28);
+            this.orderBox04.Name = "orderBox04";
+            this.orderBox04.Size = new System.Drawing.Size(40, 20);
+            this.orderBox04.TabIndex = 5;
             // 
-            // softwareBox
+            // orderBox05
             // 
-            this.softwareBox.Location = new System.Drawing.Point(179, 28);
-            this.softwareBox.Name = "softwareBox";
-            this.softwareBox.Size = new System.Drawing.Size(40, 20);
-            this.softwareBox.TabIndex = 6;
+            this.orderBox05.Location = new System.Drawing.Point(179, 28);
+            this.orderBox05.Name = "orderBox05";
+            this.orderBox05.Size = new System.Drawing.Size(40, 20);
+            this.orderBox05.TabIndex = 6;
             // 
-            // gpsBox
+            // orderBox06
             // 
-            this.gpsBox.Location = new System.Drawing.Point(3, 54);
-            this.gpsBox.Name = "gpsBox";
-            this.gpsBox.Size = new System.Drawing.Size(40, 20);
-            this.gpsBox.TabIndex = 7;
+            this.orderBox06.Location = new System.Drawing.Point(3, 54);
+            this.orderBox06.Name = "orderBox06";
+            this.orderBox06.Size = new System.Drawing.Size(40, 20);
+            this.orderBox06.TabIndex = 7;
             // 
-            // flashBox
+            // orderBox07
             // 
-            this.flashBox.Location = new System.Drawing.Point(47, 54);
-            this.flashBox.Name = "flashBox";
-            this.flashBox.Size = new System.Drawing.Size(40, 20);
-            this.flashBox.TabIndex = 8;
+            this.orderBox07.Location = new System.Drawing.Point(47, 54);
+            this.orderBox07.Name = "orderBox07";
+            this.orderBox07.Size = new System.Drawing.Size(40, 20);
+            this.orderBox07.TabIndex = 8;
             // 
-            // isoBox
+            // orderBox08
             // 
-            this.isoBox.Location = new System.Drawing.Point(91, 54);
-            this.isoBox.Name = "isoBox";
-            this.isoBox.Size = new System.Drawing.Size(40, 20);
-            this.isoBox.TabIndex = 9;
+            this.orderBox08.Location = new System.Drawing.Point(91, 54);
+            this.orderBox08.Name = "orderBox08";
+            this.orderBox08.Size = new System.Drawing.Size(40, 20);
+            this.orderBox08.TabIndex = 9;
             // 
-            // focalLengthBox
+            // orderBox09
             // 
-            this.focalLengthBox.Location = new System.Drawing.Point(135, 54);
-            this.focalLengthBox.Name = "focalLengthBox";
-            this.focalLengthBox.Size = new System.Drawing.Size(40, 20);
-            this.focalLengthBox.TabIndex = 10;
+            this.orderBox09.Location = new System.Drawing.Point(135, 54);
+            this.orderBox09.Name = "orderBox09";
+            this.orderBox09.Size = new System.Drawing.Size(40, 20);
+            this.orderBox09.TabIndex = 10;
             // 
-            // apertureBox
+            // orderBox10
             // 
-            this.apertureBox.Location = new System.Drawing.Point(179, 54);
-            this.apertureBox.Name = "apertureBox";
-            this.apertureBox.Size = new System.Drawing.Size(40, 20);
-            this.apertureBox.TabIndex = 11;
+            this.orderBox10.Location = new System.Drawing.Point(179, 54);
+            this.orderBox10.Name = "orderBox10";
+            this.orderBox10.Size = new System.Drawing.Size(40, 20);
+            this.orderBox10.TabIndex = 11;
             // 
-            // exposureBox
+            // orderBox11
             // 
-            this.exposureBox.Location = new System.Drawing.Point(3, 80);
-            this.exposureBox.Name = "exposureBox";
-            this.exposureBox.Size = new System.Drawing.Size(40, 20);
-            this.exposureBox.TabIndex = 12;
+            this.orderBox11.Location = new System.Drawing.Point(3, 80);
+            this.orderBox11.Name = "orderBox11";
+            this.orderBox11.Size = new System.Drawing.Size(40, 20);
+            this.orderBox11.TabIndex = 12;
             // 
-            // cameraBox
+            // orderBox12
             // 
-            this.cameraBox.Location = new System.Drawing.Point(47, 80);
-            this.cameraBox.Name = "cameraBox";
-            this.cameraBox.Size = new System.Drawing.Size(40, 20);
-            this.cameraBox.TabIndex = 13;
+            this.orderBox12.Location = new System.Drawing.Point(47, 80);
+            this.orderBox12.Name = "orderBox12";
+            this.orderBox12.Size = new System.Drawing.Size(40, 20);
+            this.orderBox12.TabIndex = 13;
             // 
-            // orientationBox
+            // orderBox13
             // 
-            this.orientationBox.Location = new System.Drawing.Point(91, 80);
-            this.orientationBox.Name = "orientationBox";
-            this.orientationBox.Size = new System.Drawing.Size(40, 20);
-            this.orientationBox.TabIndex = 14;
+            this.orderBox13.Location = new System.Drawing.Point(91, 80);
+            this.orderBox13.Name = "orderBox13";
+            this.orderBox13.Size = new System.Drawing.Size(40, 20);
+            this.orderBox13.TabIndex = 14;
             // 
-            // sizeBox
+            // orderBox14
             // 
-            this.sizeBox.Location = new System.Drawing.Point(135, 80);
-            this.sizeBox.Name = "sizeBox";
-            this.sizeBox.Size = new System.Drawing.Size(40, 20);
-            this.sizeBox.TabIndex = 15;
+            this.orderBox14.Location = new System.Drawing.Point(135, 80);
+            this.orderBox14.Name = "orderBox14";
+            this.orderBox14.Size = new System.Drawing.Size(40, 20);
+            this.orderBox14.TabIndex = 15;
             // 
-            // dateBox
+            // orderBox15
             // 
-            this.dateBox.Location = new System.Drawing.Point(179, 80);
-            this.dateBox.Name = "dateBox";
-            this.dateBox.Size = new System.Drawing.Size(40, 20);
-            this.dateBox.TabIndex = 16;
+            this.orderBox15.Location = new System.Drawing.Point(179, 80);
+            this.orderBox15.Name = "orderBox15";
+            this.orderBox15.Size = new System.Drawing.Size(40, 20);
+            this.orderBox15.TabIndex = 16;
             // 
-            // creditBox
+            // orderBox16
             // 
-            this.creditBox.Location = new System.Drawing.Point(3, 106);
-            this.creditBox.Name = "creditBox";
-            this.creditBox.Size = new System.Drawing.Size(40, 20);
-            this.creditBox.TabIndex = 17;
+            this.orderBox16.Location = new System.Drawing.Point(3, 106);
+            this.orderBox16.Name = "orderBox16";
+            this.orderBox16.Size = new System.Drawing.Size(40, 20);
+            this.orderBox16.TabIndex = 17;
             // 
-            // keywordsBox
+            // orderBox17
             // 
-            this.keywordsBox.Location = new System.Drawing.Point(47, 106);
-            this.keywordsBox.Name = "keywordsBox";
-            this.keywordsBox.Size = new System.Drawing.Size(40, 20);
-            this.keywordsBox.TabIndex = 18;
+            this.orderBox17.Location = new System.Drawing.Point(47, 106);
+            this.orderBox17.Name = "orderBox17";
+            this.orderBox17.Size = new System.Drawing.Size(40, 20);
+            this.orderBox17.TabIndex = 18;
             // 
-            // commentBox
+            // orderBox18
             // 
-            this.commentBox.Location = new System.Drawing.Point(91, 106);
-            this.commentBox.Name = "commentBox";
-            this.commentBox.Size = new System.Drawing.Size(40, 20);
-            this.commentBox.TabIndex = 19;
+            this.orderBox18.Location = new System.Drawing.Point(91, 106);
+            this.orderBox18.Name = "orderBox18";
+            this.orderBox18.Size = new System.Drawing.Size(40, 20);
+            this.orderBox18.TabIndex = 19;
             // 
-            // titleBox
+            // orderBox19
             // 
-            this.titleBox.Location = new System.Drawing.Point(135, 106);
-            this.titleBox.Name = "titleBox";
-            this.titleBox.Size = new System.Drawing.Size(40, 20);
-            this.titleBox.TabIndex = 20;
+            this.orderBox19.Location = new System.Drawing.Point(135, 106);
+            this.orderBox19.Name = "orderBox19";
+            this.orderBox19.Size = new System.Drawing.Size(40, 20);
+            this.orderBox19.TabIndex = 20;
             // 
-            // authorBox
+            // orderBox20
             // 
-            this.authorBox.Location = new System.Drawing.Point(179, 106);
-            this.authorBox.Name = "authorBox";
-            this.authorBox.Size = new System.Drawing.Size(40, 20);
-            this.authorBox.TabIndex = 21;
+            this.orderBox20.Location = new System.Drawing.Point(179, 106);
+            this.orderBox20.Name = "orderBox20";
+            this.orderBox20.Size = new System.Drawing.Size(40, 20);
+            this.orderBox20.TabIndex = 21;
             // 
-            // websiteBox
+            // orderBox21
             // 
-            this.websiteBox.Location = new System.Drawing.Point(3, 132);
-            this.websiteBox.Name = "websiteBox";
-            this.websiteBox.Size = new System.Drawing.Size(40, 20);
-            this.websiteBox.TabIndex = 22;
+            this.orderBox21.Location = new System.Drawing.Point(3, 132);
+            this.orderBox21.Name = "orderBox21";
+            this.orderBox21.Size = new System.Drawing.Size(40, 20);
+            this.orderBox21.TabIndex = 22;
             // 
-            // emailBox
+            // orderBox22
             // 
-            this.emailBox.Location = new System.Drawing.Point(47, 132);
-            this.emailBox.Name = "emailBox";
-            this.emailBox.Size = new System.Drawing.Size(40, 20);
-            this.emailBox.TabIndex = 23;
+            this.orderBox22.Location = new System.Drawing.Point(47, 132);
+            this.orderBox22.Name = "orderBox22";
+            this.orderBox22.Size = new System.Drawing.Size(40, 20);
+            this.orderBox22.TabIndex = 23;
             // 
-            // nameBox
+            // orderBox23
             // 
-            this.nameBox.Location = new System.Drawing.Point(91, 132);
-            this.nameBox.Name = "nameBox";
-            this.nameBox.Size = new System.Drawing.Size(40, 20);
-            this.nameBox.TabIndex = 24;
+            this.orderBox23.Location = new System.Drawing.Point(91, 132);
+            this.orderBox23.Name = "orderBox23";
+            this.orderBox23.Size = new System.Drawing.Size(40, 20);
+            this.orderBox23.TabIndex = 24;
             // 
-            // copyrightBox
+            // orderBox24
             // 
-            this.copyrightBox.Location = new System.Drawing.Point(135, 132);
-            this.copyrightBox.Name = "copyrightBox";
-            this.copyrightBox.Size = new System.Drawing.Size(40, 20);
-            this.copyrightBox.TabIndex = 25;
+            this.orderBox24.Location = new System.Drawing.Point(135, 132);
+            this.orderBox24.Name = "orderBox24";
+            this.orderBox24.Size = new System.Drawing.Size(40, 20);
+            this.orderBox24.TabIndex = 25;
             // 
-            // versionBox
+            // orderBox25
             // 
-            this.versionBox.Location = new System.Drawing.Point(179, 132);
-            this.versionBox.Name = "versionBox";
-            this.versionBox.Size = new System.Drawing.Size(40, 20);
-            this.versionBox.TabIndex = 26;
+            this.orderBox25.Location = new System.Drawing.Point(179, 132);
+            this.orderBox25.Name = "orderBox25";
+            this.orderBox25.Size = new System.Drawing.Size(40, 20);
+            this.orderBox25.TabIndex = 26;
             // 
             // saveOrderButton
             // 
@@ -606,113 +606,113 @@ namespace LisImages
             this.saveOrderButton.UseVisualStyleBackColor = true;
             this.saveOrderButton.Click += new System.EventHandler(this.SaveSortOrder);
             // 
-            // exifGroup
+            // communeGroup
             // 
-            this.exifGroup.Controls.Add(this.fontCombo);
-            this.exifGroup.Controls.Add(this.watermarkPositionCombo);
-            this.exifGroup.Controls.Add(this.opacityCombo);
-            this.exifGroup.Controls.Add(this.fontSizeBox);
-            this.exifGroup.Controls.Add(this.modeLabel);
-            this.exifGroup.Controls.Add(this.spanishRadio);
-            this.exifGroup.Controls.Add(this.dutchRadio);
-            this.exifGroup.Location = new System.Drawing.Point(3, 149);
-            this.exifGroup.Name = "exifGroup";
-            this.exifGroup.Size = new System.Drawing.Size(270, 194);
-            this.exifGroup.TabIndex = 3;
-            this.exifGroup.Text = "Đơn vị hành chính";
-            this.exifGroup.Visible = false;
+            this.communeGroup.Controls.Add(this.provinceCombo);
+            this.communeGroup.Controls.Add(this.districtCombo);
+            this.communeGroup.Controls.Add(this.communeCombo);
+            this.communeGroup.Controls.Add(this.communeCodeBox);
+            this.communeGroup.Controls.Add(this.communeLabel);
+            this.communeGroup.Controls.Add(this.currentGcnRadio);
+            this.communeGroup.Controls.Add(this.oldGcnRadio);
+            this.communeGroup.Location = new System.Drawing.Point(3, 149);
+            this.communeGroup.Name = "communeGroup";
+            this.communeGroup.Size = new System.Drawing.Size(270, 194);
+            this.communeGroup.TabIndex = 3;
+            this.communeGroup.Text = "Đơn vị hành chính";
+            this.communeGroup.Visible = false;
             // 
-            // fontCombo
+            // provinceCombo
             // 
-            this.fontCombo.DisplayMember = "Ten_Tinh";
-            this.fontCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fontCombo.FormattingEnabled = true;
-            this.fontCombo.Location = new System.Drawing.Point(6, 19);
-            this.fontCombo.Name = "fontCombo";
-            this.fontCombo.Size = new System.Drawing.Size(258, 21);
-            this.fontCombo.TabIndex = 0;
-            this.fontCombo.ValueMember = "Ma_Tinh";
-            this.fontCombo.SelectionChangeCommitted += new System.EventHandler(this.OnProvinceSelected);
+            this.provinceCombo.DisplayMember = "Ten_Tinh";
+            this.provinceCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.provinceCombo.FormattingEnabled = true;
+            this.provinceCombo.Location = new System.Drawing.Point(6, 19);
+            this.provinceCombo.Name = "provinceCombo";
+            this.provinceCombo.Size = new System.Drawing.Size(258, 21);
+            this.provinceCombo.TabIndex = 0;
+            this.provinceCombo.ValueMember = "Ma_Tinh";
+            this.provinceCombo.SelectionChangeCommitted += new System.EventHandler(this.OnProvinceSelected);
             // 
-            // watermarkPositionCombo
+            // districtCombo
             // 
-            this.watermarkPositionCombo.DisplayMember = "Ten_Huyen";
-            this.watermarkPositionCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.watermarkPositionCombo.FormattingEnabled = true;
-            this.watermarkPositionCombo.Location = new System.Drawing.Point(6, 46);
-            this.watermarkPositionCombo.Name = "watermarkPositionCombo";
-            this.watermarkPositionCombo.Size = new System.Drawing.Size(258, 21);
-            this.watermarkPositionCombo.TabIndex = 1;
-            this.watermarkPositionCombo.ValueMember = "Ma_Huyen";
-            this.watermarkPositionCombo.SelectionChangeCommitted += new System.EventHandler(this.OnDistrictSelected);
+            this.districtCombo.DisplayMember = "Ten_Huyen";
+            this.districtCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.districtCombo.FormattingEnabled = true;
+            this.districtCombo.Location = new System.Drawing.Point(6, 46);
+            this.districtCombo.Name = "districtCombo";
+            this.districtCombo.Size = new System.Drawing.Size(258, 21);
+            this.districtCombo.TabIndex = 1;
+            this.districtCombo.ValueMember = "Ma_Huyen";
+            this.districtCombo.SelectionChangeCommitted += new System.EventHandler(this.OnDistrictSelected);
             // 
-            // opacityCombo
+            // communeCombo
             // 
-            this.opacityCombo.DisplayMember = "Ten_Xa";
-            this.opacityCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.opacityCombo.FormattingEnabled = true;
-            this.opacityCombo.Location = new System.Drawing.Point(6, 73);
-            this.opacityCombo.Name = "opacityCombo";
-            this.opacityCombo.Size = new System.Drawing.Size(258, 21);
-            this.opacityCombo.TabIndex = 2;
-            this.opacityCombo.ValueMember = "Ma_Xa";
-            this.opacityCombo.SelectionChangeCommitted += new System.EventHandler(this.OnCommuneSelected);
+            this.communeCombo.DisplayMember = "Ten_Xa";
+            this.communeCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.communeCombo.FormattingEnabled = true;
+            this.communeCombo.Location = new System.Drawing.Point(6, 73);
+            this.communeCombo.Name = "communeCombo";
+            this.communeCombo.Size = new System.Drawing.Size(258, 21);
+            this.communeCombo.TabIndex = 2;
+            this.communeCombo.ValueMember = "Ma_Xa";
+            this.communeCombo.SelectionChangeCommitted += new System.EventHandler(this.OnCommuneSelected);
             // 
-            // fontSizeBox
+            // communeCodeBox
             // 
-            this.fontSizeBox.Location = new System.Drawing.Point(6, 100);
-            this.fontSizeBox.Name = "fontSizeBox";
-            this.fontSizeBox.Size = new System.Drawing.Size(80, 20);
-            this.fontSizeBox.TabIndex = 3;
-            this.fontSizeBox.TextChanged += new System.EventHandler(this.OnCommuneCodeChanged);
+            this.communeCodeBox.Location = new System.Drawing.Point(6, 100);
+            this.communeCodeBox.Name = "communeCodeBox";
+            this.communeCodeBox.Size = new System.Drawing.Size(80, 20);
+            this.communeCodeBox.TabIndex = 3;
+            this.communeCodeBox.TextChanged += new System.EventHandler(this.OnCommuneCodeChanged);
             // 
-            // modeLabel
+            // communeLabel
             // 
-            this.modeLabel.AutoSize = false;
-            this.modeLabel.Location = new System.Drawing.Point(6, 126);
-            this.modeLabel.Name = "modeLabel";
-            this.modeLabel.Size = new System.Drawing.Size(258, 32);
-            this.modeLabel.TabIndex = 4;
-            this.modeLabel.Text = "";
+            this.communeLabel.AutoSize = false;
+            this.communeLabel.Location = new System.Drawing.Point(6, 126);
+            this.communeLabel.Name = "communeLabel";
+            this.communeLabel.Size = new System.Drawing.Size(258, 32);
+            this.communeLabel.TabIndex = 4;
+            this.communeLabel.Text = "";
             // 
-            // spanishRadio
+            // currentGcnRadio
             // 
-            this.spanishRadio.AutoSize = true;
-            this.spanishRadio.Checked = true;
-            this.spanishRadio.Location = new System.Drawing.Point(6, 166);
-            this.spanishRadio.Name = "spanishRadio";
-            this.spanishRadio.Size = new System.Drawing.Size(113, 17);
-            this.spanishRadio.TabIndex = 5;
-            this.spanishRadio.TabStop = true;
-            this.spanishRadio.Text = "Số GCN hiện tại";
-            this.spanishRadio.UseVisualStyleBackColor = true;
-            this.spanishRadio.Click += new System.EventHandler(this.EnableSqlRegistryFlag);
+            this.currentGcnRadio.AutoSize = true;
+            this.currentGcnRadio.Checked = true;
+            this.currentGcnRadio.Location = new System.Drawing.Point(6, 166);
+            this.currentGcnRadio.Name = "currentGcnRadio";
+            this.currentGcnRadio.Size = new System.Drawing.Size(113, 17);
+            this.currentGcnRadio.TabIndex = 5;
+            this.currentGcnRadio.TabStop = true;
+            this.currentGcnRadio.Text = "Số GCN hiện tại";
+            this.currentGcnRadio.UseVisualStyleBackColor = true;
+            this.currentGcnRadio.Click += new System.EventHandler(this.EnableSqlRegistryFlag);
             // 
-            // dutchRadio
+            // oldGcnRadio
             // 
-            this.dutchRadio.AutoSize = true;
-            this.dutchRadio.Location = new System.Drawing.Point(140, 166);
-            this.dutchRadio.Name = "dutchRadio";
-            this.dutchRadio.Size = new System.Drawing.Size(75, 17);
-            this.dutchRadio.TabIndex = 6;
-            this.dutchRadio.Text = "Số GCN cũ";
-            this.dutchRadio.UseVisualStyleBackColor = true;
-            this.dutchRadio.Click += new System.EventHandler(this.DisableSqlRegistryFlag);
+            this.oldGcnRadio.AutoSize = true;
+            this.oldGcnRadio.Location = new System.Drawing.Point(140, 166);
+            this.oldGcnRadio.Name = "oldGcnRadio";
+            this.oldGcnRadio.Size = new System.Drawing.Size(75, 17);
+            this.oldGcnRadio.TabIndex = 6;
+            this.oldGcnRadio.Text = "Số GCN cũ";
+            this.oldGcnRadio.UseVisualStyleBackColor = true;
+            this.oldGcnRadio.Click += new System.EventHandler(this.DisableSqlRegistryFlag);
             // 
             // modeGroup
             // 
             this.modeGroup.Controls.Add(this.chkDirectMode);
             this.modeGroup.Controls.Add(this.chkFolderMode);
-            this.modeGroup.Controls.Add(this.autoRotateCheck);
+            this.modeGroup.Controls.Add(this.autoNumberCheck);
             this.modeGroup.Controls.Add(this.chkSearchFolder);
-            this.modeGroup.Controls.Add(this.numberStartLabel);
-            this.modeGroup.Controls.Add(this.numberStartBox);
-            this.modeGroup.Controls.Add(this.nameTemplateLabel);
-            this.modeGroup.Controls.Add(this.nameTemplateBox);
-            this.modeGroup.Controls.Add(this.heightLabel);
-            this.modeGroup.Controls.Add(this.heightBox);
-            this.modeGroup.Controls.Add(this.widthLabel);
-            this.modeGroup.Controls.Add(this.txtModeValue);
+            this.modeGroup.Controls.Add(this.sheetLabel);
+            this.modeGroup.Controls.Add(this.sheetBox);
+            this.modeGroup.Controls.Add(this.parcelLabel);
+            this.modeGroup.Controls.Add(this.parcelBox);
+            this.modeGroup.Controls.Add(this.gcnLabel);
+            this.modeGroup.Controls.Add(this.gcnBox);
+            this.modeGroup.Controls.Add(this.folderNumberLabel);
+            this.modeGroup.Controls.Add(this.txtFolderNumber);
             this.modeGroup.Controls.Add(this.sortByDateRadio);
             this.modeGroup.Controls.Add(this.columnsLabel);
             this.modeGroup.Controls.Add(this.thumbnailSizeLabel);
@@ -746,16 +746,16 @@ namespace LisImages
             this.chkFolderMode.UseVisualStyleBackColor = true;
             this.chkFolderMode.CheckedChanged += new System.EventHandler(this.OnFolderModeChecked);
             // 
-            // autoRotateCheck
+            // autoNumberCheck
             // 
-            this.autoRotateCheck.AutoSize = true;
-            this.autoRotateCheck.Location = new System.Drawing.Point(3, 59);
-            this.autoRotateCheck.Name = "autoRotateCheck";
-            this.autoRotateCheck.Size = new System.Drawing.Size(82, 17);
-            this.autoRotateCheck.TabIndex = 2;
-            this.autoRotateCheck.Text = "Tự đánh số";
-            this.autoRotateCheck.UseVisualStyleBackColor = true;
-            this.autoRotateCheck.CheckedChanged += new System.EventHandler(this.OnSimpleNumberingChanged);
+            this.autoNumberCheck.AutoSize = true;
+            this.autoNumberCheck.Location = new System.Drawing.Point(3, 59);
+            this.autoNumberCheck.Name = "autoNumberCheck";
+            this.autoNumberCheck.Size = new System.Drawing.Size(82, 17);
+            this.autoNumberCheck.TabIndex = 2;
+            this.autoNumberCheck.Text = "Tự đánh số";
+            this.autoNumberCheck.UseVisualStyleBackColor = true;
+            this.autoNumberCheck.CheckedChanged += new System.EventHandler(this.OnSimpleNumberingChanged);
             // 
             // chkSearchFolder
             // 
@@ -768,74 +768,74 @@ namespace LisImages
             this.chkSearchFolder.UseVisualStyleBackColor = true;
             this.chkSearchFolder.CheckedChanged += new System.EventHandler(this.OnSearchFolderCheckedChanged);
             // 
-            // numberStartLabel
+            // sheetLabel
             // 
-            this.numberStartLabel.AutoSize = true;
-            this.numberStartLabel.Location = new System.Drawing.Point(112, 50);
-            this.numberStartLabel.Name = "numberStartLabel";
-            this.numberStartLabel.Size = new System.Drawing.Size(12, 13);
-            this.numberStartLabel.TabIndex = 4;
-            this.numberStartLabel.Text = "Tờ";
-            this.numberStartLabel.Visible = false;
+            this.sheetLabel.AutoSize = true;
+            this.sheetLabel.Location = new System.Drawing.Point(112, 50);
+            this.sheetLabel.Name = "sheetLabel";
+            this.sheetLabel.Size = new System.Drawing.Size(12, 13);
+            this.sheetLabel.TabIndex = 4;
+            this.sheetLabel.Text = "Tờ";
+            this.sheetLabel.Visible = false;
             // 
-            // numberStartBox
+            // sheetBox
             // 
-            this.numberStartBox.Location = new System.Drawing.Point(135, 48);
-            this.numberStartBox.Name = "numberStartBox";
-            this.numberStartBox.Size = new System.Drawing.Size(45, 20);
-            this.numberStartBox.TabIndex = 5;
-            this.numberStartBox.Visible = false;
+            this.sheetBox.Location = new System.Drawing.Point(135, 48);
+            this.sheetBox.Name = "sheetBox";
+            this.sheetBox.Size = new System.Drawing.Size(45, 20);
+            this.sheetBox.TabIndex = 5;
+            this.sheetBox.Visible = false;
             // 
-            // nameTemplateLabel
+            // parcelLabel
             // 
-            this.nameTemplateLabel.AutoSize = true;
-            this.nameTemplateLabel.Location = new System.Drawing.Point(179, 50);
-            this.nameTemplateLabel.Name = "nameTemplateLabel";
-            this.nameTemplateLabel.Size = new System.Drawing.Size(24, 13);
-            this.nameTemplateLabel.TabIndex = 6;
-            this.nameTemplateLabel.Text = "Thửa";
-            this.nameTemplateLabel.Visible = false;
+            this.parcelLabel.AutoSize = true;
+            this.parcelLabel.Location = new System.Drawing.Point(179, 50);
+            this.parcelLabel.Name = "parcelLabel";
+            this.parcelLabel.Size = new System.Drawing.Size(24, 13);
+            this.parcelLabel.TabIndex = 6;
+            this.parcelLabel.Text = "Thửa";
+            this.parcelLabel.Visible = false;
             // 
-            // nameTemplateBox
+            // parcelBox
             // 
-            this.nameTemplateBox.Location = new System.Drawing.Point(209, 48);
-            this.nameTemplateBox.Name = "nameTemplateBox";
-            this.nameTemplateBox.Size = new System.Drawing.Size(50, 20);
-            this.nameTemplateBox.TabIndex = 7;
-            this.nameTemplateBox.Visible = false;
+            this.parcelBox.Location = new System.Drawing.Point(209, 48);
+            this.parcelBox.Name = "parcelBox";
+            this.parcelBox.Size = new System.Drawing.Size(50, 20);
+            this.parcelBox.TabIndex = 7;
+            this.parcelBox.Visible = false;
             // 
-            // heightLabel
+            // gcnLabel
             // 
-            this.heightLabel.AutoSize = true;
-            this.heightLabel.Location = new System.Drawing.Point(105, 78);
-            this.heightLabel.Name = "heightLabel";
-            this.heightLabel.Size = new System.Drawing.Size(18, 13);
-            this.heightLabel.TabIndex = 8;
-            this.heightLabel.Text = "GCN";
+            this.gcnLabel.AutoSize = true;
+            this.gcnLabel.Location = new System.Drawing.Point(105, 78);
+            this.gcnLabel.Name = "gcnLabel";
+            this.gcnLabel.Size = new System.Drawing.Size(18, 13);
+            this.gcnLabel.TabIndex = 8;
+            this.gcnLabel.Text = "GCN";
             // 
-            // heightBox
+            // gcnBox
             // 
-            this.heightBox.Location = new System.Drawing.Point(135, 75);
-            this.heightBox.Name = "heightBox";
-            this.heightBox.Size = new System.Drawing.Size(125, 20);
-            this.heightBox.TabIndex = 9;
+            this.gcnBox.Location = new System.Drawing.Point(135, 75);
+            this.gcnBox.Name = "gcnBox";
+            this.gcnBox.Size = new System.Drawing.Size(125, 20);
+            this.gcnBox.TabIndex = 9;
             // 
-            // widthLabel
+            // folderNumberLabel
             // 
-            this.widthLabel.AutoSize = true;
-            this.widthLabel.Location = new System.Drawing.Point(3, 103);
-            this.widthLabel.Name = "widthLabel";
-            this.widthLabel.Size = new System.Drawing.Size(86, 13);
-            this.widthLabel.TabIndex = 10;
-            this.widthLabel.Text = "Đầu số thư mục";
+            this.folderNumberLabel.AutoSize = true;
+            this.folderNumberLabel.Location = new System.Drawing.Point(3, 103);
+            this.folderNumberLabel.Name = "folderNumberLabel";
+            this.folderNumberLabel.Size = new System.Drawing.Size(86, 13);
+            this.folderNumberLabel.TabIndex = 10;
+            this.folderNumberLabel.Text = "Đầu số thư mục";
             // 
-            // txtModeValue
+            // txtFolderNumber
             // 
-            this.txtModeValue.Location = new System.Drawing.Point(95, 100);
-            this.txtModeValue.Name = "txtModeValue";
-            this.txtModeValue.Size = new System.Drawing.Size(60, 20);
-            this.txtModeValue.TabIndex = 11;
-            this.txtModeValue.Text = "0001";
+            this.txtFolderNumber.Location = new System.Drawing.Point(95, 100);
+            this.txtFolderNumber.Name = "txtFolderNumber";
+            this.txtFolderNumber.Size = new System.Drawing.Size(60, 20);
+            this.txtFolderNumber.TabIndex = 11;
+            this.txtFolderNumber.Text = "0001";
             // 
             // sortByDateRadio
             // 
@@ -1644,9 +1644,9 @@ namespace LisImages
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1200, 760);
             this.Controls.Add(this.optionsPanel);
-            this.Controls.Add(this.layoutPanel);
-            this.Controls.Add(this.gridPanel);
-            this.Controls.Add(this.exifGroup);
+            this.Controls.Add(this.scanSortPanel);
+            this.Controls.Add(this.orderPanel);
+            this.Controls.Add(this.communeGroup);
             this.Controls.Add(this.modeGroup);
             this.Controls.Add(this.outputPathBox);
             this.Controls.Add(this.browseOutputButton);
@@ -1657,12 +1657,12 @@ namespace LisImages
             this.Text = "LandImage";
             this.optionsPanel.ResumeLayout(false);
             this.optionsPanel.PerformLayout();
-            this.layoutPanel.ResumeLayout(false);
-            this.layoutPanel.PerformLayout();
-            this.gridPanel.ResumeLayout(false);
-            this.gridPanel.PerformLayout();
-            this.exifGroup.ResumeLayout(false);
-            this.exifGroup.PerformLayout();
+            this.scanSortPanel.ResumeLayout(false);
+            this.scanSortPanel.PerformLayout();
+            this.orderPanel.ResumeLayout(false);
+            this.orderPanel.PerformLayout();
+            this.communeGroup.ResumeLayout(false);
+            this.communeGroup.PerformLayout();
             this.modeGroup.ResumeLayout(false);
             this.modeGroup.PerformLayout();
             this.mainTabs.ResumeLayout(false);

@@ -310,12 +310,12 @@ namespace LisImages
 
         private void OnSimpleNumberingChanged(object sender, EventArgs e)
         {
-            if (autoRotateCheck.Checked)
+            if (autoNumberCheck.Checked)
             {
                 chkFolderMode.Checked = false;
                 chkSearchFolder.Enabled = false;
                 chkDirectMode.Checked = false;
-                txtModeValue.Enabled = false;
+                txtFolderNumber.Enabled = false;
             }
         }
         private void OnExcelIndexModeChanged(object sender, EventArgs e)
@@ -360,14 +360,14 @@ namespace LisImages
         #region REGISTRY_SAVE ----- LayGiaTriThuTu
         /// <summary>
         /// This saves 26 comma-separated integers under HKCU\SOFTWARE\LisImages\SQL as sThuTu. The
-        /// first value is 1 or 0 from gplLicenseRadio, and the rest follow the box order below.
+        /// first value is 1 or 0 from defaultOrderRadio, and the rest follow the box order below.
         /// Whatever reads the value depends on this order.
         /// </summary>
         private void SaveSortOrder(object sender, EventArgs e)
         {
             int[] order = new int[26];
             string orderText = "";
-            if (gplLicenseRadio.Checked)
+            if (defaultOrderRadio.Checked)
             {
                 order[0] = 1;
             }
@@ -377,31 +377,31 @@ namespace LisImages
             }
             // TryParse leaves 0 for empty or non-numeric text, so every position is always
             // written.
-            int.TryParse(makeBox.Text.Trim(), out order[1]);
-            int.TryParse(lensBox.Text.Trim(), out order[2]);
-            int.TryParse(serialBox.Text.Trim(), out order[3]);
-            int.TryParse(modelBox.Text.Trim(), out order[4]);
-            int.TryParse(softwareBox.Text.Trim(), out order[5]);
-            int.TryParse(gpsBox.Text.Trim(), out order[6]);
-            int.TryParse(flashBox.Text.Trim(), out order[7]);
-            int.TryParse(isoBox.Text.Trim(), out order[8]);
-            int.TryParse(focalLengthBox.Text.Trim(), out order[9]);
-            int.TryParse(apertureBox.Text.Trim(), out order[10]);
-            int.TryParse(exposureBox.Text.Trim(), out order[11]);
-            int.TryParse(cameraBox.Text.Trim(), out order[12]);
-            int.TryParse(orientationBox.Text.Trim(), out order[13]);
-            int.TryParse(sizeBox.Text.Trim(), out order[14]);
-            int.TryParse(dateBox.Text.Trim(), out order[15]);
-            int.TryParse(creditBox.Text.Trim(), out order[16]);
-            int.TryParse(keywordsBox.Text.Trim(), out order[17]);
-            int.TryParse(commentBox.Text.Trim(), out order[18]);
-            int.TryParse(titleBox.Text.Trim(), out order[19]);
-            int.TryParse(authorBox.Text.Trim(), out order[20]);
-            int.TryParse(websiteBox.Text.Trim(), out order[21]);
-            int.TryParse(emailBox.Text.Trim(), out order[22]);
-            int.TryParse(nameBox.Text.Trim(), out order[23]);
-            int.TryParse(copyrightBox.Text.Trim(), out order[24]);
-            int.TryParse(versionBox.Text.Trim(), out order[25]);
+            int.TryParse(orderBox01.Text.Trim(), out order[1]);
+            int.TryParse(orderBox02.Text.Trim(), out order[2]);
+            int.TryParse(orderBox03.Text.Trim(), out order[3]);
+            int.TryParse(orderBox04.Text.Trim(), out order[4]);
+            int.TryParse(orderBox05.Text.Trim(), out order[5]);
+            int.TryParse(orderBox06.Text.Trim(), out order[6]);
+            int.TryParse(orderBox07.Text.Trim(), out order[7]);
+            int.TryParse(orderBox08.Text.Trim(), out order[8]);
+            int.TryParse(orderBox09.Text.Trim(), out order[9]);
+            int.TryParse(orderBox10.Text.Trim(), out order[10]);
+            int.TryParse(orderBox11.Text.Trim(), out order[11]);
+            int.TryParse(orderBox12.Text.Trim(), out order[12]);
+            int.TryParse(orderBox13.Text.Trim(), out order[13]);
+            int.TryParse(orderBox14.Text.Trim(), out order[14]);
+            int.TryParse(orderBox15.Text.Trim(), out order[15]);
+            int.TryParse(orderBox16.Text.Trim(), out order[16]);
+            int.TryParse(orderBox17.Text.Trim(), out order[17]);
+            int.TryParse(orderBox18.Text.Trim(), out order[18]);
+            int.TryParse(orderBox19.Text.Trim(), out order[19]);
+            int.TryParse(orderBox20.Text.Trim(), out order[20]);
+            int.TryParse(orderBox21.Text.Trim(), out order[21]);
+            int.TryParse(orderBox22.Text.Trim(), out order[22]);
+            int.TryParse(orderBox23.Text.Trim(), out order[23]);
+            int.TryParse(orderBox24.Text.Trim(), out order[24]);
+            int.TryParse(orderBox25.Text.Trim(), out order[25]);
             orderText = order[0].ToString();
             for (int index = 1; index < 26; index++)
             {
@@ -424,32 +424,32 @@ namespace LisImages
         private void OnProvinceSelected(object sender, EventArgs e)
         {
             // Single quotes are doubled so the selected code stays one SQL string literal.
-            lastQuery = "Select * From Huyen a Where  Ma_Tinh = '" + fontCombo.SelectedValue.ToString().Replace("'", "''") + "'";
+            lastQuery = "Select * From Huyen a Where  Ma_Tinh = '" + provinceCombo.SelectedValue.ToString().Replace("'", "''") + "'";
             lastQuery += " order by Ten_Huyen";
             dataProcessor.ConnectDB(lastQuery);
-            watermarkPositionCombo.DataSource = dataProcessor.oDataSet.Tables[0];
+            districtCombo.DataSource = dataProcessor.oDataSet.Tables[0];
         }
 
         private void OnDistrictSelected(object sender, EventArgs e)
         {
-            lastQuery = "Select * From Xa  Where  Ma_Huyen = '" + watermarkPositionCombo.SelectedValue.ToString().Replace("'", "''") + "'";
+            lastQuery = "Select * From Xa  Where  Ma_Huyen = '" + districtCombo.SelectedValue.ToString().Replace("'", "''") + "'";
             lastQuery += " order by Ten_Xa";
             dataProcessor.ConnectDB(lastQuery);
-            opacityCombo.DataSource = dataProcessor.oDataSet.Tables[0];
+            communeCombo.DataSource = dataProcessor.oDataSet.Tables[0];
         }
 
         private void OnCommuneSelected(object sender, EventArgs e)
         {
-            fontSizeBox.Text = opacityCombo.SelectedValue.ToString();
+            communeCodeBox.Text = communeCombo.SelectedValue.ToString();
             // This keeps strMaXa in step with the code box. OnCommuneCodeChanged does the same
             // when the box is edited by hand.
-            MellazaImage.Components.GlobalDefining.strMaXa = fontSizeBox.Text;
-            modeLabel.Text = opacityCombo.Text + ", " + watermarkPositionCombo.Text + ", " + fontCombo.Text;
+            MellazaImage.Components.GlobalDefining.strMaXa = communeCodeBox.Text;
+            communeLabel.Text = communeCombo.Text + ", " + districtCombo.Text + ", " + provinceCombo.Text;
         }
 
         private void OnCommuneCodeChanged(object sender, EventArgs e)
         {
-            MellazaImage.Components.GlobalDefining.strMaXa = fontSizeBox.Text;
+            MellazaImage.Components.GlobalDefining.strMaXa = communeCodeBox.Text;
         }
 
         private void OnCompactLayoutChanged(object sender, EventArgs e)
@@ -457,19 +457,19 @@ namespace LisImages
             if(batchModeRadio.Checked)
             {
                 modeGroup.Height = 596;
-                exifGroup.Visible = false;
-                modeLabel.Text = "";
-                autoRotateCheck.Visible = true;
+                communeGroup.Visible = false;
+                communeLabel.Text = "";
+                autoNumberCheck.Visible = true;
                 chkSearchFolder.Visible = true;
-                txtModeValue.Visible = true;
-                widthLabel.Visible = true;
-                spanishRadio.Visible = false;
-                dutchRadio.Visible = false;
+                txtFolderNumber.Visible = true;
+                folderNumberLabel.Visible = true;
+                currentGcnRadio.Visible = false;
+                oldGcnRadio.Visible = false;
                 chkDirectMode.Text = "Đã tạo thư mục ảnh riêng không tờ-thửa";
-                numberStartLabel.Visible = false;
-                nameTemplateLabel.Visible = false;
-                numberStartBox.Visible = false;
-                nameTemplateBox.Visible = false;
+                sheetLabel.Visible = false;
+                parcelLabel.Visible = false;
+                sheetBox.Visible = false;
+                parcelBox.Visible = false;
                 chkDirectMode.Location = new System.Drawing.Point(3, 25);
                 chkFolderMode.Location = new System.Drawing.Point(3, 42);
                 chkSearchFolder.Location = new System.Drawing.Point(135, 58);
@@ -508,7 +508,7 @@ namespace LisImages
 
         private void OnMellazaModeChanged(object sender, EventArgs e)
         {
-            if(singleModeRadio.Checked)
+            if(databaseModeRadio.Checked)
             {
                 // The layout switches and the choice is saved only when the commune data connects.
                 // Otherwise the controls, tabs and registry are left as they were.
@@ -517,32 +517,32 @@ namespace LisImages
                 if(connected)
                 {
                     modeGroup.Height = 88;
-                    exifGroup.Visible = true;
-                    autoRotateCheck.Visible = false;
+                    communeGroup.Visible = true;
+                    autoNumberCheck.Visible = false;
                     chkSearchFolder.Visible = false;
-                    txtModeValue.Visible = false;
-                    widthLabel.Visible = false;
-                    spanishRadio.Visible = true;
-                    dutchRadio.Visible = true;
+                    txtFolderNumber.Visible = false;
+                    folderNumberLabel.Visible = false;
+                    currentGcnRadio.Visible = true;
+                    oldGcnRadio.Visible = true;
                     chkDirectMode.Text = "Đã tạo thư mục ảnh riêng";
-                    numberStartLabel.Visible = true;
-                    nameTemplateLabel.Visible = true;
-                    numberStartBox.Visible = true;
-                    nameTemplateBox.Visible = true;
+                    sheetLabel.Visible = true;
+                    parcelLabel.Visible = true;
+                    sheetBox.Visible = true;
+                    parcelBox.Visible = true;
                     chkDirectMode.Location = new System.Drawing.Point(3, 7);
                     chkFolderMode.Location = new System.Drawing.Point(3, 23);
                     chkSearchFolder.Location = new System.Drawing.Point(25, 39);
-                    // autoRotateCheck is hidden in this layout, so its checked state moves to
+                    // autoNumberCheck is hidden in this layout, so its checked state moves to
                     // chkDirectMode.
-                    if (autoRotateCheck.Checked )
+                    if (autoNumberCheck.Checked )
                     {
-                        autoRotateCheck.Checked = false;
+                        autoNumberCheck.Checked = false;
                         chkDirectMode.Checked = true;
                     }
                     HideTabPage(foldersTab);
                     // Tab visibility follows the sort choice, as in OnSortEnabledChanged and
                     // OnSortDisabledChanged.
-                    if(bmpRadio.Checked )
+                    if(sortRadio.Checked )
                     {
                         ShowTabPage(helpTab);
                         HideTabPage(imagesTab);
@@ -570,7 +570,7 @@ namespace LisImages
 
         private void OnSortDisabledChanged(object sender, EventArgs e)
         {
-            if (tiffRadio.Checked)
+            if (scanRadio.Checked)
             {
                 HideTabPage(helpTab);
                 ShowTabPage(imagesTab);
@@ -588,7 +588,7 @@ namespace LisImages
 
         private void OnSortEnabledChanged(object sender, EventArgs e)
         {
-            if (bmpRadio.Checked)
+            if (sortRadio.Checked)
             {
                 ShowTabPage(helpTab);
                 HideTabPage(imagesTab);

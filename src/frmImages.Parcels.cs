@@ -73,7 +73,7 @@ namespace LisImages
             }
             if (!hasRow)
             {
-                sql = "Select SH_BD, Ma_Thua  From ThuaDat  Where  SoPhatHanhCu = '" + SqlText(heightBox.Text.Trim()) + "' and Ma_Xa = '" + MellazaImage.Components.GlobalDefining.strMaXa + "'";
+                sql = "Select SH_BD, Ma_Thua  From ThuaDat  Where  SoPhatHanhCu = '" + SqlText(gcnBox.Text.Trim()) + "' and Ma_Xa = '" + MellazaImage.Components.GlobalDefining.strMaXa + "'";
                 dataProcessor.ConnectDB(sql);
                 if (dataProcessor.oDataSet.Tables.Count > 0)
                 {
@@ -103,7 +103,7 @@ namespace LisImages
             }
             if (!hasRow)
             {
-                sql = "Select SH_BD, Ma_Thua  From ThuaDat  Where  SoGCN = '" + SqlText(heightBox.Text.Trim()) + "' and Ma_Xa = '" + MellazaImage.Components.GlobalDefining.strMaXa + "'";
+                sql = "Select SH_BD, Ma_Thua  From ThuaDat  Where  SoGCN = '" + SqlText(gcnBox.Text.Trim()) + "' and Ma_Xa = '" + MellazaImage.Components.GlobalDefining.strMaXa + "'";
                 dataProcessor.ConnectDB(sql);
                 if (dataProcessor.oDataSet.Tables.Count > 0)
                 {
@@ -133,7 +133,7 @@ namespace LisImages
             }
             if (!hasRow)
             {
-                sql = "Select SH_BD, Ma_Thua  From ThuaDat  Where  SoVaoSoGCNCu = '" + SqlText(heightBox.Text.Trim()) + "' and Ma_Xa = '" + MellazaImage.Components.GlobalDefining.strMaXa + "'";
+                sql = "Select SH_BD, Ma_Thua  From ThuaDat  Where  SoVaoSoGCNCu = '" + SqlText(gcnBox.Text.Trim()) + "' and Ma_Xa = '" + MellazaImage.Components.GlobalDefining.strMaXa + "'";
                 dataProcessor.ConnectDB(sql);
                 if (dataProcessor.oDataSet.Tables.Count > 0)
                 {
@@ -161,8 +161,8 @@ namespace LisImages
                 }
             }
             // The boxes get the first matching row, or are cleared to "" when nothing matched.
-            numberStartBox.Text = MapNum;
-            nameTemplateBox.Text = LandNum;
+            sheetBox.Text = MapNum;
+            parcelBox.Text = LandNum;
             return result;
         }
 
@@ -202,8 +202,8 @@ namespace LisImages
             {
                 hasRow = false;
             }
-            numberStartBox.Text = MapNum;
-            nameTemplateBox.Text = LandNum;
+            sheetBox.Text = MapNum;
+            parcelBox.Text = LandNum;
             return result;
         }
 
@@ -242,8 +242,8 @@ namespace LisImages
                 hasRow = false;
             }
 
-            numberStartBox.Text = MapNum;
-            nameTemplateBox.Text = LandNum;
+            sheetBox.Text = MapNum;
+            parcelBox.Text = LandNum;
             return result;
         }
 
@@ -448,7 +448,7 @@ namespace LisImages
                     result = true;
                     // The radio button picks the old issue number instead of the current one.
                     // There is no fallback between the two.
-                    if (!dutchRadio.Checked)
+                    if (!oldGcnRadio.Checked)
                     {
                         // "" and "0" both count as no number.
                         if (dt.Rows[0]["SoPhatHanhGCN"].ToString() != "" && dt.Rows[0]["SoPhatHanhGCN"].ToString() != "0")
@@ -466,9 +466,9 @@ namespace LisImages
                 }
                 dt.Dispose();
             }
-            heightBox.Text = certNum;
+            gcnBox.Text = certNum;
             // With no usable number the box shows "map-parcel", for example "12-345".
-            if (certNum == "") heightBox.Text = mapNum + "-" + landNum;
+            if (certNum == "") gcnBox.Text = mapNum + "-" + landNum;
             return result;
         }
 
@@ -519,8 +519,8 @@ namespace LisImages
                 }
                 dt.Dispose();
             }
-            heightBox.Text = certNum;
-            if (certNum == "") heightBox.Text = mapNum + "-" + landNum;
+            gcnBox.Text = certNum;
+            if (certNum == "") gcnBox.Text = mapNum + "-" + landNum;
             return result;
         }
 
@@ -579,7 +579,7 @@ namespace LisImages
         {
             if (chkSearchFolder.Checked)
             {
-                if (heightBox.Text.Trim() != "")
+                if (gcnBox.Text.Trim() != "")
                 {
                     string selectPath = "";
                     foreach (string s in Directory.GetDirectories(baseFolder))
@@ -595,7 +595,7 @@ namespace LisImages
                         if (tempNum.Length > 5)
                         {
                             tempPath = tempNum.Substring(5).Trim();
-                            if (tempPath == heightBox.Text.Trim()) selectPath = s;
+                            if (tempPath == gcnBox.Text.Trim()) selectPath = s;
                         }
 
                     }
@@ -606,7 +606,7 @@ namespace LisImages
                     }
                     else
                     {
-                        MessageBox.Show("Không tồn tại thư mục Số phát hành: " + heightBox.Text.Trim(), MellazaImage.Components.GlobalDefining.messCaption);
+                        MessageBox.Show("Không tồn tại thư mục Số phát hành: " + gcnBox.Text.Trim(), MellazaImage.Components.GlobalDefining.messCaption);
                         // Unchecking here raises CheckedChanged again, which takes the else branch
                         // and runs GG_CLEAR_EVENT.
                         chkSearchFolder.Checked = false;
@@ -615,7 +615,7 @@ namespace LisImages
                 }
                 else
                 {
-                    DialogResult dRes = MessageBox.Show("Vui lòng nhập Số phát hành Giấy chứng nhận: " + heightBox.Text.Trim(), MellazaImage.Components.GlobalDefining.messCaption);
+                    DialogResult dRes = MessageBox.Show("Vui lòng nhập Số phát hành Giấy chứng nhận: " + gcnBox.Text.Trim(), MellazaImage.Components.GlobalDefining.messCaption);
                     chkSearchFolder.Checked = false;
                 }
             }
@@ -633,8 +633,8 @@ namespace LisImages
                 // handler, which does nothing while it is unchecked, so there is no loop.
                 chkDirectMode.Checked = false;
                 chkSearchFolder.Enabled = true;
-                autoRotateCheck.Checked = false;
-                txtModeValue.Enabled = true;
+                autoNumberCheck.Checked = false;
+                txtFolderNumber.Enabled = true;
             }
         }
 
@@ -646,8 +646,8 @@ namespace LisImages
                 // direct mode.
                 chkFolderMode.Checked = false;
                 chkSearchFolder.Enabled = false;
-                autoRotateCheck.Checked = false;
-                txtModeValue.Enabled = true;
+                autoNumberCheck.Checked = false;
+                txtFolderNumber.Enabled = true;
             }
         }
 

@@ -81,19 +81,19 @@ namespace LisImages
         { 
             if (batchModeRadio.Checked)
             {
-                if (txtModeValue.Text != "")
+                if (txtFolderNumber.Text != "")
                 {
-                    if (heightBox.Text.Trim() != "" || autoRotateCheck.Checked)
+                    if (gcnBox.Text.Trim() != "" || autoNumberCheck.Checked)
                     {
                         string strDirectory = "";
 
-                        if (!autoRotateCheck.Checked)
+                        if (!autoNumberCheck.Checked)
                         {
                             // If the text isn't a number, TryParse leaves currentPageIndex at 0,
                             // and the next folder number shown is "0001".
-                            bool r = int.TryParse(txtModeValue.Text.Trim(), out currentPageIndex);
+                            bool r = int.TryParse(txtFolderNumber.Text.Trim(), out currentPageIndex);
                             
-                            strDirectory = txtModeValue.Text.Trim() + "-" + heightBox.Text.Trim();
+                            strDirectory = txtFolderNumber.Text.Trim() + "-" + gcnBox.Text.Trim();
                         }
                         else
                         {
@@ -101,7 +101,7 @@ namespace LisImages
                             string strOther = "";
                             // The last segment of baseFolder is split by character. Digits and
                             // hyphens go to the issue number and everything else to strOther, each
-                            // in order. "...\12-3ab4" with 45 in heightBox gives "12-34" and "ab",
+                            // in order. "...\12-3ab4" with 45 in gcnBox gives "12-34" and "ab",
                             // hence "12-34-45_ab".
                             int iPoint = baseFolder.LastIndexOfAny(new char[] { '\\', '/' });
                             iPoint++;
@@ -130,9 +130,9 @@ namespace LisImages
                                 }
                             }
 
-                            if (heightBox.Text.Trim() != "")
+                            if (gcnBox.Text.Trim() != "")
                             {
-                                strDirectory = strSoPhatHanh.Trim() + "-" + heightBox.Text.Trim() + "_" + strOther.Trim();
+                                strDirectory = strSoPhatHanh.Trim() + "-" + gcnBox.Text.Trim() + "_" + strOther.Trim();
                             }
                             else
                             {
@@ -195,13 +195,13 @@ namespace LisImages
                         }                           
 
                         //Gán lại giá trị
-                        heightBox.Text = "";
+                        gcnBox.Text = "";
 
-                        // Only the manual branch parses txtModeValue. In the auto branch the
+                        // Only the manual branch parses txtFolderNumber. In the auto branch the
                         // counter continues from its previous value. For example, 7 is shown as
                         // "0007", and values beyond four digits are shown in full.
                         currentPageIndex++;
-                        txtModeValue.Text = string.Format("{0:0000}", currentPageIndex);
+                        txtFolderNumber.Text = string.Format("{0:0000}", currentPageIndex);
                         OpenMode();
                     }
                     else
@@ -219,10 +219,10 @@ namespace LisImages
             {
                 string strDirectory = "";
 
-                // With heightBox empty, both the map sheet and the parcel number are required.
-                if (heightBox.Text.Trim() == "")
+                // With gcnBox empty, both the map sheet and the parcel number are required.
+                if (gcnBox.Text.Trim() == "")
                 {
-                    if (numberStartBox.Text.Trim() == "" || nameTemplateBox.Text.Trim() == "")
+                    if (sheetBox.Text.Trim() == "" || parcelBox.Text.Trim() == "")
                     {
                         DialogResult d = MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ, số thứ tự thửa hoặc phát hành GCN !", GlobalDefining.messCaption);
                         return;
@@ -230,31 +230,31 @@ namespace LisImages
                 }
 
                 // When both boxes are filled they decide the folder and must match a parcel, and
-                // heightBox is not used to find it. With only one of them filled, the lookup falls
-                // back to heightBox.
-                if (numberStartBox.Text.Trim() != "" && nameTemplateBox.Text.Trim() != "")
+                // gcnBox is not used to find it. With only one of them filled, the lookup falls
+                // back to gcnBox.
+                if (sheetBox.Text.Trim() != "" && parcelBox.Text.Trim() != "")
                 {
-                    if (!LoadParcelIssueNumber(numberStartBox.Text.Trim(), nameTemplateBox.Text.Trim()))
+                    if (!LoadParcelIssueNumber(sheetBox.Text.Trim(), parcelBox.Text.Trim()))
                     {
                         MessageBox.Show("Không tìm thấy số hiệu tờ bản đồ, số thứ tự thửa đất này !", GlobalDefining.messCaption);
                         return;
                     }
-                    strDirectory = numberStartBox.Text.Trim() + "-" + nameTemplateBox.Text.Trim();
+                    strDirectory = sheetBox.Text.Trim() + "-" + parcelBox.Text.Trim();
                 }
                 else
                 {
-                    if (heightBox.Text.Trim() != "")
+                    if (gcnBox.Text.Trim() != "")
                     {
                         string[] strValue = null;
-                        if (dutchRadio.Checked)
+                        if (oldGcnRadio.Checked)
                         {
                             // The typed number is converted from TCVN3 to Unicode before the
-                            // search. dutchRadio selects the search by old issue number.
-                            strValue = FindParcelsByOldIssueNumber(TextNormalizer.TCVN3_ANSI_To_Unicode(heightBox.Text.Trim()));
+                            // search. oldGcnRadio selects the search by old issue number.
+                            strValue = FindParcelsByOldIssueNumber(TextNormalizer.TCVN3_ANSI_To_Unicode(gcnBox.Text.Trim()));
                         }
                         else
                         {
-                            strValue = FindParcelsByIssueNumberOnly(TextNormalizer.TCVN3_ANSI_To_Unicode(heightBox.Text.Trim()));
+                            strValue = FindParcelsByIssueNumberOnly(TextNormalizer.TCVN3_ANSI_To_Unicode(gcnBox.Text.Trim()));
                         }
 
 
@@ -291,7 +291,7 @@ namespace LisImages
                     }
                 }
                         
-                // Every single-mode folder starts with the commune code, so "X" and "10-25" give
+                // Every database-mode folder starts with the commune code, so "X" and "10-25" give
                 // "X-10-25".
                 strDirectory = GlobalDefining.strMaXa + "-" + strDirectory;
 
@@ -341,11 +341,11 @@ namespace LisImages
                     { }
                 }
 
-                // InputCutFile reads heightBox, numberStartBox and nameTemplateBox to build its
+                // InputCutFile reads gcnBox, sheetBox and parcelBox to build its
                 // file names, so these boxes are cleared only after it has returned.
-                heightBox.Text = "";
-                numberStartBox.Text = "";
-                nameTemplateBox.Text = "";
+                gcnBox.Text = "";
+                sheetBox.Text = "";
+                parcelBox.Text = "";
                 OpenMode();
             }           
         }
@@ -453,11 +453,11 @@ namespace LisImages
 
             string strOutputSoPhatHanh = ovalueName;
 
-            // In single mode FileName is at least "-" even with both boxes empty, so the fallback
+            // In database mode FileName is at least "-" even with both boxes empty, so the fallback
             // below takes effect only in batch mode.
-            if (singleModeRadio.Checked)
+            if (databaseModeRadio.Checked)
             {
-                FileName = numberStartBox.Text.Trim() + "-" + nameTemplateBox.Text.Trim();
+                FileName = sheetBox.Text.Trim() + "-" + parcelBox.Text.Trim();
             }
             if (FileName == "")
             {
@@ -492,12 +492,12 @@ namespace LisImages
                 oGCNName = prefixBox.Text.Trim() + "-" + oGCNName;
                 oGTName = prefixBox.Text.Trim() + "-" + oGTName;
             }
-            // Single mode replaces the names built above, including any prefix, with the number
-            // from heightBox and the commune code.
-            if (singleModeRadio.Checked)
+            // Database mode replaces the names built above, including any prefix, with the number
+            // from gcnBox and the commune code.
+            if (databaseModeRadio.Checked)
             {
-                oGCNName = "GCN-" + heightBox.Text.Trim();
-                oGTName = "GT-" + heightBox.Text.Trim();
+                oGCNName = "GCN-" + gcnBox.Text.Trim();
+                oGTName = "GT-" + gcnBox.Text.Trim();
                 oGCNName = GlobalDefining.strMaXa + "-" + oGCNName;
                 oGTName = GlobalDefining.strMaXa + "-" + oGTName;
             }
@@ -550,7 +550,7 @@ namespace LisImages
             exportProgress.Value = 0;
             exportProgress.Visible = false;
             DialogResult d1;
-            if (singleModeRadio.Checked)
+            if (databaseModeRadio.Checked)
             {
                 d1 = MessageBox.Show("Đã chuyển xong các file ảnh sang PDF vào thư mục " + sInput, GlobalDefining.messCaption);
             }

@@ -104,21 +104,21 @@ namespace LisImages
                 qualityGroup.Width = 263;
                 layoutGroup.Width = 263;
                 optionsPanel.Width = 270;
-                layoutPanel.Width = 270;
-                gridPanel.Width = 270;
+                scanSortPanel.Width = 270;
+                orderPanel.Width = 270;
                 cancelButton.Location = new System.Drawing.Point(138, 559);
                 closePreviewButton.Location = new System.Drawing.Point(236, 10);
                 sortByDateRadio.Location = new System.Drawing.Point(168, 33);
-                heightBox.Location = new System.Drawing.Point(135, 75);
-                heightBox.Width = 125;
-                heightLabel.Location = new System.Drawing.Point(105, 77);
+                gcnBox.Location = new System.Drawing.Point(135, 75);
+                gcnBox.Width = 125;
+                gcnLabel.Location = new System.Drawing.Point(105, 77);
 
-                numberStartLabel.Location = new System.Drawing.Point(112, 50);
-                nameTemplateLabel.Location = new System.Drawing.Point(179, 50);
-                numberStartBox.Location = new System.Drawing.Point(135, 48);
-                nameTemplateBox.Location = new System.Drawing.Point(209, 48);
-                nameTemplateBox.Width = 50;
-                numberStartBox.Width = 45;
+                sheetLabel.Location = new System.Drawing.Point(112, 50);
+                parcelLabel.Location = new System.Drawing.Point(179, 50);
+                sheetBox.Location = new System.Drawing.Point(135, 48);
+                parcelBox.Location = new System.Drawing.Point(209, 48);
+                parcelBox.Width = 50;
+                sheetBox.Width = 45;
 
                 spacingLabel.Location = new System.Drawing.Point(286, 72);
                 rowsLabel.Location = new System.Drawing.Point(286, 88);
@@ -137,22 +137,22 @@ namespace LisImages
                 qualityGroup.Width = 242;
                 layoutGroup.Width = 242;
                 optionsPanel.Width = 250;
-                layoutPanel.Width = 250;
-                gridPanel.Width = 250;
+                scanSortPanel.Width = 250;
+                orderPanel.Width = 250;
                 cancelButton.Location = new System.Drawing.Point(120, 559);
                 closePreviewButton.Location = new System.Drawing.Point(212, 10);
                 chkSearchFolder.Location = new System.Drawing.Point(117, 58);
                 sortByDateRadio.Location = new System.Drawing.Point(146, 33);
-                heightBox.Location = new System.Drawing.Point(117, 75);
-                heightBox.Width = 125;
-                heightLabel.Location = new System.Drawing.Point(86, 77);
+                gcnBox.Location = new System.Drawing.Point(117, 75);
+                gcnBox.Width = 125;
+                gcnLabel.Location = new System.Drawing.Point(86, 77);
 
-                numberStartLabel.Location = new System.Drawing.Point(94, 50);
-                nameTemplateLabel.Location = new System.Drawing.Point(161, 50);
-                numberStartBox.Location = new System.Drawing.Point(117, 48);
-                nameTemplateBox.Location = new System.Drawing.Point(191, 48);
-                nameTemplateBox.Width = 50;
-                numberStartBox.Width = 45;
+                sheetLabel.Location = new System.Drawing.Point(94, 50);
+                parcelLabel.Location = new System.Drawing.Point(161, 50);
+                sheetBox.Location = new System.Drawing.Point(117, 48);
+                parcelBox.Location = new System.Drawing.Point(191, 48);
+                parcelBox.Width = 50;
+                sheetBox.Width = 45;
 
                 spacingLabel.Location = new System.Drawing.Point(259, 72);
                 rowsLabel.Location = new System.Drawing.Point(259, 88);
@@ -171,22 +171,22 @@ namespace LisImages
                 qualityGroup.Width = 212;
                 layoutGroup.Width = 209;
                 optionsPanel.Width = 215;
-                layoutPanel.Width = 215;
-                gridPanel.Width = 215;
+                scanSortPanel.Width = 215;
+                orderPanel.Width = 215;
                 cancelButton.Location = new System.Drawing.Point(85, 559);
                 closePreviewButton.Location = new System.Drawing.Point(176, 10);
                 chkSearchFolder.Location = new System.Drawing.Point(99, 58);
                 sortByDateRadio.Location = new System.Drawing.Point(110, 33);
-                heightBox.Location = new System.Drawing.Point(115, 75);
-                heightBox.Width = 92;
-                heightLabel.Location = new System.Drawing.Point(83, 77);
+                gcnBox.Location = new System.Drawing.Point(115, 75);
+                gcnBox.Width = 92;
+                gcnLabel.Location = new System.Drawing.Point(83, 77);
 
-                numberStartLabel.Location = new System.Drawing.Point(92, 50);
-                nameTemplateLabel.Location = new System.Drawing.Point(145, 50);
-                numberStartBox.Location = new System.Drawing.Point(115, 48);
-                nameTemplateBox.Location = new System.Drawing.Point(175, 48);
-                nameTemplateBox.Width = 32;
-                numberStartBox.Width = 32;
+                sheetLabel.Location = new System.Drawing.Point(92, 50);
+                parcelLabel.Location = new System.Drawing.Point(145, 50);
+                sheetBox.Location = new System.Drawing.Point(115, 48);
+                parcelBox.Location = new System.Drawing.Point(175, 48);
+                parcelBox.Width = 32;
+                sheetBox.Width = 32;
 
                 spacingLabel.Location = new System.Drawing.Point(88, 72);
                 rowsLabel.Location = new System.Drawing.Point(88, 88);
@@ -200,7 +200,7 @@ namespace LisImages
             }
             // This reads the mode radio before the connection check and saved options run further
             // down, so these positions follow the state set in the designer.
-            if (singleModeRadio.Checked == true)
+            if (databaseModeRadio.Checked == true)
             {
                 chkDirectMode.Location = new System.Drawing.Point(3, 7);
                 chkFolderMode.Location = new System.Drawing.Point(3, 23);
@@ -235,39 +235,39 @@ namespace LisImages
             int ixx = 0;
             // TryParse leaves ixx at 0 when the text is empty or not a number, so currentPageIndex
             // becomes 0 rather than keeping its initial 1.
-            int.TryParse(txtModeValue.Text.Trim(), out ixx);
+            int.TryParse(txtFolderNumber.Text.Trim(), out ixx);
             currentPageIndex = ixx;
 
             // Kiem tra ket noi Database Cesdata
             CheckDatabaseConnection();
 
-            // These run after the connection check, which may already have restored the single or
-            // batch mode, and before the tab choice below reads bmpRadio. LoadOrderTexts must also
+            // These run after the connection check, which may already have restored the database or
+            // batch mode, and before the tab choice below reads sortRadio. LoadOrderTexts must also
             // run before isDefaultOrder is copied to the check boxes.
             LoadSortOption();
             LoadOrderTexts();
 
-            // Single mode is restored from the registry only when the connection probe succeeded.
+            // Database mode is restored from the registry only when the connection probe succeeded.
             // If the commune load then fails, ConnectCommuneData switches back to batch mode.
-            if (singleModeRadio.Checked == true)
+            if (databaseModeRadio.Checked == true)
             {
                 bool bConnectDatabase = ConnectCommuneData();
                 if (bConnectDatabase == true)
                 {
-                    autoRotateCheck.Visible = false;
+                    autoNumberCheck.Visible = false;
                     chkSearchFolder.Visible = false;
-                    txtModeValue.Visible = false;
-                    widthLabel.Visible = false;
+                    txtFolderNumber.Visible = false;
+                    folderNumberLabel.Visible = false;
                     chkDirectMode.Text = "Đã tạo thư mục ảnh riêng";
 
-                    numberStartLabel.Visible = true;
-                    nameTemplateLabel.Visible = true;
-                    numberStartBox.Visible = true;
-                    nameTemplateBox.Visible = true;
+                    sheetLabel.Visible = true;
+                    parcelLabel.Visible = true;
+                    sheetBox.Visible = true;
+                    parcelBox.Visible = true;
                     HideTabPage(foldersTab);
-                    // bmpRadio was restored by LoadSortOption, so the saved sort option decides
+                    // sortRadio was restored by LoadSortOption, so the saved sort option decides
                     // which tab set appears.
-                    if (bmpRadio.Checked)
+                    if (sortRadio.Checked)
                     {
                         ShowTabPage(helpTab);
                         HideTabPage(imagesTab);
@@ -302,7 +302,7 @@ namespace LisImages
             chkDirectMode.Checked = !isDefaultOrder;
 
 
-            autoRotateCheck.Checked = false;
+            autoNumberCheck.Checked = false;
             ResultLabelOne.Text = "";
             HintLabel.Visible = false;
 
@@ -336,12 +336,12 @@ namespace LisImages
             // Any stored text other than "1" selects batch mode.
             if (strApp == "1")
             {
-                singleModeRadio.Checked = true;
+                databaseModeRadio.Checked = true;
                 batchModeRadio.Checked = false;
             }
             else
             {
-                singleModeRadio.Checked = false;
+                databaseModeRadio.Checked = false;
                 batchModeRadio.Checked = true;
             }
         }
@@ -362,13 +362,13 @@ namespace LisImages
 
             if (strApp == "1")
             {
-                spanishRadio.Checked = true;
-                dutchRadio.Checked = false;
+                currentGcnRadio.Checked = true;
+                oldGcnRadio.Checked = false;
             }
             else
             {
-                spanishRadio.Checked = false;
-                dutchRadio.Checked = true;
+                currentGcnRadio.Checked = false;
+                oldGcnRadio.Checked = true;
             }
         }
 
@@ -389,13 +389,13 @@ namespace LisImages
 
             if (strApp == "1")
             {
-                bmpRadio.Checked = true;
-                tiffRadio.Checked = false;
+                sortRadio.Checked = true;
+                scanRadio.Checked = false;
             }
             else
             {
-                bmpRadio.Checked = false;
-                tiffRadio.Checked = true;
+                sortRadio.Checked = false;
+                scanRadio.Checked = true;
             }
         }
 
@@ -422,34 +422,34 @@ namespace LisImages
             // exception reaches the caller.
             strAppArr = strApp.Split(',');
 
-            makeBox.Text = strAppArr[1];
-            lensBox.Text = strAppArr[2];
-            serialBox.Text = strAppArr[3];
-            modelBox.Text = strAppArr[4];
-            softwareBox.Text = strAppArr[5];
-            gpsBox.Text = strAppArr[6];
-            flashBox.Text = strAppArr[7];
+            orderBox01.Text = strAppArr[1];
+            orderBox02.Text = strAppArr[2];
+            orderBox03.Text = strAppArr[3];
+            orderBox04.Text = strAppArr[4];
+            orderBox05.Text = strAppArr[5];
+            orderBox06.Text = strAppArr[6];
+            orderBox07.Text = strAppArr[7];
 
-            isoBox.Text = strAppArr[8];
-            focalLengthBox.Text = strAppArr[9];
-            apertureBox.Text = strAppArr[10];
-            exposureBox.Text = strAppArr[11];
-            cameraBox.Text = strAppArr[12];
-            orientationBox.Text = strAppArr[13];
-            sizeBox.Text = strAppArr[14];
+            orderBox08.Text = strAppArr[8];
+            orderBox09.Text = strAppArr[9];
+            orderBox10.Text = strAppArr[10];
+            orderBox11.Text = strAppArr[11];
+            orderBox12.Text = strAppArr[12];
+            orderBox13.Text = strAppArr[13];
+            orderBox14.Text = strAppArr[14];
 
-            dateBox.Text = strAppArr[15];
-            creditBox.Text = strAppArr[16];
-            keywordsBox.Text = strAppArr[17];
-            commentBox.Text = strAppArr[18];
-            titleBox.Text = strAppArr[19];
-            authorBox.Text = strAppArr[20];
-            websiteBox.Text = strAppArr[21];
+            orderBox15.Text = strAppArr[15];
+            orderBox16.Text = strAppArr[16];
+            orderBox17.Text = strAppArr[17];
+            orderBox18.Text = strAppArr[18];
+            orderBox19.Text = strAppArr[19];
+            orderBox20.Text = strAppArr[20];
+            orderBox21.Text = strAppArr[21];
 
-            emailBox.Text = strAppArr[22];
-            nameBox.Text = strAppArr[23];
-            copyrightBox.Text = strAppArr[24];
-            versionBox.Text = strAppArr[25];
+            orderBox22.Text = strAppArr[22];
+            orderBox23.Text = strAppArr[23];
+            orderBox24.Text = strAppArr[24];
+            orderBox25.Text = strAppArr[25];
 
 
             // Only the exact text "1" selects the default order, and any other value, including an
@@ -458,14 +458,14 @@ namespace LisImages
             if (strAppArr[0] == "1")
             {
                 isDefaultOrder = true;
-                gplLicenseRadio.Checked = true;
-                mitLicenseRadio.Checked = false;
+                defaultOrderRadio.Checked = true;
+                ownOrderRadio.Checked = false;
             }
             else
             {
                 isDefaultOrder = false;
-                gplLicenseRadio.Checked = false;
-                mitLicenseRadio.Checked = true;
+                defaultOrderRadio.Checked = false;
+                ownOrderRadio.Checked = true;
 
             }
 
@@ -511,46 +511,46 @@ namespace LisImages
                 lastQuery = "Select * From Tinh   ";
 
                 dataProcessor.ConnectDB(lastQuery);
-                fontCombo.DataSource = dataProcessor.oDataSet.Tables[0];
+                provinceCombo.DataSource = dataProcessor.oDataSet.Tables[0];
 
                 // Chon lai Tinh, Huyen, Xa
                 if (provinceCode != "")
                 {
-                    fontCombo.SelectedValue = provinceCode;
+                    provinceCombo.SelectedValue = provinceCode;
                 }
                 else
                 {
                     // With no province code, the current selection of the freshly bound list is
                     // taken. A null selection throws and lands in the catch below.
-                    provinceCode = fontCombo.SelectedValue.ToString();
+                    provinceCode = provinceCombo.SelectedValue.ToString();
                 }
 
                 lastQuery = "Select * From Huyen Where Ma_Tinh = '" + (provinceCode ?? "").Replace("'", "''") + "' order by Ten_Huyen";
 
                 dataProcessor.ConnectDB(lastQuery);
-                watermarkPositionCombo.DataSource = dataProcessor.oDataSet.Tables[0];
+                districtCombo.DataSource = dataProcessor.oDataSet.Tables[0];
 
                 // The province is selected again after the district list is bound. Each
                 // SelectedValue is set only after its own DataSource.
-                fontCombo.SelectedValue = provinceCode;
-                watermarkPositionCombo.SelectedValue = districtCode;
+                provinceCombo.SelectedValue = provinceCode;
+                districtCombo.SelectedValue = districtCode;
 
                 lastQuery = "Select * From Xa Where Ma_Huyen = '" + (districtCode ?? "").Replace("'", "''") + "' order by Ten_Xa";
                 dataProcessor.ConnectDB(lastQuery);
-                opacityCombo.DataSource = dataProcessor.oDataSet.Tables[0];
-                opacityCombo.SelectedValue = communeCode;
+                communeCombo.DataSource = dataProcessor.oDataSet.Tables[0];
+                communeCombo.SelectedValue = communeCode;
 
                 MellazaImage.Components.GlobalDefining.strMaXa = communeCode;
 
-                fontSizeBox.Text = communeCode;
-                modeLabel.Text = opacityCombo.Text + ", " + watermarkPositionCombo.Text + ", " + fontCombo.Text;
+                communeCodeBox.Text = communeCode;
+                communeLabel.Text = communeCombo.Text + ", " + districtCombo.Text + ", " + provinceCombo.Text;
                 // The batch-to-PDF page is named, not taken by position: once the sort tabs are
                 // swapped in, position 1 may hold another page or none.
                 foldersTab.Hide();
             }
             catch
             {
-                singleModeRadio.Checked = false;
+                databaseModeRadio.Checked = false;
                 batchModeRadio.Checked = true;
                 bReturn = false;
                 System.Windows.Forms.DialogResult bResult;
@@ -575,12 +575,12 @@ namespace LisImages
             }
             catch
             {
-                singleModeRadio.Checked = false;
+                databaseModeRadio.Checked = false;
                 batchModeRadio.Checked = true;
             }
         }
         /// <summary>
-        /// Unlike the startup check, success forces single mode regardless of the saved option, and
+        /// Unlike the startup check, success forces database mode regardless of the saved option, and
         /// failure shows an error.
         /// </summary>
         private void ReconnectDatabase()
@@ -589,12 +589,12 @@ namespace LisImages
             {
                 dataProcessor.OpenConnect();
                 dataProcessor.oConnect.Close();
-                singleModeRadio.Checked = true;
+                databaseModeRadio.Checked = true;
                 batchModeRadio.Checked = false;
             }
             catch
             {
-                singleModeRadio.Checked = false;
+                databaseModeRadio.Checked = false;
                 batchModeRadio.Checked = true;
                 System.Windows.Forms.DialogResult bResult;
                 bResult = System.Windows.Forms.MessageBox.Show("Không kết nối CESDATA được , vui lòng làm lại.\n" +

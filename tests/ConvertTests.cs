@@ -196,8 +196,8 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Choose("singleModeRadio");
-                    app.Choose("bmpRadio");
+                    app.Choose("databaseModeRadio");
+                    app.Choose("sortRadio");
                     app.Click("sortMergeButton");
                     Assert.Equal("Vui lòng chọn thư mục chứa ảnh!", app.OneMessage());
                     Assert.False(app.Get<System.Windows.Forms.ProgressBar>("conversionProgress").Visible);
@@ -223,8 +223,8 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Choose("singleModeRadio");
-                    app.Choose("bmpRadio");
+                    app.Choose("databaseModeRadio");
+                    app.Choose("sortRadio");
                     app.Browse("browseHelpButton", sort);
                     app.Choose("frenchRadio");
                     app.Click("sortMergeButton");

@@ -22,7 +22,7 @@ namespace LisImages.Tests
                 using (Driver app = new Driver())
                 {
                     app.Browse("browseOutputButton", work);
-                    app.Type("heightBox", "CD500");
+                    app.Type("gcnBox", "CD500");
                     app.Check("chkSearchFolder", true);
                     Assert.Empty(app.Messages);
                     Assert.Single(app.Get<ListView>("thumbnailList").Items);
@@ -33,12 +33,12 @@ namespace LisImages.Tests
                     Assert.Equal("", app.Get<string>("outputFolder"));
                     Assert.Empty(app.Get<ListView>("thumbnailList").Items);
 
-                    app.Type("heightBox", "ZZ9");
+                    app.Type("gcnBox", "ZZ9");
                     app.Check("chkSearchFolder", true);
                     Assert.Equal("Không tồn tại thư mục Số phát hành: ZZ9", app.OneMessage());
                     Assert.False(app.Get<CheckBox>("chkSearchFolder").Checked);
 
-                    app.Type("heightBox", "");
+                    app.Type("gcnBox", "");
                     app.Check("chkSearchFolder", true);
                     Assert.Equal("Vui lòng nhập Số phát hành Giấy chứng nhận: ", app.OneMessage());
                     Assert.False(app.Get<CheckBox>("chkSearchFolder").Checked);
@@ -58,7 +58,7 @@ namespace LisImages.Tests
                 using (Driver app = new Driver())
                 {
                     app.Browse("browseOutputButton", work);
-                    app.Type("heightBox", "AB 123456");
+                    app.Type("gcnBox", "AB 123456");
                     app.Check("chkSearchFolder", true);
                     app.Click("tbtncn");
                     Assert.Equal(new[] { "0123456789tbtncn1.jpg", "0123456789tbtncn1_2.jpg" }, Names(record));
@@ -78,14 +78,14 @@ namespace LisImages.Tests
                     app.Browse("browseOutputButton", work);
                     app.Click("tbtncn");
                     app.Click("tttr");
-                    app.Type("heightBox", "AB123");
+                    app.Type("gcnBox", "AB123");
                     app.Click("btnLuu");
 
                     Assert.Equal("Đã tạo thư mục lưu các file ảnh\n" + work + "\\0001-AB123", app.OneMessage());
                     Assert.Equal(new[] { "0123456789tbtncn1.jpg", "0123456789ttr1.jpg" }, Names(Path.Combine(work, "0001-AB123")));
                     Assert.Empty(Names(Path.Combine(work, "Temp")));
-                    Assert.Equal("0002", app.Text("txtModeValue"));
-                    Assert.Equal("", app.Text("heightBox"));
+                    Assert.Equal("0002", app.Text("txtFolderNumber"));
+                    Assert.Equal("", app.Text("gcnBox"));
                     Assert.Empty(app.Get<ListView>("thumbnailList").Items);
                 }
             });
@@ -105,20 +105,20 @@ namespace LisImages.Tests
                 {
                     app.Check("chkDirectMode", true);
                     app.Browse("browseOutputButton", record);
-                    app.Type("txtModeValue", "0007");
-                    app.Type("heightBox", "GH 7");
+                    app.Type("txtFolderNumber", "0007");
+                    app.Type("gcnBox", "GH 7");
                     app.Click("btnLuu");
                     Assert.Single(app.Messages);
                     Assert.Equal(new[] { "p1.jpg", "p2.jpg" }, Names(Path.Combine(Root, "work", "0007-GH 7")));
                     Assert.False(Directory.Exists(record));
-                    Assert.Equal("0008", app.Text("txtModeValue"));
+                    Assert.Equal("0008", app.Text("txtFolderNumber"));
 
                     // Auto numbering takes the digits and dashes of the folder's name, then the GCN
                     // box, then the rest of the name.
-                    app.Check("autoRotateCheck", true);
+                    app.Check("autoNumberCheck", true);
                     app.Browse("browseOutputButton", auto);
                     app.Click("tpdtt");
-                    app.Type("heightBox", "45");
+                    app.Type("gcnBox", "45");
                     app.Click("btnLuu");
                     Assert.Equal(new[] { "0123456789pdtt1.jpg" }, Names(Path.Combine(Root, "work", "12-34-45_ab")));
                     Assert.False(Directory.Exists(auto));
@@ -133,10 +133,10 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Type("txtModeValue", "");
+                    app.Type("txtFolderNumber", "");
                     app.Click("btnLuu");
                     Assert.Equal("Vui lòng nhập đầu số vào ô Đầu số thư mục", app.OneMessage());
-                    app.Type("txtModeValue", "0001");
+                    app.Type("txtFolderNumber", "0001");
                     app.Click("btnLuu");
                     Assert.Equal("Vui lòng nhập số phát hành, hoặc số vào sổ, hoặc số thứ tự hồ sơ vào ô GCN", app.OneMessage());
                 }
@@ -157,10 +157,10 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Choose("singleModeRadio");
+                    app.Choose("databaseModeRadio");
                     app.Browse("browseOutputButton", scan);
-                    app.Type("numberStartBox", "10");
-                    app.Type("nameTemplateBox", "25");
+                    app.Type("sheetBox", "10");
+                    app.Type("parcelBox", "25");
                     app.Click("btnLuu");
 
                     string output = Path.Combine(Root, "xa", "10-25");
@@ -169,8 +169,8 @@ namespace LisImages.Tests
                     Assert.Equal(new[] { 2, 0 }, app.Form.getNumberPage(Path.Combine(output, "08869-GCN-AB 123456.pdf")));
                     Assert.Equal(new[] { 2, 0 }, app.Form.getNumberPage(Path.Combine(output, "08869-GT-AB 123456.pdf")));
                     Assert.Equal(new[] { "01GCN_p1.jpg", "02GT_p2.jpg", "03gcn_p3.jpg", "4.jpg" }, Names(Path.Combine(scan, "08869-10-25")));
-                    Assert.Equal("", app.Text("numberStartBox"));
-                    Assert.Equal("", app.Text("heightBox"));
+                    Assert.Equal("", app.Text("sheetBox"));
+                    Assert.Equal("", app.Text("gcnBox"));
                 }
             });
         }
@@ -184,33 +184,33 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Choose("singleModeRadio");
+                    app.Choose("databaseModeRadio");
                     app.Browse("browseOutputButton", scan);
                     app.Click("btnLuu");
                     Assert.Equal("Vui lòng nhập số hiệu tờ bản đồ, số thứ tự thửa hoặc phát hành GCN !", app.OneMessage());
 
-                    app.Type("numberStartBox", "99");
-                    app.Type("nameTemplateBox", "1");
+                    app.Type("sheetBox", "99");
+                    app.Type("parcelBox", "1");
                     app.Click("btnLuu");
                     Assert.Equal("Không tìm thấy số hiệu tờ bản đồ, số thứ tự thửa đất này !", app.OneMessage());
 
-                    app.Type("numberStartBox", "");
-                    app.Type("nameTemplateBox", "");
-                    app.Type("heightBox", "CD 500001");
+                    app.Type("sheetBox", "");
+                    app.Type("parcelBox", "");
+                    app.Type("gcnBox", "CD 500001");
                     app.Click("btnLuu");
                     Assert.Equal("Số phát hành GCN (hoặc số vào sổ) này có 2 thửa sau: \n Tờ - thửa: 11-3\n Tờ - thửa: 11-4"
                         + "\nVui lòng chọn số hiệu tờ bản đồ, số thứ tự thửa nhập vào ô Tờ, Thửa.", app.OneMessage());
 
-                    app.Type("numberStartBox", "");
-                    app.Type("nameTemplateBox", "");
-                    app.Type("heightBox", "XY 1");
+                    app.Type("sheetBox", "");
+                    app.Type("parcelBox", "");
+                    app.Type("gcnBox", "XY 1");
                     app.Click("btnLuu");
                     Assert.Equal("Không tìm thấy số hiệu GCN hoặc số vào sổ GCN này !", app.OneMessage());
 
                     // TCVN3 text typed into the box is read as Unicode: "§" is "Đ".
                     Page(Folder("xa", "scan", "Temp"), "01GCN_a.jpg");
-                    app.Choose("dutchRadio");
-                    app.Type("heightBox", "\u00A7 777");
+                    app.Choose("oldGcnRadio");
+                    app.Type("gcnBox", "\u00A7 777");
                     app.Click("btnLuu");
                     Assert.Single(app.Messages);
                     Assert.Equal(new[] { "08869-GCN-\u00A7 777.pdf" }, Names(Path.Combine(Root, "xa", "12-7")));

@@ -63,11 +63,11 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Choose("singleModeRadio");
+                    app.Choose("databaseModeRadio");
                     app.Browse("browseOutputButton", scans);
-                    app.Choose("bmpRadio");
+                    app.Choose("sortRadio");
                     app.Browse("browseHelpButton", sort);
-                    app.Choose("tiffRadio");
+                    app.Choose("scanRadio");
                     app.Click("tbtncn");
                     Assert.Equal(sort, app.Text("helpBox"));
                     Assert.Equal(new[] { "0123456789tbtncn1.jpg" }, Names(Path.Combine(scans, "Temp")));

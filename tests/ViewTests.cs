@@ -23,8 +23,8 @@ namespace LisImages.Tests
                     Assert.Equal(SystemInformation.VirtualScreen.Width - 50, app.Form.Width);
                     TreeNode computer = app.Get<TreeView>("folderTree").Nodes[0];
                     Assert.Equal(DriveInfo.GetDrives().Length, computer.Nodes.Count);
-                    Assert.True(app.Get<RadioButton>("bmpRadio").Checked);
-                    Assert.False(app.Get<RadioButton>("tiffRadio").Checked);
+                    Assert.True(app.Get<RadioButton>("sortRadio").Checked);
+                    Assert.False(app.Get<RadioButton>("scanRadio").Checked);
                     Assert.Equal(new[] { "foldersTab", "aboutTab", "imagesTab" }, app.Tabs());
                 }
             });
@@ -38,13 +38,13 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Choose("singleModeRadio");
-                    app.Choose("bmpRadio");
+                    app.Choose("databaseModeRadio");
+                    app.Choose("sortRadio");
                     Assert.Equal(new[] { "helpTab" }, app.Tabs());
                     Assert.True(app.Get<TabPage>("helpTab").Visible);
                     Assert.Equal("1", Saved("bSapXep"));
 
-                    app.Choose("tiffRadio");
+                    app.Choose("scanRadio");
                     Assert.Equal(new[] { "imagesTab", "aboutTab" }, app.Tabs());
                     Assert.True(app.Get<TabPage>("imagesTab").Visible);
                     Assert.Equal("0", Saved("bSapXep"));
@@ -60,14 +60,14 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Choose("singleModeRadio");
-                    Assert.True(app.Get<GroupBox>("exifGroup").Visible);
+                    app.Choose("databaseModeRadio");
+                    Assert.True(app.Get<GroupBox>("communeGroup").Visible);
                     Assert.DoesNotContain("foldersTab", app.Tabs());
 
                     app.Choose("batchModeRadio");
-                    Assert.False(app.Get<GroupBox>("exifGroup").Visible);
+                    Assert.False(app.Get<GroupBox>("communeGroup").Visible);
                     Assert.Contains("foldersTab", app.Tabs());
-                    Assert.True(app.Get<TextBox>("txtModeValue").Visible);
+                    Assert.True(app.Get<TextBox>("txtFolderNumber").Visible);
                     Assert.Equal("0", Saved("bMellaza"));
                 }
             });
@@ -84,14 +84,14 @@ namespace LisImages.Tests
                     Assert.False(app.Get<CheckBox>("chkFolderMode").Checked);
                     Assert.False(app.Get<CheckBox>("chkSearchFolder").Enabled);
 
-                    app.Check("autoRotateCheck", true);
+                    app.Check("autoNumberCheck", true);
                     Assert.False(app.Get<CheckBox>("chkDirectMode").Checked);
-                    Assert.False(app.Get<TextBox>("txtModeValue").Enabled);
+                    Assert.False(app.Get<TextBox>("txtFolderNumber").Enabled);
 
                     app.Check("chkFolderMode", true);
-                    Assert.False(app.Get<CheckBox>("autoRotateCheck").Checked);
+                    Assert.False(app.Get<CheckBox>("autoNumberCheck").Checked);
                     Assert.True(app.Get<CheckBox>("chkSearchFolder").Enabled);
-                    Assert.True(app.Get<TextBox>("txtModeValue").Enabled);
+                    Assert.True(app.Get<TextBox>("txtFolderNumber").Enabled);
                 }
             });
         }
@@ -126,7 +126,7 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Choose("bmpRadio");
+                    app.Choose("sortRadio");
                     app.Get<TabControl>("mainTabs").SelectedTab = app.Get<TabPage>("helpTab");
                     Assert.False(app.Get<CheckBox>("combineBySubfolderCheck").Visible);
 
