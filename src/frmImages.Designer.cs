@@ -4,8 +4,8 @@ namespace LisImages
     {
 
         private System.Windows.Forms.Label ResultLabelOne;
-        private System.Windows.Forms.CheckBox FirstOptionCheckBox;
-        private System.Windows.Forms.CheckBox SecondOptionCheckBox;
+        private System.Windows.Forms.CheckBox ThisFolderOnlyCheckBox;
+        private System.Windows.Forms.CheckBox SubfoldersCheckBox;
         private System.Windows.Forms.Label ResultLabelFive;
         private System.Windows.Forms.Label ResultLabelFour;
         private System.Windows.Forms.Label ResultLabelThree;
@@ -80,8 +80,8 @@ namespace LisImages
         private System.Windows.Forms.Button saveOrderButton;
         private System.Windows.Forms.TabPage imagesTab;
         private System.Windows.Forms.TabPage foldersTab;
-        private System.Windows.Forms.TabPage aboutTab;
-        private System.Windows.Forms.TabPage helpTab;
+        private System.Windows.Forms.TabPage countTab;
+        private System.Windows.Forms.TabPage sortTab;
         private System.Windows.Forms.Label spacingLabel;
         private System.Windows.Forms.Label rowsLabel;
         private System.Windows.Forms.GroupBox treeGroup;
@@ -97,22 +97,22 @@ namespace LisImages
         private System.Windows.Forms.Button tttr;
         private System.Windows.Forms.Button tqd;
         private System.Windows.Forms.Button btnLuu;
-        private System.Windows.Forms.GroupBox folderGroup;
+        private System.Windows.Forms.GroupBox previewGroup;
         private System.Windows.Forms.TreeView folderTree;
         private System.Windows.Forms.Button closePreviewButton;
         private System.Windows.Forms.PictureBox previewBox;
-        private System.Windows.Forms.GroupBox qualityGroup;
+        private System.Windows.Forms.GroupBox namingGroup;
         private System.Windows.Forms.TextBox prefixBox;
         private System.Windows.Forms.Button convertFolderButton;
         private System.Windows.Forms.Button convertSubfoldersButton;
-        private System.Windows.Forms.RadioButton pngFormatRadio;
-        private System.Windows.Forms.RadioButton jpegFormatRadio;
-        private System.Windows.Forms.CheckBox mapSubfolderCheck;
-        private System.Windows.Forms.CheckBox embedMetadataCheck;
-        private System.Windows.Forms.CheckBox keepAspectCheck;
+        private System.Windows.Forms.RadioButton useIndexRadio;
+        private System.Windows.Forms.RadioButton noIndexRadio;
+        private System.Windows.Forms.CheckBox indexNameCheck;
+        private System.Windows.Forms.CheckBox sheetParcelNameCheck;
+        private System.Windows.Forms.CheckBox innerFoldersOnlyCheck;
         private System.Windows.Forms.Button outputClearButton;
-        private System.Windows.Forms.TextBox logBox;
-        private System.Windows.Forms.Button browseLogButton;
+        private System.Windows.Forms.TextBox countFolderBox;
+        private System.Windows.Forms.Button browseCountFolderButton;
         private System.Windows.Forms.Panel countTypePanel;
         private System.Windows.Forms.Button countButton;
         private System.Windows.Forms.ProgressBar folderProgressBar;
@@ -120,20 +120,20 @@ namespace LisImages
         private System.Windows.Forms.LinkLabel docsLink;
         private System.Windows.Forms.RadioButton radioCountFolders;
         private System.Windows.Forms.RadioButton radioCountPdf;
-        private System.Windows.Forms.TextBox helpBox;
-        private System.Windows.Forms.Button browseHelpButton;
-        private System.Windows.Forms.GroupBox layoutGroup;
+        private System.Windows.Forms.TextBox sortFolderBox;
+        private System.Windows.Forms.Button browseSortFolderButton;
+        private System.Windows.Forms.GroupBox sortNamingGroup;
         private System.Windows.Forms.ProgressBar conversionProgress;
         private System.Windows.Forms.Button sortMergeButton;
-        private System.Windows.Forms.RadioButton germanRadio;
-        private System.Windows.Forms.RadioButton frenchRadio;
-        private System.Windows.Forms.RadioButton englishRadio;
-        private System.Windows.Forms.RadioButton quietRadio;
+        private System.Windows.Forms.RadioButton currentGcnFolderRadio;
+        private System.Windows.Forms.RadioButton oldGcnFolderRadio;
+        private System.Windows.Forms.RadioButton sheetParcelFolderRadio;
+        private System.Windows.Forms.RadioButton oldSheetParcelFolderRadio;
         private System.Windows.Forms.Label mergeOptionsLabel;
-        private System.Windows.Forms.CheckBox combineBySubfolderCheck;
-        private System.Windows.Forms.CheckBox showTipsCheck;
+        private System.Windows.Forms.CheckBox mergeOldGcnCheck;
+        private System.Windows.Forms.CheckBox mergeCurrentGcnCheck;
         private System.Windows.Forms.FolderBrowserDialog folderBrowser;
-        private System.Windows.Forms.ImageList thumbnailImages;
+        private System.Windows.Forms.ImageList treeImages;
 
         /// <summary>
         /// Required designer variable.
@@ -231,27 +231,27 @@ namespace LisImages
             this.tttr = new System.Windows.Forms.Button();
             this.tqd = new System.Windows.Forms.Button();
             this.btnLuu = new System.Windows.Forms.Button();
-            this.folderGroup = new System.Windows.Forms.GroupBox();
+            this.previewGroup = new System.Windows.Forms.GroupBox();
             this.previewBox = new System.Windows.Forms.PictureBox();
             this.foldersTab = new System.Windows.Forms.TabPage();
-            this.qualityGroup = new System.Windows.Forms.GroupBox();
-            this.pngFormatRadio = new System.Windows.Forms.RadioButton();
-            this.jpegFormatRadio = new System.Windows.Forms.RadioButton();
-            this.mapSubfolderCheck = new System.Windows.Forms.CheckBox();
-            this.embedMetadataCheck = new System.Windows.Forms.CheckBox();
-            this.keepAspectCheck = new System.Windows.Forms.CheckBox();
+            this.namingGroup = new System.Windows.Forms.GroupBox();
+            this.useIndexRadio = new System.Windows.Forms.RadioButton();
+            this.noIndexRadio = new System.Windows.Forms.RadioButton();
+            this.indexNameCheck = new System.Windows.Forms.CheckBox();
+            this.sheetParcelNameCheck = new System.Windows.Forms.CheckBox();
+            this.innerFoldersOnlyCheck = new System.Windows.Forms.CheckBox();
             this.outputClearButton = new System.Windows.Forms.Button();
             this.prefixBox = new System.Windows.Forms.TextBox();
             this.convertFolderButton = new System.Windows.Forms.Button();
             this.convertSubfoldersButton = new System.Windows.Forms.Button();
-            this.aboutTab = new System.Windows.Forms.TabPage();
-            this.logBox = new System.Windows.Forms.TextBox();
-            this.browseLogButton = new System.Windows.Forms.Button();
+            this.countTab = new System.Windows.Forms.TabPage();
+            this.countFolderBox = new System.Windows.Forms.TextBox();
+            this.browseCountFolderButton = new System.Windows.Forms.Button();
             this.countTypePanel = new System.Windows.Forms.Panel();
             this.radioCountFolders = new System.Windows.Forms.RadioButton();
             this.radioCountPdf = new System.Windows.Forms.RadioButton();
-            this.FirstOptionCheckBox = new System.Windows.Forms.CheckBox();
-            this.SecondOptionCheckBox = new System.Windows.Forms.CheckBox();
+            this.ThisFolderOnlyCheckBox = new System.Windows.Forms.CheckBox();
+            this.SubfoldersCheckBox = new System.Windows.Forms.CheckBox();
             this.countButton = new System.Windows.Forms.Button();
             this.ExportButton = new LisImages.Components.MyXPButton();
             this.folderProgressBar = new System.Windows.Forms.ProgressBar();
@@ -264,22 +264,22 @@ namespace LisImages
             this.StatusLabel = new System.Windows.Forms.Label();
             this.emailLink = new System.Windows.Forms.LinkLabel();
             this.docsLink = new System.Windows.Forms.LinkLabel();
-            this.helpTab = new System.Windows.Forms.TabPage();
-            this.helpBox = new System.Windows.Forms.TextBox();
-            this.browseHelpButton = new System.Windows.Forms.Button();
-            this.layoutGroup = new System.Windows.Forms.GroupBox();
-            this.germanRadio = new System.Windows.Forms.RadioButton();
-            this.frenchRadio = new System.Windows.Forms.RadioButton();
-            this.englishRadio = new System.Windows.Forms.RadioButton();
-            this.quietRadio = new System.Windows.Forms.RadioButton();
+            this.sortTab = new System.Windows.Forms.TabPage();
+            this.sortFolderBox = new System.Windows.Forms.TextBox();
+            this.browseSortFolderButton = new System.Windows.Forms.Button();
+            this.sortNamingGroup = new System.Windows.Forms.GroupBox();
+            this.currentGcnFolderRadio = new System.Windows.Forms.RadioButton();
+            this.oldGcnFolderRadio = new System.Windows.Forms.RadioButton();
+            this.sheetParcelFolderRadio = new System.Windows.Forms.RadioButton();
+            this.oldSheetParcelFolderRadio = new System.Windows.Forms.RadioButton();
             this.mergeOptionsLabel = new System.Windows.Forms.Label();
-            this.combineBySubfolderCheck = new System.Windows.Forms.CheckBox();
-            this.showTipsCheck = new System.Windows.Forms.CheckBox();
+            this.mergeOldGcnCheck = new System.Windows.Forms.CheckBox();
+            this.mergeCurrentGcnCheck = new System.Windows.Forms.CheckBox();
             this.conversionProgress = new System.Windows.Forms.ProgressBar();
             this.sortMergeButton = new System.Windows.Forms.Button();
             this.exportProgress = new System.Windows.Forms.ProgressBar();
             this.folderBrowser = new System.Windows.Forms.FolderBrowserDialog();
-            this.thumbnailImages = new System.Windows.Forms.ImageList(this.components);
+            this.treeImages = new System.Windows.Forms.ImageList(this.components);
             this.optionsPanel.SuspendLayout();
             this.scanSortPanel.SuspendLayout();
             this.orderPanel.SuspendLayout();
@@ -288,13 +288,13 @@ namespace LisImages
             this.mainTabs.SuspendLayout();
             this.imagesTab.SuspendLayout();
             this.treeGroup.SuspendLayout();
-            this.folderGroup.SuspendLayout();
+            this.previewGroup.SuspendLayout();
             this.foldersTab.SuspendLayout();
-            this.qualityGroup.SuspendLayout();
-            this.aboutTab.SuspendLayout();
+            this.namingGroup.SuspendLayout();
+            this.countTab.SuspendLayout();
             this.countTypePanel.SuspendLayout();
-            this.helpTab.SuspendLayout();
-            this.layoutGroup.SuspendLayout();
+            this.sortTab.SuspendLayout();
+            this.sortNamingGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.previewBox)).BeginInit();
             this.SuspendLayout();
             // 
@@ -908,8 +908,8 @@ namespace LisImages
             this.mainTabs.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
             this.mainTabs.Controls.Add(this.imagesTab);
             this.mainTabs.Controls.Add(this.foldersTab);
-            this.mainTabs.Controls.Add(this.aboutTab);
-            this.mainTabs.Controls.Add(this.helpTab);
+            this.mainTabs.Controls.Add(this.countTab);
+            this.mainTabs.Controls.Add(this.sortTab);
             this.mainTabs.Location = new System.Drawing.Point(279, 31);
             this.mainTabs.Name = "mainTabs";
             this.mainTabs.SelectedIndex = 0;
@@ -933,7 +933,7 @@ namespace LisImages
             this.imagesTab.Controls.Add(this.tttr);
             this.imagesTab.Controls.Add(this.tqd);
             this.imagesTab.Controls.Add(this.btnLuu);
-            this.imagesTab.Controls.Add(this.folderGroup);
+            this.imagesTab.Controls.Add(this.previewGroup);
             this.imagesTab.Location = new System.Drawing.Point(4, 22);
             this.imagesTab.Name = "imagesTab";
             this.imagesTab.Padding = new System.Windows.Forms.Padding(3);
@@ -1119,15 +1119,15 @@ namespace LisImages
             this.btnLuu.UseVisualStyleBackColor = true;
             this.btnLuu.Click += new System.EventHandler(this.btnLuu_Click);
             // 
-            // folderGroup
+            // previewGroup
             // 
-            this.folderGroup.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left));
-            this.folderGroup.Controls.Add(this.previewBox);
-            this.folderGroup.Location = new System.Drawing.Point(276, 3);
-            this.folderGroup.Name = "folderGroup";
-            this.folderGroup.Size = new System.Drawing.Size(483, 668);
-            this.folderGroup.TabIndex = 15;
-            this.folderGroup.Text = "";
+            this.previewGroup.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left));
+            this.previewGroup.Controls.Add(this.previewBox);
+            this.previewGroup.Location = new System.Drawing.Point(276, 3);
+            this.previewGroup.Name = "previewGroup";
+            this.previewGroup.Size = new System.Drawing.Size(483, 668);
+            this.previewGroup.TabIndex = 15;
+            this.previewGroup.Text = "";
             // 
             // previewBox
             // 
@@ -1141,7 +1141,7 @@ namespace LisImages
             // 
             // foldersTab
             // 
-            this.foldersTab.Controls.Add(this.qualityGroup);
+            this.foldersTab.Controls.Add(this.namingGroup);
             this.foldersTab.Controls.Add(this.prefixBox);
             this.foldersTab.Controls.Add(this.convertFolderButton);
             this.foldersTab.Controls.Add(this.convertSubfoldersButton);
@@ -1153,74 +1153,74 @@ namespace LisImages
             this.foldersTab.Text = "Chuyển PDF";
             this.foldersTab.UseVisualStyleBackColor = true;
             // 
-            // qualityGroup
+            // namingGroup
             // 
-            this.qualityGroup.Controls.Add(this.pngFormatRadio);
-            this.qualityGroup.Controls.Add(this.jpegFormatRadio);
-            this.qualityGroup.Controls.Add(this.mapSubfolderCheck);
-            this.qualityGroup.Controls.Add(this.embedMetadataCheck);
-            this.qualityGroup.Controls.Add(this.keepAspectCheck);
-            this.qualityGroup.Controls.Add(this.outputClearButton);
-            this.qualityGroup.Location = new System.Drawing.Point(3, 3);
-            this.qualityGroup.Name = "qualityGroup";
-            this.qualityGroup.Size = new System.Drawing.Size(263, 176);
-            this.qualityGroup.TabIndex = 0;
-            this.qualityGroup.Text = "Đặt tên thư mục";
+            this.namingGroup.Controls.Add(this.useIndexRadio);
+            this.namingGroup.Controls.Add(this.noIndexRadio);
+            this.namingGroup.Controls.Add(this.indexNameCheck);
+            this.namingGroup.Controls.Add(this.sheetParcelNameCheck);
+            this.namingGroup.Controls.Add(this.innerFoldersOnlyCheck);
+            this.namingGroup.Controls.Add(this.outputClearButton);
+            this.namingGroup.Location = new System.Drawing.Point(3, 3);
+            this.namingGroup.Name = "namingGroup";
+            this.namingGroup.Size = new System.Drawing.Size(263, 176);
+            this.namingGroup.TabIndex = 0;
+            this.namingGroup.Text = "Đặt tên thư mục";
             // 
-            // pngFormatRadio
+            // useIndexRadio
             // 
-            this.pngFormatRadio.AutoSize = true;
-            this.pngFormatRadio.Location = new System.Drawing.Point(10, 19);
-            this.pngFormatRadio.Name = "pngFormatRadio";
-            this.pngFormatRadio.Size = new System.Drawing.Size(88, 17);
-            this.pngFormatRadio.TabIndex = 0;
-            this.pngFormatRadio.Text = "Dùng dc.xls";
-            this.pngFormatRadio.UseVisualStyleBackColor = true;
+            this.useIndexRadio.AutoSize = true;
+            this.useIndexRadio.Location = new System.Drawing.Point(10, 19);
+            this.useIndexRadio.Name = "useIndexRadio";
+            this.useIndexRadio.Size = new System.Drawing.Size(88, 17);
+            this.useIndexRadio.TabIndex = 0;
+            this.useIndexRadio.Text = "Dùng dc.xls";
+            this.useIndexRadio.UseVisualStyleBackColor = true;
             // 
-            // jpegFormatRadio
+            // noIndexRadio
             // 
-            this.jpegFormatRadio.AutoSize = true;
-            this.jpegFormatRadio.Checked = true;
-            this.jpegFormatRadio.Location = new System.Drawing.Point(10, 40);
-            this.jpegFormatRadio.Name = "jpegFormatRadio";
-            this.jpegFormatRadio.Size = new System.Drawing.Size(125, 17);
-            this.jpegFormatRadio.TabIndex = 1;
-            this.jpegFormatRadio.TabStop = true;
-            this.jpegFormatRadio.Text = "Không dùng dc.xls";
-            this.jpegFormatRadio.UseVisualStyleBackColor = true;
+            this.noIndexRadio.AutoSize = true;
+            this.noIndexRadio.Checked = true;
+            this.noIndexRadio.Location = new System.Drawing.Point(10, 40);
+            this.noIndexRadio.Name = "noIndexRadio";
+            this.noIndexRadio.Size = new System.Drawing.Size(125, 17);
+            this.noIndexRadio.TabIndex = 1;
+            this.noIndexRadio.TabStop = true;
+            this.noIndexRadio.Text = "Không dùng dc.xls";
+            this.noIndexRadio.UseVisualStyleBackColor = true;
             // 
-            // mapSubfolderCheck
+            // indexNameCheck
             // 
-            this.mapSubfolderCheck.AutoSize = true;
-            this.mapSubfolderCheck.Location = new System.Drawing.Point(10, 66);
-            this.mapSubfolderCheck.Name = "mapSubfolderCheck";
-            this.mapSubfolderCheck.Size = new System.Drawing.Size(113, 17);
-            this.mapSubfolderCheck.TabIndex = 2;
-            this.mapSubfolderCheck.Text = "Tên theo dc.xls";
-            this.mapSubfolderCheck.UseVisualStyleBackColor = true;
-            this.mapSubfolderCheck.CheckedChanged += new System.EventHandler(this.OnExcelIndexModeChanged);
+            this.indexNameCheck.AutoSize = true;
+            this.indexNameCheck.Location = new System.Drawing.Point(10, 66);
+            this.indexNameCheck.Name = "indexNameCheck";
+            this.indexNameCheck.Size = new System.Drawing.Size(113, 17);
+            this.indexNameCheck.TabIndex = 2;
+            this.indexNameCheck.Text = "Tên theo dc.xls";
+            this.indexNameCheck.UseVisualStyleBackColor = true;
+            this.indexNameCheck.CheckedChanged += new System.EventHandler(this.OnExcelIndexModeChanged);
             // 
-            // embedMetadataCheck
+            // sheetParcelNameCheck
             // 
-            this.embedMetadataCheck.AutoSize = true;
-            this.embedMetadataCheck.Location = new System.Drawing.Point(10, 89);
-            this.embedMetadataCheck.Name = "embedMetadataCheck";
-            this.embedMetadataCheck.Size = new System.Drawing.Size(175, 17);
-            this.embedMetadataCheck.TabIndex = 3;
-            this.embedMetadataCheck.Text = "Tờ-thửa trong tên thư mục";
-            this.embedMetadataCheck.UseVisualStyleBackColor = true;
-            this.embedMetadataCheck.CheckedChanged += new System.EventHandler(this.OnAutoModeChanged);
+            this.sheetParcelNameCheck.AutoSize = true;
+            this.sheetParcelNameCheck.Location = new System.Drawing.Point(10, 89);
+            this.sheetParcelNameCheck.Name = "sheetParcelNameCheck";
+            this.sheetParcelNameCheck.Size = new System.Drawing.Size(175, 17);
+            this.sheetParcelNameCheck.TabIndex = 3;
+            this.sheetParcelNameCheck.Text = "Tờ-thửa trong tên thư mục";
+            this.sheetParcelNameCheck.UseVisualStyleBackColor = true;
+            this.sheetParcelNameCheck.CheckedChanged += new System.EventHandler(this.OnAutoModeChanged);
             // 
-            // keepAspectCheck
+            // innerFoldersOnlyCheck
             // 
-            this.keepAspectCheck.AutoSize = true;
-            this.keepAspectCheck.Location = new System.Drawing.Point(10, 112);
-            this.keepAspectCheck.Name = "keepAspectCheck";
-            this.keepAspectCheck.Size = new System.Drawing.Size(175, 17);
-            this.keepAspectCheck.TabIndex = 4;
-            this.keepAspectCheck.Text = "Chỉ các thư mục bên trong";
-            this.keepAspectCheck.UseVisualStyleBackColor = true;
-            this.keepAspectCheck.CheckedChanged += new System.EventHandler(this.OnManualModeChanged);
+            this.innerFoldersOnlyCheck.AutoSize = true;
+            this.innerFoldersOnlyCheck.Location = new System.Drawing.Point(10, 112);
+            this.innerFoldersOnlyCheck.Name = "innerFoldersOnlyCheck";
+            this.innerFoldersOnlyCheck.Size = new System.Drawing.Size(175, 17);
+            this.innerFoldersOnlyCheck.TabIndex = 4;
+            this.innerFoldersOnlyCheck.Text = "Chỉ các thư mục bên trong";
+            this.innerFoldersOnlyCheck.UseVisualStyleBackColor = true;
+            this.innerFoldersOnlyCheck.CheckedChanged += new System.EventHandler(this.OnManualModeChanged);
             // 
             // outputClearButton
             // 
@@ -1259,49 +1259,49 @@ namespace LisImages
             this.convertSubfoldersButton.UseVisualStyleBackColor = true;
             this.convertSubfoldersButton.Click += new System.EventHandler(this.OnProcessButtonClick);
             // 
-            // aboutTab
+            // countTab
             // 
-            this.aboutTab.Controls.Add(this.logBox);
-            this.aboutTab.Controls.Add(this.browseLogButton);
-            this.aboutTab.Controls.Add(this.countTypePanel);
-            this.aboutTab.Controls.Add(this.FirstOptionCheckBox);
-            this.aboutTab.Controls.Add(this.SecondOptionCheckBox);
-            this.aboutTab.Controls.Add(this.countButton);
-            this.aboutTab.Controls.Add(this.ExportButton);
-            this.aboutTab.Controls.Add(this.folderProgressBar);
-            this.aboutTab.Controls.Add(this.ResultLabelOne);
-            this.aboutTab.Controls.Add(this.HintLabel);
-            this.aboutTab.Controls.Add(this.ResultLabelTwo);
-            this.aboutTab.Controls.Add(this.ResultLabelThree);
-            this.aboutTab.Controls.Add(this.ResultLabelFour);
-            this.aboutTab.Controls.Add(this.ResultLabelFive);
-            this.aboutTab.Controls.Add(this.StatusLabel);
-            this.aboutTab.Controls.Add(this.emailLink);
-            this.aboutTab.Controls.Add(this.docsLink);
-            this.aboutTab.Location = new System.Drawing.Point(4, 22);
-            this.aboutTab.Name = "aboutTab";
-            this.aboutTab.Padding = new System.Windows.Forms.Padding(3);
-            this.aboutTab.Size = new System.Drawing.Size(910, 674);
-            this.aboutTab.TabIndex = 2;
-            this.aboutTab.Text = "Đếm số lượng";
-            this.aboutTab.UseVisualStyleBackColor = true;
+            this.countTab.Controls.Add(this.countFolderBox);
+            this.countTab.Controls.Add(this.browseCountFolderButton);
+            this.countTab.Controls.Add(this.countTypePanel);
+            this.countTab.Controls.Add(this.ThisFolderOnlyCheckBox);
+            this.countTab.Controls.Add(this.SubfoldersCheckBox);
+            this.countTab.Controls.Add(this.countButton);
+            this.countTab.Controls.Add(this.ExportButton);
+            this.countTab.Controls.Add(this.folderProgressBar);
+            this.countTab.Controls.Add(this.ResultLabelOne);
+            this.countTab.Controls.Add(this.HintLabel);
+            this.countTab.Controls.Add(this.ResultLabelTwo);
+            this.countTab.Controls.Add(this.ResultLabelThree);
+            this.countTab.Controls.Add(this.ResultLabelFour);
+            this.countTab.Controls.Add(this.ResultLabelFive);
+            this.countTab.Controls.Add(this.StatusLabel);
+            this.countTab.Controls.Add(this.emailLink);
+            this.countTab.Controls.Add(this.docsLink);
+            this.countTab.Location = new System.Drawing.Point(4, 22);
+            this.countTab.Name = "countTab";
+            this.countTab.Padding = new System.Windows.Forms.Padding(3);
+            this.countTab.Size = new System.Drawing.Size(910, 674);
+            this.countTab.TabIndex = 2;
+            this.countTab.Text = "Đếm số lượng";
+            this.countTab.UseVisualStyleBackColor = true;
             // 
-            // logBox
+            // countFolderBox
             // 
-            this.logBox.Location = new System.Drawing.Point(13, 10);
-            this.logBox.Name = "logBox";
-            this.logBox.Size = new System.Drawing.Size(600, 20);
-            this.logBox.TabIndex = 0;
+            this.countFolderBox.Location = new System.Drawing.Point(13, 10);
+            this.countFolderBox.Name = "countFolderBox";
+            this.countFolderBox.Size = new System.Drawing.Size(600, 20);
+            this.countFolderBox.TabIndex = 0;
             // 
-            // browseLogButton
+            // browseCountFolderButton
             // 
-            this.browseLogButton.Location = new System.Drawing.Point(619, 8);
-            this.browseLogButton.Name = "browseLogButton";
-            this.browseLogButton.Size = new System.Drawing.Size(94, 23);
-            this.browseLogButton.TabIndex = 1;
-            this.browseLogButton.Text = "Chọn thư mục";
-            this.browseLogButton.UseVisualStyleBackColor = true;
-            this.browseLogButton.Click += new System.EventHandler(this.BrowseTargetFolder);
+            this.browseCountFolderButton.Location = new System.Drawing.Point(619, 8);
+            this.browseCountFolderButton.Name = "browseCountFolderButton";
+            this.browseCountFolderButton.Size = new System.Drawing.Size(94, 23);
+            this.browseCountFolderButton.TabIndex = 1;
+            this.browseCountFolderButton.Text = "Chọn thư mục";
+            this.browseCountFolderButton.UseVisualStyleBackColor = true;
+            this.browseCountFolderButton.Click += new System.EventHandler(this.BrowseTargetFolder);
             // 
             // countTypePanel
             // 
@@ -1336,29 +1336,29 @@ namespace LisImages
             this.radioCountPdf.UseVisualStyleBackColor = true;
             this.radioCountPdf.Click += new System.EventHandler(this.ShowExportButton);
             // 
-            // FirstOptionCheckBox
+            // ThisFolderOnlyCheckBox
             // 
-            this.FirstOptionCheckBox.AutoSize = true;
-            this.FirstOptionCheckBox.Location = new System.Drawing.Point(13, 66);
-            this.FirstOptionCheckBox.Name = "FirstOptionCheckBox";
-            this.FirstOptionCheckBox.Size = new System.Drawing.Size(113, 17);
-            this.FirstOptionCheckBox.TabIndex = 3;
-            this.FirstOptionCheckBox.Text = "Chỉ thư mục này";
-            this.FirstOptionCheckBox.UseVisualStyleBackColor = true;
-            this.FirstOptionCheckBox.CheckedChanged += new System.EventHandler(this.FirstOptionCheckedChanged);
+            this.ThisFolderOnlyCheckBox.AutoSize = true;
+            this.ThisFolderOnlyCheckBox.Location = new System.Drawing.Point(13, 66);
+            this.ThisFolderOnlyCheckBox.Name = "ThisFolderOnlyCheckBox";
+            this.ThisFolderOnlyCheckBox.Size = new System.Drawing.Size(113, 17);
+            this.ThisFolderOnlyCheckBox.TabIndex = 3;
+            this.ThisFolderOnlyCheckBox.Text = "Chỉ thư mục này";
+            this.ThisFolderOnlyCheckBox.UseVisualStyleBackColor = true;
+            this.ThisFolderOnlyCheckBox.CheckedChanged += new System.EventHandler(this.ThisFolderOnlyCheckedChanged);
             // 
-            // SecondOptionCheckBox
+            // SubfoldersCheckBox
             // 
-            this.SecondOptionCheckBox.AutoSize = true;
-            this.SecondOptionCheckBox.Checked = true;
-            this.SecondOptionCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.SecondOptionCheckBox.Location = new System.Drawing.Point(163, 66);
-            this.SecondOptionCheckBox.Name = "SecondOptionCheckBox";
-            this.SecondOptionCheckBox.Size = new System.Drawing.Size(113, 17);
-            this.SecondOptionCheckBox.TabIndex = 4;
-            this.SecondOptionCheckBox.Text = "Các thư mục con";
-            this.SecondOptionCheckBox.UseVisualStyleBackColor = true;
-            this.SecondOptionCheckBox.CheckedChanged += new System.EventHandler(this.SecondOptionCheckedChanged);
+            this.SubfoldersCheckBox.AutoSize = true;
+            this.SubfoldersCheckBox.Checked = true;
+            this.SubfoldersCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.SubfoldersCheckBox.Location = new System.Drawing.Point(163, 66);
+            this.SubfoldersCheckBox.Name = "SubfoldersCheckBox";
+            this.SubfoldersCheckBox.Size = new System.Drawing.Size(113, 17);
+            this.SubfoldersCheckBox.TabIndex = 4;
+            this.SubfoldersCheckBox.Text = "Các thư mục con";
+            this.SubfoldersCheckBox.UseVisualStyleBackColor = true;
+            this.SubfoldersCheckBox.CheckedChanged += new System.EventHandler(this.SubfoldersCheckedChanged);
             // 
             // countButton
             // 
@@ -1476,98 +1476,98 @@ namespace LisImages
             this.docsLink.Text = "https://author.example/profile";
             this.docsLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenLinkedPageQuick);
             // 
-            // helpTab
+            // sortTab
             // 
-            this.helpTab.Controls.Add(this.helpBox);
-            this.helpTab.Controls.Add(this.browseHelpButton);
-            this.helpTab.Controls.Add(this.layoutGroup);
-            this.helpTab.Controls.Add(this.conversionProgress);
-            this.helpTab.Controls.Add(this.sortMergeButton);
-            this.helpTab.Location = new System.Drawing.Point(4, 22);
-            this.helpTab.Name = "helpTab";
-            this.helpTab.Padding = new System.Windows.Forms.Padding(3);
-            this.helpTab.Size = new System.Drawing.Size(910, 674);
-            this.helpTab.TabIndex = 3;
-            this.helpTab.Text = "Sắp xếp";
-            this.helpTab.UseVisualStyleBackColor = true;
+            this.sortTab.Controls.Add(this.sortFolderBox);
+            this.sortTab.Controls.Add(this.browseSortFolderButton);
+            this.sortTab.Controls.Add(this.sortNamingGroup);
+            this.sortTab.Controls.Add(this.conversionProgress);
+            this.sortTab.Controls.Add(this.sortMergeButton);
+            this.sortTab.Location = new System.Drawing.Point(4, 22);
+            this.sortTab.Name = "sortTab";
+            this.sortTab.Padding = new System.Windows.Forms.Padding(3);
+            this.sortTab.Size = new System.Drawing.Size(910, 674);
+            this.sortTab.TabIndex = 3;
+            this.sortTab.Text = "Sắp xếp";
+            this.sortTab.UseVisualStyleBackColor = true;
             // 
-            // helpBox
+            // sortFolderBox
             // 
-            this.helpBox.Location = new System.Drawing.Point(13, 10);
-            this.helpBox.Name = "helpBox";
-            this.helpBox.Size = new System.Drawing.Size(600, 20);
-            this.helpBox.TabIndex = 0;
+            this.sortFolderBox.Location = new System.Drawing.Point(13, 10);
+            this.sortFolderBox.Name = "sortFolderBox";
+            this.sortFolderBox.Size = new System.Drawing.Size(600, 20);
+            this.sortFolderBox.TabIndex = 0;
             // 
-            // browseHelpButton
+            // browseSortFolderButton
             // 
-            this.browseHelpButton.Location = new System.Drawing.Point(619, 8);
-            this.browseHelpButton.Name = "browseHelpButton";
-            this.browseHelpButton.Size = new System.Drawing.Size(94, 23);
-            this.browseHelpButton.TabIndex = 1;
-            this.browseHelpButton.Text = "Chọn thư mục";
-            this.browseHelpButton.UseVisualStyleBackColor = true;
-            this.browseHelpButton.Click += new System.EventHandler(this.OnBrowseFolderClick);
+            this.browseSortFolderButton.Location = new System.Drawing.Point(619, 8);
+            this.browseSortFolderButton.Name = "browseSortFolderButton";
+            this.browseSortFolderButton.Size = new System.Drawing.Size(94, 23);
+            this.browseSortFolderButton.TabIndex = 1;
+            this.browseSortFolderButton.Text = "Chọn thư mục";
+            this.browseSortFolderButton.UseVisualStyleBackColor = true;
+            this.browseSortFolderButton.Click += new System.EventHandler(this.OnBrowseFolderClick);
             // 
-            // layoutGroup
+            // sortNamingGroup
             // 
-            this.layoutGroup.Controls.Add(this.germanRadio);
-            this.layoutGroup.Controls.Add(this.frenchRadio);
-            this.layoutGroup.Controls.Add(this.englishRadio);
-            this.layoutGroup.Controls.Add(this.quietRadio);
-            this.layoutGroup.Controls.Add(this.mergeOptionsLabel);
-            this.layoutGroup.Controls.Add(this.combineBySubfolderCheck);
-            this.layoutGroup.Controls.Add(this.showTipsCheck);
-            this.layoutGroup.Location = new System.Drawing.Point(13, 38);
-            this.layoutGroup.Name = "layoutGroup";
-            this.layoutGroup.Size = new System.Drawing.Size(263, 196);
-            this.layoutGroup.TabIndex = 2;
-            this.layoutGroup.Text = "Tên thư mục theo";
+            this.sortNamingGroup.Controls.Add(this.currentGcnFolderRadio);
+            this.sortNamingGroup.Controls.Add(this.oldGcnFolderRadio);
+            this.sortNamingGroup.Controls.Add(this.sheetParcelFolderRadio);
+            this.sortNamingGroup.Controls.Add(this.oldSheetParcelFolderRadio);
+            this.sortNamingGroup.Controls.Add(this.mergeOptionsLabel);
+            this.sortNamingGroup.Controls.Add(this.mergeOldGcnCheck);
+            this.sortNamingGroup.Controls.Add(this.mergeCurrentGcnCheck);
+            this.sortNamingGroup.Location = new System.Drawing.Point(13, 38);
+            this.sortNamingGroup.Name = "sortNamingGroup";
+            this.sortNamingGroup.Size = new System.Drawing.Size(263, 196);
+            this.sortNamingGroup.TabIndex = 2;
+            this.sortNamingGroup.Text = "Tên thư mục theo";
             // 
-            // germanRadio
+            // currentGcnFolderRadio
             // 
-            this.germanRadio.AutoSize = true;
-            this.germanRadio.Checked = true;
-            this.germanRadio.Location = new System.Drawing.Point(10, 19);
-            this.germanRadio.Name = "germanRadio";
-            this.germanRadio.Size = new System.Drawing.Size(113, 17);
-            this.germanRadio.TabIndex = 0;
-            this.germanRadio.TabStop = true;
-            this.germanRadio.Text = "Số GCN hiện tại";
-            this.germanRadio.UseVisualStyleBackColor = true;
-            this.germanRadio.CheckedChanged += new System.EventHandler(this.HideMergeOptionsOnFileOnly);
+            this.currentGcnFolderRadio.AutoSize = true;
+            this.currentGcnFolderRadio.Checked = true;
+            this.currentGcnFolderRadio.Location = new System.Drawing.Point(10, 19);
+            this.currentGcnFolderRadio.Name = "currentGcnFolderRadio";
+            this.currentGcnFolderRadio.Size = new System.Drawing.Size(113, 17);
+            this.currentGcnFolderRadio.TabIndex = 0;
+            this.currentGcnFolderRadio.TabStop = true;
+            this.currentGcnFolderRadio.Text = "Số GCN hiện tại";
+            this.currentGcnFolderRadio.UseVisualStyleBackColor = true;
+            this.currentGcnFolderRadio.CheckedChanged += new System.EventHandler(this.HideMergeOptionsOnFileOnly);
             // 
-            // frenchRadio
+            // oldGcnFolderRadio
             // 
-            this.frenchRadio.AutoSize = true;
-            this.frenchRadio.Location = new System.Drawing.Point(10, 42);
-            this.frenchRadio.Name = "frenchRadio";
-            this.frenchRadio.Size = new System.Drawing.Size(75, 17);
-            this.frenchRadio.TabIndex = 1;
-            this.frenchRadio.Text = "Số GCN cũ";
-            this.frenchRadio.UseVisualStyleBackColor = true;
-            this.frenchRadio.CheckedChanged += new System.EventHandler(this.HideMergeOptionsOnFlatMode);
+            this.oldGcnFolderRadio.AutoSize = true;
+            this.oldGcnFolderRadio.Location = new System.Drawing.Point(10, 42);
+            this.oldGcnFolderRadio.Name = "oldGcnFolderRadio";
+            this.oldGcnFolderRadio.Size = new System.Drawing.Size(75, 17);
+            this.oldGcnFolderRadio.TabIndex = 1;
+            this.oldGcnFolderRadio.Text = "Số GCN cũ";
+            this.oldGcnFolderRadio.UseVisualStyleBackColor = true;
+            this.oldGcnFolderRadio.CheckedChanged += new System.EventHandler(this.HideMergeOptionsOnFlatMode);
             // 
-            // englishRadio
+            // sheetParcelFolderRadio
             // 
-            this.englishRadio.AutoSize = true;
-            this.englishRadio.Location = new System.Drawing.Point(10, 65);
-            this.englishRadio.Name = "englishRadio";
-            this.englishRadio.Size = new System.Drawing.Size(119, 17);
-            this.englishRadio.TabIndex = 2;
-            this.englishRadio.Text = "Tờ-thửa hiện tại";
-            this.englishRadio.UseVisualStyleBackColor = true;
-            this.englishRadio.CheckedChanged += new System.EventHandler(this.ShowMergeOptionsOnFolderNames);
+            this.sheetParcelFolderRadio.AutoSize = true;
+            this.sheetParcelFolderRadio.Location = new System.Drawing.Point(10, 65);
+            this.sheetParcelFolderRadio.Name = "sheetParcelFolderRadio";
+            this.sheetParcelFolderRadio.Size = new System.Drawing.Size(119, 17);
+            this.sheetParcelFolderRadio.TabIndex = 2;
+            this.sheetParcelFolderRadio.Text = "Tờ-thửa hiện tại";
+            this.sheetParcelFolderRadio.UseVisualStyleBackColor = true;
+            this.sheetParcelFolderRadio.CheckedChanged += new System.EventHandler(this.ShowMergeOptionsOnFolderNames);
             // 
-            // quietRadio
+            // oldSheetParcelFolderRadio
             // 
-            this.quietRadio.AutoSize = true;
-            this.quietRadio.Location = new System.Drawing.Point(10, 88);
-            this.quietRadio.Name = "quietRadio";
-            this.quietRadio.Size = new System.Drawing.Size(82, 17);
-            this.quietRadio.TabIndex = 3;
-            this.quietRadio.Text = "Tờ-thửa cũ";
-            this.quietRadio.UseVisualStyleBackColor = true;
-            this.quietRadio.CheckedChanged += new System.EventHandler(this.ShowMergeOptionsOnMergeMode);
+            this.oldSheetParcelFolderRadio.AutoSize = true;
+            this.oldSheetParcelFolderRadio.Location = new System.Drawing.Point(10, 88);
+            this.oldSheetParcelFolderRadio.Name = "oldSheetParcelFolderRadio";
+            this.oldSheetParcelFolderRadio.Size = new System.Drawing.Size(82, 17);
+            this.oldSheetParcelFolderRadio.TabIndex = 3;
+            this.oldSheetParcelFolderRadio.Text = "Tờ-thửa cũ";
+            this.oldSheetParcelFolderRadio.UseVisualStyleBackColor = true;
+            this.oldSheetParcelFolderRadio.CheckedChanged += new System.EventHandler(this.ShowMergeOptionsOnMergeMode);
             // 
             // mergeOptionsLabel
             // 
@@ -1579,29 +1579,29 @@ namespace LisImages
             this.mergeOptionsLabel.Text = "Ghép theo số GCN:";
             this.mergeOptionsLabel.Visible = false;
             // 
-            // combineBySubfolderCheck
+            // mergeOldGcnCheck
             // 
-            this.combineBySubfolderCheck.AutoSize = true;
-            this.combineBySubfolderCheck.Location = new System.Drawing.Point(20, 140);
-            this.combineBySubfolderCheck.Name = "combineBySubfolderCheck";
-            this.combineBySubfolderCheck.Size = new System.Drawing.Size(51, 17);
-            this.combineBySubfolderCheck.TabIndex = 5;
-            this.combineBySubfolderCheck.Text = "Số cũ";
-            this.combineBySubfolderCheck.UseVisualStyleBackColor = true;
-            this.combineBySubfolderCheck.Visible = false;
-            this.combineBySubfolderCheck.CheckedChanged += new System.EventHandler(this.ClearSkipExistingOnCombine);
+            this.mergeOldGcnCheck.AutoSize = true;
+            this.mergeOldGcnCheck.Location = new System.Drawing.Point(20, 140);
+            this.mergeOldGcnCheck.Name = "mergeOldGcnCheck";
+            this.mergeOldGcnCheck.Size = new System.Drawing.Size(51, 17);
+            this.mergeOldGcnCheck.TabIndex = 5;
+            this.mergeOldGcnCheck.Text = "Số cũ";
+            this.mergeOldGcnCheck.UseVisualStyleBackColor = true;
+            this.mergeOldGcnCheck.Visible = false;
+            this.mergeOldGcnCheck.CheckedChanged += new System.EventHandler(this.ClearSkipExistingOnCombine);
             // 
-            // showTipsCheck
+            // mergeCurrentGcnCheck
             // 
-            this.showTipsCheck.AutoSize = true;
-            this.showTipsCheck.Location = new System.Drawing.Point(20, 163);
-            this.showTipsCheck.Name = "showTipsCheck";
-            this.showTipsCheck.Size = new System.Drawing.Size(88, 17);
-            this.showTipsCheck.TabIndex = 6;
-            this.showTipsCheck.Text = "Số hiện tại";
-            this.showTipsCheck.UseVisualStyleBackColor = true;
-            this.showTipsCheck.Visible = false;
-            this.showTipsCheck.CheckedChanged += new System.EventHandler(this.ClearCombineOnSkipExisting);
+            this.mergeCurrentGcnCheck.AutoSize = true;
+            this.mergeCurrentGcnCheck.Location = new System.Drawing.Point(20, 163);
+            this.mergeCurrentGcnCheck.Name = "mergeCurrentGcnCheck";
+            this.mergeCurrentGcnCheck.Size = new System.Drawing.Size(88, 17);
+            this.mergeCurrentGcnCheck.TabIndex = 6;
+            this.mergeCurrentGcnCheck.Text = "Số hiện tại";
+            this.mergeCurrentGcnCheck.UseVisualStyleBackColor = true;
+            this.mergeCurrentGcnCheck.Visible = false;
+            this.mergeCurrentGcnCheck.CheckedChanged += new System.EventHandler(this.ClearCombineOnSkipExisting);
             // 
             // conversionProgress
             // 
@@ -1632,11 +1632,11 @@ namespace LisImages
             // 
             this.folderBrowser.ShowNewFolderButton = false;
             // 
-            // thumbnailImages
+            // treeImages
             // 
-            this.thumbnailImages.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            this.thumbnailImages.ImageSize = new System.Drawing.Size(16, 16);
-            this.thumbnailImages.TransparentColor = System.Drawing.Color.Transparent;
+            this.treeImages.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.treeImages.ImageSize = new System.Drawing.Size(16, 16);
+            this.treeImages.TransparentColor = System.Drawing.Color.Transparent;
             // 
             // frmImages
             // 
@@ -1670,20 +1670,20 @@ namespace LisImages
             this.imagesTab.PerformLayout();
             this.treeGroup.ResumeLayout(false);
             this.treeGroup.PerformLayout();
-            this.folderGroup.ResumeLayout(false);
-            this.folderGroup.PerformLayout();
+            this.previewGroup.ResumeLayout(false);
+            this.previewGroup.PerformLayout();
             this.foldersTab.ResumeLayout(false);
             this.foldersTab.PerformLayout();
-            this.qualityGroup.ResumeLayout(false);
-            this.qualityGroup.PerformLayout();
-            this.aboutTab.ResumeLayout(false);
-            this.aboutTab.PerformLayout();
+            this.namingGroup.ResumeLayout(false);
+            this.namingGroup.PerformLayout();
+            this.countTab.ResumeLayout(false);
+            this.countTab.PerformLayout();
             this.countTypePanel.ResumeLayout(false);
             this.countTypePanel.PerformLayout();
-            this.helpTab.ResumeLayout(false);
-            this.helpTab.PerformLayout();
-            this.layoutGroup.ResumeLayout(false);
-            this.layoutGroup.PerformLayout();
+            this.sortTab.ResumeLayout(false);
+            this.sortTab.PerformLayout();
+            this.sortNamingGroup.ResumeLayout(false);
+            this.sortNamingGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.previewBox)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -1713,18 +1713,18 @@ namespace LisImages
             ResultLabelFour.Text = ""; ResultLabelFive.Text = "";
         }
 
-        private void SecondOptionCheckedChanged(object sender, System.EventArgs e)
+        private void SubfoldersCheckedChanged(object sender, System.EventArgs e)
         {
-            if (SecondOptionCheckBox.Checked)
-            { FirstOptionCheckBox.Checked = false; }
+            if (SubfoldersCheckBox.Checked)
+            { ThisFolderOnlyCheckBox.Checked = false; }
 
         }
 
-        private void FirstOptionCheckedChanged(object sender, System.EventArgs e)
+        private void ThisFolderOnlyCheckedChanged(object sender, System.EventArgs e)
         {
-            if (FirstOptionCheckBox.Checked)
+            if (ThisFolderOnlyCheckBox.Checked)
             {
-                SecondOptionCheckBox.Checked = false;
+                SubfoldersCheckBox.Checked = false;
             }
         }
 

@@ -113,7 +113,7 @@ namespace LisImages
             {
                 indexKey = folderName.Substring(0, 4);
             }
-            if (this.pngFormatRadio.Checked)
+            if (this.useIndexRadio.Checked)
             {
                 if (this.HasExcelIndex(rootPath))
                 {
@@ -497,7 +497,7 @@ namespace LisImages
             int separator = path.LastIndexOfAny(new char[] { '\\', '/' });
             separator++;
             string parentPath = path.Substring(0, separator - 1);
-            if (this.pngFormatRadio.Checked)
+            if (this.useIndexRadio.Checked)
             {
                 if(this.HasExcelIndex(parentPath))
                 {
@@ -533,7 +533,7 @@ namespace LisImages
                     string targetFolderName = subfolderName;
                     string numberPart = "";
                     string documentNumber = "";
-                    if (this.mapSubfolderCheck.Checked)
+                    if (this.indexNameCheck.Checked)
                     {
                         if (subfolderName.Length > 5)
                         {
@@ -541,7 +541,7 @@ namespace LisImages
                         }
                         // This follows the same lookup rule as the single-folder case: the last
                         // matching row with a non-empty first column wins.
-                        if (this.pngFormatRadio.Checked)
+                        if (this.useIndexRadio.Checked)
                         {
                             
                             foreach (DataRow row in this.imagesTable.Select("E='" + indexKey.Replace("'", "''") + "'"))
@@ -553,7 +553,7 @@ namespace LisImages
                             }
                         }
                     }
-                    else if (this.embedMetadataCheck.Checked)
+                    else if (this.sheetParcelNameCheck.Checked)
                     {
                         string blockNumber = "";
                         string parcelNumber = "";
@@ -606,7 +606,7 @@ namespace LisImages
                             }
                         
                             numberPart = blockNumber + "-" + parcelNumber;
-                            if (this.pngFormatRadio.Checked)
+                            if (this.useIndexRadio.Checked)
                             {
                                 string documentTitle = "";
                                 // The lookup matches block on column A and parcel on column B. When

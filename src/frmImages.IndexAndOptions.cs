@@ -12,8 +12,8 @@ namespace LisImages
         #region SAPXEP_ANH ----- SapXep
         /// <summary>
         /// This converts every subfolder of the path in outputPathBox into PDFs under the parent of
-        /// that path. Folder names come from the Excel index when mapSubfolderCheck is checked,
-        /// from sheet-parcel numbers in the folder name when embedMetadataCheck is checked, and
+        /// that path. Folder names come from the Excel index when indexNameCheck is checked,
+        /// from sheet-parcel numbers in the folder name when sheetParcelNameCheck is checked, and
         /// otherwise from inner folders.
         /// </summary>
         private void ConvertFolderImagesToPdf()
@@ -29,7 +29,7 @@ namespace LisImages
             // In Excel mode, the index file must exist and a table must already be loaded by
             // OnBrowseFolderClick. Each exit hides the progress bar and closes the index
             // connection.
-            if (pngFormatRadio.Checked)
+            if (useIndexRadio.Checked)
             {
                 if (!HasExcelIndex(parentPath))
                 {
@@ -62,7 +62,7 @@ namespace LisImages
                     string numberPart = "";
                     string fileName = "";
                     string targetPath = parentPath + "\\" + targetName;
-                    if (mapSubfolderCheck.Checked)
+                    if (indexNameCheck.Checked)
                     {
                         // Names longer than five characters are matched on their first four only,
                         // as in "0012_abc" to "0012". Names of five characters or fewer are
@@ -71,7 +71,7 @@ namespace LisImages
                         {
                             indexKey = folderName.Substring(0, 4);
                         }
-                        if (pngFormatRadio.Checked)
+                        if (useIndexRadio.Checked)
                         {
                             // Quotes are doubled so a name containing ' stays one string literal
                             // in the DataTable filter. The last matching row with a non-blank
@@ -88,7 +88,7 @@ namespace LisImages
                     }
                     else
                     {
-                        if (embedMetadataCheck.Checked)
+                        if (sheetParcelNameCheck.Checked)
                         {
                             string sheetNo = "";
                             string parcelNo = "";
@@ -147,7 +147,7 @@ namespace LisImages
                                 // folder at the end of the loop is named from it, not from the raw
                                 // folder name.
                                 numberPart = sheetNo + "-" + parcelNo;
-                                if (pngFormatRadio.Checked)
+                                if (useIndexRadio.Checked)
                                 {
                                     DataRow[] matches;
                                     string indexedName = "";
@@ -216,7 +216,7 @@ namespace LisImages
                     // When this box is unchecked, the top folder itself is also converted, after
                     // any inner folders handled above. When it is checked, only the inner folders
                     // are converted.
-                    if (!keepAspectCheck.Checked)
+                    if (!innerFoldersOnlyCheck.Checked)
                     {
                         if (numberPart != "") targetName = numberPart;
                         targetPath = parentPath + "\\" + targetName;
@@ -320,38 +320,38 @@ namespace LisImages
         }
         private void OnExcelIndexModeChanged(object sender, EventArgs e)
         {
-            // The naming modes exclude each other. The Excel mode turns on pngFormatRadio, which
+            // The naming modes exclude each other. The Excel mode turns on useIndexRadio, which
             // is the switch ConvertFolderImagesToPdf tests for using the index. The other two
             // modes turn it off. Unchecking a box changes nothing, so these nested Checked changes
             // cannot loop.
-            if (mapSubfolderCheck.Checked)
+            if (indexNameCheck.Checked)
             {
-                keepAspectCheck.Checked = false;
-                embedMetadataCheck.Checked = false;
-                pngFormatRadio.Checked = true;
-                jpegFormatRadio.Checked = false;
+                innerFoldersOnlyCheck.Checked = false;
+                sheetParcelNameCheck.Checked = false;
+                useIndexRadio.Checked = true;
+                noIndexRadio.Checked = false;
                 outputClearButton.Enabled = true;
             }
         }
         private void OnManualModeChanged(object sender, EventArgs e)
         {
-            if (keepAspectCheck.Checked)
+            if (innerFoldersOnlyCheck.Checked)
             {
-                embedMetadataCheck.Checked = false;
-                mapSubfolderCheck.Checked = false;
-                pngFormatRadio.Checked = false;
-                jpegFormatRadio.Checked = true;
+                sheetParcelNameCheck.Checked = false;
+                indexNameCheck.Checked = false;
+                useIndexRadio.Checked = false;
+                noIndexRadio.Checked = true;
                 outputClearButton.Enabled = false;
             }
         }
         private void OnAutoModeChanged(object sender, EventArgs e)
         {
-            if (embedMetadataCheck.Checked)
+            if (sheetParcelNameCheck.Checked)
             {
-                keepAspectCheck.Checked = false;
-                mapSubfolderCheck.Checked = false;
-                pngFormatRadio.Checked = false;
-                jpegFormatRadio.Checked = true;
+                innerFoldersOnlyCheck.Checked = false;
+                indexNameCheck.Checked = false;
+                useIndexRadio.Checked = false;
+                noIndexRadio.Checked = true;
                 outputClearButton.Enabled = false;
             }
         }
@@ -489,8 +489,8 @@ namespace LisImages
                 }
                 ShowTabPage(imagesTab);
                 ShowTabPage(foldersTab);
-                ShowTabPage(aboutTab);
-                HideTabPage(helpTab);
+                ShowTabPage(countTab);
+                HideTabPage(sortTab);
                 try
                 {
                     // The layout choice is stored as a DWORD. Registry failures are ignored, so
@@ -544,15 +544,15 @@ namespace LisImages
                     // OnSortDisabledChanged.
                     if(sortRadio.Checked )
                     {
-                        ShowTabPage(helpTab);
+                        ShowTabPage(sortTab);
                         HideTabPage(imagesTab);
-                        HideTabPage(aboutTab);
+                        HideTabPage(countTab);
                     }
                     else
                     {
-                        HideTabPage(helpTab);
+                        HideTabPage(sortTab);
                         ShowTabPage(imagesTab);
-                        ShowTabPage(aboutTab);
+                        ShowTabPage(countTab);
                     }
                     try
                     {
@@ -572,9 +572,9 @@ namespace LisImages
         {
             if (scanRadio.Checked)
             {
-                HideTabPage(helpTab);
+                HideTabPage(sortTab);
                 ShowTabPage(imagesTab);
-                ShowTabPage(aboutTab);
+                ShowTabPage(countTab);
                 try
                 {
                     using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL"))
@@ -590,9 +590,9 @@ namespace LisImages
         {
             if (sortRadio.Checked)
             {
-                ShowTabPage(helpTab);
+                ShowTabPage(sortTab);
                 HideTabPage(imagesTab);
-                HideTabPage(aboutTab);
+                HideTabPage(countTab);
                 try
                 {
                     using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\LisImages\\SQL"))
@@ -634,10 +634,10 @@ namespace LisImages
             if (result == DialogResult.OK)
             {
                 currentFolder = folderBrowser.SelectedPath;
-                helpBox.Text = currentFolder;
+                sortFolderBox.Text = currentFolder;
                 // The index is looked up beside the browsed folder. The conversion checks for the
                 // file beside the output path text.
-                imagesTable = LoadIndexTable(helpBox.Text.Trim());
+                imagesTable = LoadIndexTable(sortFolderBox.Text.Trim());
             }
         }
         #endregion

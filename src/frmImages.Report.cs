@@ -14,8 +14,8 @@ namespace LisImages
         /// </summary>
         private void ExportPageCountReport()
         {
-            // The folder is read from logBox with surrounding spaces trimmed.
-            string getFolderPath = logBox.Text.Trim();
+            // The folder is read from countFolderBox with surrounding spaces trimmed.
+            string getFolderPath = countFolderBox.Text.Trim();
             // Only direct sub-folders of the chosen folder are listed. Files lying directly in the
             // chosen folder, or in deeper folders, are never counted. An empty or missing path
             // throws here, before the report file is created.

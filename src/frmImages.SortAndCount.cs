@@ -15,7 +15,7 @@ namespace LisImages
         private void ConvertSubfolderImages(object sender, EventArgs e)
         {
             conversionProgress.Visible = true;
-            string strMainDir = helpBox.Text.Trim();
+            string strMainDir = sortFolderBox.Text.Trim();
             if (strMainDir == "")
             {
                 conversionProgress.Visible = false;
@@ -39,14 +39,14 @@ namespace LisImages
                 string strSoTo = "";
                 string strSoThua = "";
                 string strFilePdf = "";
-                // Unless englishRadio or quietRadio is checked, the folder name itself is the
-                // encoded certificate number, and sheet and parcel come from the owner lookup. In
-                // the other two modes the name is sheet-parcel and the certificate number is
-                // looked up instead.
-                if (englishRadio.Checked==false && quietRadio.Checked==false)
+                // Unless sheetParcelFolderRadio or oldSheetParcelFolderRadio is checked, the folder
+                // name itself is the encoded certificate number, and sheet and parcel come from the
+                // parcel lookup. In the other two modes the name is sheet-parcel and the
+                // certificate number is looked up instead.
+                if (sheetParcelFolderRadio.Checked==false && oldSheetParcelFolderRadio.Checked==false)
                 {
                     strFilePdf = strDirName;
-                    if (frenchRadio.Checked)
+                    if (oldGcnFolderRadio.Checked)
                     {
                         // The lookup result is read as a two-slot array: [0] is the sheet and [1]
                         // is the parcel.
@@ -75,12 +75,12 @@ namespace LisImages
                         strSoTo = strDirName.Substring(0, posSplit);
                     posSplit++;
                     strSoThua = strDirName.Substring(posSplit);
-                    // The combine option switches from the current issue number to the old one.
-                    // quietRadio switches the lookup key from the current parcel to the old
-                    // parcel.
-                    if(combineBySubfolderCheck .Checked)
+                    // The merge option switches from the current issue number to the old one.
+                    // oldSheetParcelFolderRadio switches the lookup key from the current parcel to
+                    // the old parcel.
+                    if(mergeOldGcnCheck .Checked)
                     {
-                        if(quietRadio.Checked==false)
+                        if(oldSheetParcelFolderRadio.Checked==false)
                         {
                             strFilePdf = GetOldIssueNumberByParcel(strSoTo, strSoThua);
                         }
@@ -91,7 +91,7 @@ namespace LisImages
                     }
                     else
                     {
-                        if (quietRadio.Checked == false)
+                        if (oldSheetParcelFolderRadio.Checked == false)
                         {
                             strFilePdf = GetIssueNumberByParcel(strSoTo, strSoThua);
                         }
@@ -103,7 +103,7 @@ namespace LisImages
                     // The looked-up number is encoded before being passed on as the PDF name, the
                     // reverse of the DecodeText used when the folder name is the number.
                     strFilePdf = imageConverter.EncodeText(strFilePdf);
-                    if (quietRadio.Checked)
+                    if (oldSheetParcelFolderRadio.Checked)
                     {
                         // In this mode the folder holds an old sheet-parcel pair. It is replaced
                         // by the current pair only when both lookup parts are non-empty. Otherwise
@@ -139,20 +139,20 @@ namespace LisImages
         /// </summary>
         private void ShowMergeOptionsOnMergeMode(object sender, EventArgs e)
         {
-            if (quietRadio.Checked)
+            if (oldSheetParcelFolderRadio.Checked)
             {
-                combineBySubfolderCheck.Visible = true;
-                showTipsCheck.Visible = true;
+                mergeOldGcnCheck.Visible = true;
+                mergeCurrentGcnCheck.Visible = true;
                 mergeOptionsLabel.Visible = true;
             }
         }
 
         private void ShowMergeOptionsOnFolderNames(object sender, EventArgs e)
         {
-            if (englishRadio.Checked)
+            if (sheetParcelFolderRadio.Checked)
             {
-                combineBySubfolderCheck.Visible = true;
-                showTipsCheck.Visible = true;
+                mergeOldGcnCheck.Visible = true;
+                mergeCurrentGcnCheck.Visible = true;
                 mergeOptionsLabel.Visible = true;
             }    
         }
@@ -164,36 +164,36 @@ namespace LisImages
         /// </summary>
         private void ClearSkipExistingOnCombine(object sender, EventArgs e)
         {
-            if (combineBySubfolderCheck.Checked)
+            if (mergeOldGcnCheck.Checked)
             {
-                showTipsCheck.Checked = false;
+                mergeCurrentGcnCheck.Checked = false;
             }
         }
 
         private void ClearCombineOnSkipExisting(object sender, EventArgs e)
         {
-            if (showTipsCheck.Checked)
+            if (mergeCurrentGcnCheck.Checked)
             {
-                combineBySubfolderCheck.Checked = false;
+                mergeOldGcnCheck.Checked = false;
             }
         }
 
         private void HideMergeOptionsOnFlatMode(object sender, EventArgs e)
         {
-            if (frenchRadio.Checked)
+            if (oldGcnFolderRadio.Checked)
             {
-                combineBySubfolderCheck.Visible = false;
-                showTipsCheck.Visible = false;
+                mergeOldGcnCheck.Visible = false;
+                mergeCurrentGcnCheck.Visible = false;
                 mergeOptionsLabel.Visible = false;
             }    
         }
 
         private void HideMergeOptionsOnFileOnly(object sender, EventArgs e)
         {
-            if (germanRadio.Checked)
+            if (currentGcnFolderRadio.Checked)
             {
-                combineBySubfolderCheck.Visible = false;
-                showTipsCheck.Visible = false;
+                mergeOldGcnCheck.Visible = false;
+                mergeCurrentGcnCheck.Visible = false;
                 mergeOptionsLabel.Visible = false;
             }
         }
@@ -261,7 +261,7 @@ namespace LisImages
             {
                 // Earlier results are cleared so the labels never describe a previously chosen
                 // folder.
-                logBox.Text = folderBrowser.SelectedPath;
+                countFolderBox.Text = folderBrowser.SelectedPath;
                 ResultLabelOne.Text = "";
                 HintLabel.Visible = false;
                 ResultLabelTwo.Text = "";
@@ -300,7 +300,7 @@ namespace LisImages
         }
         private void AnalyzeFolderContents(object sender, EventArgs e)
         {
-            string strMainDir = logBox.Text.Trim();
+            string strMainDir = countFolderBox.Text.Trim();
             if (strMainDir == "")
             {
                DialogResult dr = MessageBox.Show("Vui lòng chọn thư mục lưu trữ hồ sơ đất đai!", MellazaImage.Components.GlobalDefining.messCaption);
@@ -316,7 +316,7 @@ namespace LisImages
             {
                     // Unchecked, this scans one level of subfolders and ignores files in the main
                     // folder itself. Checked, it scans only the main folder's own files.
-                    if (FirstOptionCheckBox.Checked==false)
+                    if (ThisFolderOnlyCheckBox.Checked==false)
                     {
                         foreach (string strDir in strDirs)
                         {

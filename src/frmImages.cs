@@ -91,7 +91,7 @@ namespace LisImages
             CenterToScreen();
             this.Text = "Phần mềm Xử lý ảnh Hồ sơ đất đai - LandImage (" + MellazaImage.Components.GlobalDefining.Build + ")";
 
-            folderTree.ImageList = thumbnailImages;
+            folderTree.ImageList = treeImages;
             LoadDriveTree();
             System.Windows.Forms.LinkLabel.Link linkData = emailLink.Links.Add(0, 445, "https://support.example/page");
             System.Windows.Forms.LinkLabel.Link linkAll = docsLink.Links.Add(0, 445, "https://author.example/profile");
@@ -101,8 +101,8 @@ namespace LisImages
             {
                 // Lam width group box
                 treeGroup.Width = 270;
-                qualityGroup.Width = 263;
-                layoutGroup.Width = 263;
+                namingGroup.Width = 263;
+                sortNamingGroup.Width = 263;
                 optionsPanel.Width = 270;
                 scanSortPanel.Width = 270;
                 orderPanel.Width = 270;
@@ -134,8 +134,8 @@ namespace LisImages
             {
                 // Lam width group box
                 treeGroup.Width = 250;
-                qualityGroup.Width = 242;
-                layoutGroup.Width = 242;
+                namingGroup.Width = 242;
+                sortNamingGroup.Width = 242;
                 optionsPanel.Width = 250;
                 scanSortPanel.Width = 250;
                 orderPanel.Width = 250;
@@ -168,8 +168,8 @@ namespace LisImages
             {
                 // Lam width group box
                 treeGroup.Width = 215;
-                qualityGroup.Width = 212;
-                layoutGroup.Width = 209;
+                namingGroup.Width = 212;
+                sortNamingGroup.Width = 209;
                 optionsPanel.Width = 215;
                 scanSortPanel.Width = 215;
                 orderPanel.Width = 215;
@@ -215,11 +215,11 @@ namespace LisImages
 
             // This depends on the treeGroup width chosen above, so it must come after the
             // screen-width branches. With tabs 1200 wide and a tree of 270, the group is 765.
-            folderGroup.Width = mainTabs.Size.Width - treeGroup.Width - 165;
+            previewGroup.Width = mainTabs.Size.Width - treeGroup.Width - 165;
 
             // The preview keeps a 20-pixel margin inside the group on each axis.
-            previewBox.Width = folderGroup.Width - 20;
-            previewBox.Height = folderGroup.Height - 20;
+            previewBox.Width = previewGroup.Width - 20;
+            previewBox.Height = previewGroup.Height - 20;
 
             imagesTable = new System.Data.DataTable();
 
@@ -269,32 +269,32 @@ namespace LisImages
                     // which tab set appears.
                     if (sortRadio.Checked)
                     {
-                        ShowTabPage(helpTab);
+                        ShowTabPage(sortTab);
                         HideTabPage(imagesTab);
-                        HideTabPage(aboutTab);
+                        HideTabPage(countTab);
                     }
                     else
                     {
-                        HideTabPage(helpTab);
+                        HideTabPage(sortTab);
                         ShowTabPage(imagesTab);
-                        ShowTabPage(aboutTab);
+                        ShowTabPage(countTab);
                     }
                 }
                 else
                 {
                     ShowTabPage(foldersTab);
-                    ShowTabPage(aboutTab);
+                    ShowTabPage(countTab);
                     ShowTabPage(imagesTab);
-                    HideTabPage(helpTab);
+                    HideTabPage(sortTab);
                 }
 
             }
             else
             {
                 ShowTabPage(foldersTab);
-                ShowTabPage(aboutTab);
+                ShowTabPage(countTab);
                 ShowTabPage(imagesTab);
-                HideTabPage(helpTab);
+                HideTabPage(sortTab);
             }
 
 

@@ -37,7 +37,7 @@ namespace LisImages.Tests
                     // With the index, the folder beside the parent is named A-B of the row whose
                     // column E holds the folder's first four characters.
                     Index(Path.Combine(Root, "dc.xlsx"), IndexHeader, new[] { "10", "25", "", "", "0012", "" });
-                    app.Check("mapSubfolderCheck", true);
+                    app.Check("indexNameCheck", true);
                     app.Click("convertFolderButton");
                     Assert.Single(app.Messages);
                     app.Messages.Clear();
@@ -121,7 +121,7 @@ namespace LisImages.Tests
                     // The sheet-parcel[-document] of each name: "12-345-7_scan" is sheet 12,
                     // parcel 345, document 7; "10-25" has no document and takes "10-25".
                     app.Browse("browseOutputButton", xa);
-                    app.Check("embedMetadataCheck", true);
+                    app.Check("sheetParcelNameCheck", true);
                     app.Click("convertSubfoldersButton");
                     Assert.Equal("Đã chuyển xong file ảnh ở tất cả các thư mục con sang PDF.", app.OneMessage());
                     Assert.Equal(new[] { "GCN-7.pdf" }, Names(Path.Combine(Root, "12-345")));
@@ -134,7 +134,7 @@ namespace LisImages.Tests
                     Directory.Delete(Path.Combine(Root, "10-25"), true);
                     Page(Folder("xa", "0012-ABC"), "01GCN_1.jpg");
                     app.Browse("browseOutputButton", xa);
-                    app.Check("mapSubfolderCheck", true);
+                    app.Check("indexNameCheck", true);
                     app.Click("convertSubfoldersButton");
                     Assert.Single(app.Messages);
                     Assert.Equal(new[] { "GCN-10-25.pdf", "GCN-ABC.pdf", "GT-10-25.pdf" }, Names(Path.Combine(Root, "10-25")));
@@ -143,8 +143,8 @@ namespace LisImages.Tests
                     app.Messages.Clear();
                     File.Delete(Path.Combine(Root, "dc.xlsx"));
                     Index(Path.Combine(Root, "dc.xlsx"), IndexHeader.Take(5).ToArray(), new[] { "12", "345", "", "", "" });
-                    app.Check("embedMetadataCheck", true);
-                    app.Choose("pngFormatRadio");
+                    app.Check("sheetParcelNameCheck", true);
+                    app.Choose("useIndexRadio");
                     app.Browse("browseOutputButton", xa);
                     app.Click("convertSubfoldersButton");
                     Assert.Single(app.Messages);
@@ -167,14 +167,14 @@ namespace LisImages.Tests
                 using (Driver app = new Driver())
                 {
                     app.Browse("browseOutputButton", xa);
-                    app.Check("keepAspectCheck", true);
+                    app.Check("innerFoldersOnlyCheck", true);
                     app.Click("convertSubfoldersButton");
                     Assert.Single(app.Messages);
                     Assert.Equal(new[] { "GCN-0-GCN-01.pdf", "GT-02-GT-02.pdf" }, Names(Path.Combine(Root, "12-345")));
 
                     // Unchecked, the subfolder's own pages are converted too, named after the last
                     // inner folder.
-                    app.Check("keepAspectCheck", false);
+                    app.Check("innerFoldersOnlyCheck", false);
                     app.Click("convertSubfoldersButton");
                     Assert.Equal(3, Names(Path.Combine(Root, "12-345")).Length);
                     Assert.Equal(new[] { "GT-7.pdf" }, Names(Path.Combine(Root, "7")));
@@ -201,7 +201,7 @@ namespace LisImages.Tests
                     app.Click("sortMergeButton");
                     Assert.Equal("Vui lòng chọn thư mục chứa ảnh!", app.OneMessage());
                     Assert.False(app.Get<System.Windows.Forms.ProgressBar>("conversionProgress").Visible);
-                    app.Browse("browseHelpButton", sort);
+                    app.Browse("browseSortFolderButton", sort);
                     app.Click("sortMergeButton");
                     Assert.Equal("Đã ghép và chuyển xong file ảnh ở tất cả các thư mục con sang PDF.", app.OneMessage());
                     Assert.Equal(new[] { "08869-GCN-AB 123456.pdf", "08869-GT-AB 123456.pdf" }, Names(Path.Combine(Root, "xa", "10-25")));
@@ -225,8 +225,8 @@ namespace LisImages.Tests
                 {
                     app.Choose("databaseModeRadio");
                     app.Choose("sortRadio");
-                    app.Browse("browseHelpButton", sort);
-                    app.Choose("frenchRadio");
+                    app.Browse("browseSortFolderButton", sort);
+                    app.Choose("oldGcnFolderRadio");
                     app.Click("sortMergeButton");
                     Assert.Equal(new[] { "08869-GCN-C 000111.pdf" }, Names(Path.Combine(Root, "xa", "10-25")));
 
@@ -235,7 +235,7 @@ namespace LisImages.Tests
                     Directory.Delete(Path.Combine(sort, "C 000111"), true);
                     Page(Folder("xa", "sort", "5-13"), "gcn1.jpg");
                     Page(Folder("xa", "sort", "9-9"), "gcn1.jpg");
-                    app.Choose("quietRadio");
+                    app.Choose("oldSheetParcelFolderRadio");
                     app.Click("sortMergeButton");
                     Assert.Equal(new[] { "08869-GCN-AB 123457.pdf" }, Names(Path.Combine(Root, "xa", "10-26")));
                     Assert.Equal(new[] { "08869-GCN-9-9-Cu.pdf" }, Names(Path.Combine(Root, "xa", "9-9-Cu")));
@@ -244,8 +244,8 @@ namespace LisImages.Tests
                     Directory.Delete(Path.Combine(sort, "5-13"), true);
                     Directory.Delete(Path.Combine(sort, "9-9"), true);
                     Page(Folder("xa", "sort", "12-7"), "gcn1.jpg");
-                    app.Choose("englishRadio");
-                    app.Check("combineBySubfolderCheck", true);
+                    app.Choose("sheetParcelFolderRadio");
+                    app.Check("mergeOldGcnCheck", true);
                     app.Click("sortMergeButton");
                     Assert.Equal(new[] { "08869-GCN-Đ 777.pdf" }, Names(Path.Combine(Root, "xa", "12-7")));
                 }

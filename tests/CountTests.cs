@@ -58,10 +58,10 @@ namespace LisImages.Tests
                     app.Click("countButton");
                     Assert.Equal("Vui lòng chọn thư mục lưu trữ hồ sơ đất đai!", app.OneMessage());
 
-                    app.Browse("browseLogButton", records);
+                    app.Browse("browseCountFolderButton", records);
                     app.Click("countButton");
                     Assert.Equal("Có 2 thư mục và 3 file ảnh trong thư mục " + records, app.Text("ResultLabelOne"));
-                    app.Check("FirstOptionCheckBox", true);
+                    app.Check("ThisFolderOnlyCheckBox", true);
                     app.Click("countButton");
                     Assert.Equal("Có 1 file ảnh trong thư mục " + records, app.Text("ResultLabelOne"));
                 }
@@ -88,7 +88,7 @@ namespace LisImages.Tests
                     app.Click("ExportButton");
                     Assert.Equal("Vui lòng click nút Đếm số lượng để tạo thông tin file Excel !", app.OneMessage());
 
-                    app.Browse("browseLogButton", records);
+                    app.Browse("browseCountFolderButton", records);
                     app.Click("countButton");
                     Assert.Equal("Có 4 hồ sơ và 7 file PDF (6: file GCN và 1: file GT).", app.Text("ResultLabelOne"));
                     Assert.Equal("Có 1 hồ sơ không có file GCN.", app.Text("ResultLabelTwo"));

@@ -34,7 +34,7 @@ namespace LisImages.Tests
                 {
                     Assert.True(app.Get<RadioButton>("databaseModeRadio").Checked);
                     Assert.Equal("08869", app.Text("communeCodeBox"));
-                    Assert.Equal(new[] { "imagesTab", "aboutTab" }, app.Tabs());
+                    Assert.Equal(new[] { "imagesTab", "countTab" }, app.Tabs());
                 }
             });
         }
@@ -51,7 +51,7 @@ namespace LisImages.Tests
                 {
                     Assert.Empty(app.Messages);
                     Assert.True(app.Get<RadioButton>("databaseModeRadio").Checked);
-                    Assert.Equal(new[] { "helpTab" }, app.Tabs());
+                    Assert.Equal(new[] { "sortTab" }, app.Tabs());
                 }
             });
         }

@@ -66,10 +66,10 @@ namespace LisImages.Tests
                     app.Choose("databaseModeRadio");
                     app.Browse("browseOutputButton", scans);
                     app.Choose("sortRadio");
-                    app.Browse("browseHelpButton", sort);
+                    app.Browse("browseSortFolderButton", sort);
                     app.Choose("scanRadio");
                     app.Click("tbtncn");
-                    Assert.Equal(sort, app.Text("helpBox"));
+                    Assert.Equal(sort, app.Text("sortFolderBox"));
                     Assert.Equal(new[] { "0123456789tbtncn1.jpg" }, Names(Path.Combine(scans, "Temp")));
                     Assert.False(Directory.Exists(Path.Combine(sort, "Temp")));
                 }

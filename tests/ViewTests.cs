@@ -25,7 +25,7 @@ namespace LisImages.Tests
                     Assert.Equal(DriveInfo.GetDrives().Length, computer.Nodes.Count);
                     Assert.True(app.Get<RadioButton>("sortRadio").Checked);
                     Assert.False(app.Get<RadioButton>("scanRadio").Checked);
-                    Assert.Equal(new[] { "foldersTab", "aboutTab", "imagesTab" }, app.Tabs());
+                    Assert.Equal(new[] { "foldersTab", "countTab", "imagesTab" }, app.Tabs());
                 }
             });
         }
@@ -40,12 +40,12 @@ namespace LisImages.Tests
                 {
                     app.Choose("databaseModeRadio");
                     app.Choose("sortRadio");
-                    Assert.Equal(new[] { "helpTab" }, app.Tabs());
-                    Assert.True(app.Get<TabPage>("helpTab").Visible);
+                    Assert.Equal(new[] { "sortTab" }, app.Tabs());
+                    Assert.True(app.Get<TabPage>("sortTab").Visible);
                     Assert.Equal("1", Saved("bSapXep"));
 
                     app.Choose("scanRadio");
-                    Assert.Equal(new[] { "imagesTab", "aboutTab" }, app.Tabs());
+                    Assert.Equal(new[] { "imagesTab", "countTab" }, app.Tabs());
                     Assert.True(app.Get<TabPage>("imagesTab").Visible);
                     Assert.Equal("0", Saved("bSapXep"));
                 }
@@ -103,18 +103,18 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Check("mapSubfolderCheck", true);
-                    Assert.True(app.Get<RadioButton>("pngFormatRadio").Checked);
+                    app.Check("indexNameCheck", true);
+                    Assert.True(app.Get<RadioButton>("useIndexRadio").Checked);
                     Assert.True(app.Get<Button>("outputClearButton").Enabled);
 
-                    app.Check("embedMetadataCheck", true);
-                    Assert.False(app.Get<CheckBox>("mapSubfolderCheck").Checked);
-                    Assert.True(app.Get<RadioButton>("jpegFormatRadio").Checked);
+                    app.Check("sheetParcelNameCheck", true);
+                    Assert.False(app.Get<CheckBox>("indexNameCheck").Checked);
+                    Assert.True(app.Get<RadioButton>("noIndexRadio").Checked);
                     Assert.False(app.Get<Button>("outputClearButton").Enabled);
 
-                    app.Check("keepAspectCheck", true);
-                    Assert.False(app.Get<CheckBox>("embedMetadataCheck").Checked);
-                    Assert.True(app.Get<RadioButton>("jpegFormatRadio").Checked);
+                    app.Check("innerFoldersOnlyCheck", true);
+                    Assert.False(app.Get<CheckBox>("sheetParcelNameCheck").Checked);
+                    Assert.True(app.Get<RadioButton>("noIndexRadio").Checked);
                 }
             });
         }
@@ -127,22 +127,22 @@ namespace LisImages.Tests
                 using (Driver app = new Driver())
                 {
                     app.Choose("sortRadio");
-                    app.Get<TabControl>("mainTabs").SelectedTab = app.Get<TabPage>("helpTab");
-                    Assert.False(app.Get<CheckBox>("combineBySubfolderCheck").Visible);
+                    app.Get<TabControl>("mainTabs").SelectedTab = app.Get<TabPage>("sortTab");
+                    Assert.False(app.Get<CheckBox>("mergeOldGcnCheck").Visible);
 
-                    app.Choose("englishRadio");
-                    Assert.True(app.Get<CheckBox>("combineBySubfolderCheck").Visible);
+                    app.Choose("sheetParcelFolderRadio");
+                    Assert.True(app.Get<CheckBox>("mergeOldGcnCheck").Visible);
                     Assert.True(app.Get<Label>("mergeOptionsLabel").Visible);
-                    app.Choose("frenchRadio");
-                    Assert.False(app.Get<CheckBox>("showTipsCheck").Visible);
-                    app.Choose("quietRadio");
-                    Assert.True(app.Get<CheckBox>("showTipsCheck").Visible);
-                    app.Choose("germanRadio");
+                    app.Choose("oldGcnFolderRadio");
+                    Assert.False(app.Get<CheckBox>("mergeCurrentGcnCheck").Visible);
+                    app.Choose("oldSheetParcelFolderRadio");
+                    Assert.True(app.Get<CheckBox>("mergeCurrentGcnCheck").Visible);
+                    app.Choose("currentGcnFolderRadio");
                     Assert.False(app.Get<Label>("mergeOptionsLabel").Visible);
 
-                    app.Check("combineBySubfolderCheck", true);
-                    app.Check("showTipsCheck", true);
-                    Assert.False(app.Get<CheckBox>("combineBySubfolderCheck").Checked);
+                    app.Check("mergeOldGcnCheck", true);
+                    app.Check("mergeCurrentGcnCheck", true);
+                    Assert.False(app.Get<CheckBox>("mergeOldGcnCheck").Checked);
                 }
             });
         }
@@ -154,10 +154,10 @@ namespace LisImages.Tests
             {
                 using (Driver app = new Driver())
                 {
-                    app.Check("FirstOptionCheckBox", true);
-                    Assert.False(app.Get<CheckBox>("SecondOptionCheckBox").Checked);
-                    app.Check("SecondOptionCheckBox", true);
-                    Assert.False(app.Get<CheckBox>("FirstOptionCheckBox").Checked);
+                    app.Check("ThisFolderOnlyCheckBox", true);
+                    Assert.False(app.Get<CheckBox>("SubfoldersCheckBox").Checked);
+                    app.Check("SubfoldersCheckBox", true);
+                    Assert.False(app.Get<CheckBox>("ThisFolderOnlyCheckBox").Checked);
                 }
             });
         }
