@@ -329,7 +329,7 @@ namespace LisImages
             this.batchModeRadio.TabStop = true;
             this.batchModeRadio.Text = "Không kết nối";
             this.batchModeRadio.UseVisualStyleBackColor = true;
-            this.batchModeRadio.CheckedChanged += new System.EventHandler(this.OnCompactLayoutChanged);
+            this.batchModeRadio.CheckedChanged += new System.EventHandler(this.OnBatchModeChanged);
             // 
             // scanSortPanel
             // 
@@ -686,7 +686,7 @@ namespace LisImages
             this.currentGcnRadio.TabStop = true;
             this.currentGcnRadio.Text = "Số GCN hiện tại";
             this.currentGcnRadio.UseVisualStyleBackColor = true;
-            this.currentGcnRadio.Click += new System.EventHandler(this.EnableSqlRegistryFlag);
+            this.currentGcnRadio.Click += new System.EventHandler(this.SaveCurrentGcnOption);
             // 
             // oldGcnRadio
             // 
@@ -697,7 +697,7 @@ namespace LisImages
             this.oldGcnRadio.TabIndex = 6;
             this.oldGcnRadio.Text = "Số GCN cũ";
             this.oldGcnRadio.UseVisualStyleBackColor = true;
-            this.oldGcnRadio.Click += new System.EventHandler(this.DisableSqlRegistryFlag);
+            this.oldGcnRadio.Click += new System.EventHandler(this.SaveOldGcnOption);
             // 
             // modeGroup
             // 
@@ -1209,7 +1209,7 @@ namespace LisImages
             this.sheetParcelNameCheck.TabIndex = 3;
             this.sheetParcelNameCheck.Text = "Tờ-thửa trong tên thư mục";
             this.sheetParcelNameCheck.UseVisualStyleBackColor = true;
-            this.sheetParcelNameCheck.CheckedChanged += new System.EventHandler(this.OnAutoModeChanged);
+            this.sheetParcelNameCheck.CheckedChanged += new System.EventHandler(this.OnSheetParcelModeChanged);
             // 
             // innerFoldersOnlyCheck
             // 
@@ -1220,7 +1220,7 @@ namespace LisImages
             this.innerFoldersOnlyCheck.TabIndex = 4;
             this.innerFoldersOnlyCheck.Text = "Chỉ các thư mục bên trong";
             this.innerFoldersOnlyCheck.UseVisualStyleBackColor = true;
-            this.innerFoldersOnlyCheck.CheckedChanged += new System.EventHandler(this.OnManualModeChanged);
+            this.innerFoldersOnlyCheck.CheckedChanged += new System.EventHandler(this.OnInnerFoldersModeChanged);
             // 
             // outputClearButton
             // 
@@ -1534,7 +1534,7 @@ namespace LisImages
             this.currentGcnFolderRadio.TabStop = true;
             this.currentGcnFolderRadio.Text = "Số GCN hiện tại";
             this.currentGcnFolderRadio.UseVisualStyleBackColor = true;
-            this.currentGcnFolderRadio.CheckedChanged += new System.EventHandler(this.HideMergeOptionsOnFileOnly);
+            this.currentGcnFolderRadio.CheckedChanged += new System.EventHandler(this.HideMergeOptionsOnCurrentGcn);
             // 
             // oldGcnFolderRadio
             // 
@@ -1545,7 +1545,7 @@ namespace LisImages
             this.oldGcnFolderRadio.TabIndex = 1;
             this.oldGcnFolderRadio.Text = "Số GCN cũ";
             this.oldGcnFolderRadio.UseVisualStyleBackColor = true;
-            this.oldGcnFolderRadio.CheckedChanged += new System.EventHandler(this.HideMergeOptionsOnFlatMode);
+            this.oldGcnFolderRadio.CheckedChanged += new System.EventHandler(this.HideMergeOptionsOnOldGcn);
             // 
             // sheetParcelFolderRadio
             // 
@@ -1556,7 +1556,7 @@ namespace LisImages
             this.sheetParcelFolderRadio.TabIndex = 2;
             this.sheetParcelFolderRadio.Text = "Tờ-thửa hiện tại";
             this.sheetParcelFolderRadio.UseVisualStyleBackColor = true;
-            this.sheetParcelFolderRadio.CheckedChanged += new System.EventHandler(this.ShowMergeOptionsOnFolderNames);
+            this.sheetParcelFolderRadio.CheckedChanged += new System.EventHandler(this.ShowMergeOptionsOnSheetParcel);
             // 
             // oldSheetParcelFolderRadio
             // 
@@ -1567,7 +1567,7 @@ namespace LisImages
             this.oldSheetParcelFolderRadio.TabIndex = 3;
             this.oldSheetParcelFolderRadio.Text = "Tờ-thửa cũ";
             this.oldSheetParcelFolderRadio.UseVisualStyleBackColor = true;
-            this.oldSheetParcelFolderRadio.CheckedChanged += new System.EventHandler(this.ShowMergeOptionsOnMergeMode);
+            this.oldSheetParcelFolderRadio.CheckedChanged += new System.EventHandler(this.ShowMergeOptionsOnOldSheetParcel);
             // 
             // mergeOptionsLabel
             // 
@@ -1589,7 +1589,7 @@ namespace LisImages
             this.mergeOldGcnCheck.Text = "Số cũ";
             this.mergeOldGcnCheck.UseVisualStyleBackColor = true;
             this.mergeOldGcnCheck.Visible = false;
-            this.mergeOldGcnCheck.CheckedChanged += new System.EventHandler(this.ClearSkipExistingOnCombine);
+            this.mergeOldGcnCheck.CheckedChanged += new System.EventHandler(this.ClearMergeCurrentOnMergeOld);
             // 
             // mergeCurrentGcnCheck
             // 
@@ -1601,7 +1601,7 @@ namespace LisImages
             this.mergeCurrentGcnCheck.Text = "Số hiện tại";
             this.mergeCurrentGcnCheck.UseVisualStyleBackColor = true;
             this.mergeCurrentGcnCheck.Visible = false;
-            this.mergeCurrentGcnCheck.CheckedChanged += new System.EventHandler(this.ClearCombineOnSkipExisting);
+            this.mergeCurrentGcnCheck.CheckedChanged += new System.EventHandler(this.ClearMergeOldOnMergeCurrent);
             // 
             // conversionProgress
             // 

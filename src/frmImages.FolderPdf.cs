@@ -117,14 +117,14 @@ namespace LisImages
             {
                 if (this.HasExcelIndex(rootPath))
                 {
-                    this.imagesTable = null;
-                    this.imagesTable = this.LoadIndexTable(parentPath);
-                    if (this.imagesTable != null)
+                    this.indexTable = null;
+                    this.indexTable = this.LoadIndexTable(parentPath);
+                    if (this.indexTable != null)
                     {
                         // Doubling single quotes keeps the key a literal inside the DataTable
                         // filter. When several rows match, the last one with a non-empty first
                         // column sets the folder name to "col0-col1".
-                        foreach (DataRow row in this.imagesTable.Select("E='" + indexKey.Replace("'", "''") + "'"))
+                        foreach (DataRow row in this.indexTable.Select("E='" + indexKey.Replace("'", "''") + "'"))
                         {
                             if (row[0].ToString().Trim() != "")
                             {
@@ -503,7 +503,7 @@ namespace LisImages
                 {
                     // The index table is not loaded here and must already be filled. A null table
                     // stops the whole run before any subfolder is converted.
-                    if (this.imagesTable == null)
+                    if (this.indexTable == null)
                     {
                         this.exportProgress.Value = 0;
                         this.exportProgress.Visible = false;
@@ -544,7 +544,7 @@ namespace LisImages
                         if (this.useIndexRadio.Checked)
                         {
                             
-                            foreach (DataRow row in this.imagesTable.Select("E='" + indexKey.Replace("'", "''") + "'"))
+                            foreach (DataRow row in this.indexTable.Select("E='" + indexKey.Replace("'", "''") + "'"))
                             {
                                 if (row[0].ToString().Trim() != "")
                                 {
@@ -613,9 +613,9 @@ namespace LisImages
                                 // several rows match, the sixth column (index 5) of the last one wins.
                                 // An empty value, or a sheet of five columns, falls back to
                                 // "block-parcel".
-                                foreach (DataRow row in this.imagesTable.Select("A='" + blockNumber.Replace("'", "''") + "' and B='" + parcelNumber.Replace("'", "''") + "'"))
+                                foreach (DataRow row in this.indexTable.Select("A='" + blockNumber.Replace("'", "''") + "' and B='" + parcelNumber.Replace("'", "''") + "'"))
                                 {
-                                    if (this.imagesTable.Columns.Count > 5) documentTitle = row[5].ToString().Trim();
+                                    if (this.indexTable.Columns.Count > 5) documentTitle = row[5].ToString().Trim();
                                 }
                                 if (documentTitle == "")
                                 {

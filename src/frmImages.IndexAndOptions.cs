@@ -39,7 +39,7 @@ namespace LisImages
                     MessageBox.Show("Không tìm thấy file " + parentPath + "\\dc.xls, vui lòng kiểm tra lại", MellazaImage.Components.GlobalDefining.messCaption);
                     return;
                 }
-                if (imagesTable == null)
+                if (indexTable == null)
                 {
                     exportProgress.Value = 0;
                     exportProgress.Visible = false;
@@ -76,7 +76,7 @@ namespace LisImages
                             // Quotes are doubled so a name containing ' stays one string literal
                             // in the DataTable filter. The last matching row with a non-blank
                             // column A wins. With no match, the folder keeps its own name.
-                            DataRow[] rows = imagesTable.Select("E='" + indexKey.Replace("'", "''") + "'");
+                            DataRow[] rows = indexTable.Select("E='" + indexKey.Replace("'", "''") + "'");
                             for (int rowIndex = 0; rowIndex < rows.Length; rowIndex++)
                             {
                                 if (rows[rowIndex][0].ToString().Trim() != "")
@@ -156,10 +156,10 @@ namespace LisImages
                                     // match, the last one wins. Any suffix found above is dropped, and
                                     // a missing or blank entry, or a sheet of five columns, falls back
                                     // to "sheet-parcel".
-                                    matches = imagesTable.Select("A='" + sheetNo.Replace("'", "''") + "' and B='" + parcelNo.Replace("'", "''") + "'");
+                                    matches = indexTable.Select("A='" + sheetNo.Replace("'", "''") + "' and B='" + parcelNo.Replace("'", "''") + "'");
                                     for (int matchIndex = 0; matchIndex < matches.Length; matchIndex++)
                                     {
-                                        if (imagesTable.Columns.Count > 5) indexedName = matches[matchIndex][5].ToString().Trim();
+                                        if (indexTable.Columns.Count > 5) indexedName = matches[matchIndex][5].ToString().Trim();
                                     }
                                     if (indexedName == "")
                                     {
@@ -226,7 +226,7 @@ namespace LisImages
             }
             exportProgress.Value = 0;
             exportProgress.Visible = false;
-            // This clears imagesTable. Another Excel-mode run fails the check above until the
+            // This clears indexTable. Another Excel-mode run fails the check above until the
             // folder is browsed again.
             ResetIndexConnection();
             MessageBox.Show("Đã chuyển xong file ảnh ở tất cả các thư mục con sang PDF.", MellazaImage.Components.GlobalDefining.messCaption);
@@ -265,24 +265,24 @@ namespace LisImages
                 if (File.Exists(parentPath + "\\dc.xlsx"))
                 {
                     excelFile = parentPath + "\\dc.xlsx";
-                    townCode = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + excelFile + ";Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=2\"";
+                    indexConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + excelFile + ";Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=2\"";
                 }
             }
             else
             {
                 excelFile = parentPath + "\\dc.xls";
-                townCode = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + excelFile + ";Extended Properties=\"Excel 8.0;HDR=Yes;IMEX=2\"";
+                indexConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + excelFile + ";Extended Properties=\"Excel 8.0;HDR=Yes;IMEX=2\"";
             }
             if (excelFile != "")
             {
                 string query = "SELECT * FROM [Sheet1$]";
-                // The connection is kept in databaseConnection and stays open after loading.
+                // The connection is kept in indexConnection and stays open after loading.
                 // ResetIndexConnection closes it.
                 // An index loaded from an earlier browse is closed first.
                 ResetIndexConnection();
-                databaseConnection = new OleDbConnection(townCode);
-                if (databaseConnection.State == ConnectionState.Closed) databaseConnection.Open();
-                OleDbCommand command = new OleDbCommand(query, databaseConnection);
+                indexConnection = new OleDbConnection(indexConnectionString);
+                if (indexConnection.State == ConnectionState.Closed) indexConnection.Open();
+                OleDbCommand command = new OleDbCommand(query, indexConnection);
                 OleDbDataAdapter adapter = new OleDbDataAdapter(command);
                 DataSet dataSet = new DataSet();
                 adapter.Fill(dataSet);
@@ -304,8 +304,8 @@ namespace LisImages
         /// </summary>
         private void ResetIndexConnection()
         {
-            if (databaseConnection != null && databaseConnection.State == ConnectionState.Open) databaseConnection.Close();
-            imagesTable = null;
+            if (indexConnection != null && indexConnection.State == ConnectionState.Open) indexConnection.Close();
+            indexTable = null;
         }
 
         private void OnSimpleNumberingChanged(object sender, EventArgs e)
@@ -333,7 +333,7 @@ namespace LisImages
                 outputClearButton.Enabled = true;
             }
         }
-        private void OnManualModeChanged(object sender, EventArgs e)
+        private void OnInnerFoldersModeChanged(object sender, EventArgs e)
         {
             if (innerFoldersOnlyCheck.Checked)
             {
@@ -344,7 +344,7 @@ namespace LisImages
                 outputClearButton.Enabled = false;
             }
         }
-        private void OnAutoModeChanged(object sender, EventArgs e)
+        private void OnSheetParcelModeChanged(object sender, EventArgs e)
         {
             if (sheetParcelNameCheck.Checked)
             {
@@ -452,7 +452,7 @@ namespace LisImages
             MellazaImage.Components.GlobalDefining.strMaXa = communeCodeBox.Text;
         }
 
-        private void OnCompactLayoutChanged(object sender, EventArgs e)
+        private void OnBatchModeChanged(object sender, EventArgs e)
         {
             if(batchModeRadio.Checked)
             {
@@ -627,7 +627,7 @@ namespace LisImages
         private void OnBrowseFolderClick(object sender, EventArgs e)
         {
             // The table is cleared first, so a cancelled dialog leaves no index loaded.
-            imagesTable = null;
+            indexTable = null;
             folderBrowser.RootFolder = Environment.SpecialFolder.MyComputer;
             folderBrowser.ShowNewFolderButton = false;
             DialogResult result = folderBrowser.ShowDialog();
@@ -637,7 +637,7 @@ namespace LisImages
                 sortFolderBox.Text = currentFolder;
                 // The index is looked up beside the browsed folder. The conversion checks for the
                 // file beside the output path text.
-                imagesTable = LoadIndexTable(sortFolderBox.Text.Trim());
+                indexTable = LoadIndexTable(sortFolderBox.Text.Trim());
             }
         }
         #endregion

@@ -251,7 +251,7 @@ namespace LisImages
         /// The result always has two entries, map sheet then parcel, both "" when no row matches.
         /// Only the first row is used.
         /// </summary>
-        private string[] FindOwnerByNormalizedIssue(string certNum)
+        private string[] FindParcelByNormalizedIssue(string certNum)
         {
 
             string[] result = new string[2];
@@ -284,7 +284,7 @@ namespace LisImages
             result[1] = LandNum;
             return result;
         }
-        private string[] FindOwnerByOldIssueNormalized(string certNum)
+        private string[] FindParcelByOldIssueNormalized(string certNum)
         {
 
             string[] result = new string[2];
@@ -319,7 +319,7 @@ namespace LisImages
         /// <summary>
         /// Only the stored columns are trimmed. Input with surrounding spaces won't match.
         /// </summary>
-        private string[] FindOwnerByOldParcel(string certMapNum, string certLandNum)
+        private string[] FindParcelByOldParcel(string certMapNum, string certLandNum)
         {
 
             string[] result = new string[2];
@@ -602,13 +602,13 @@ namespace LisImages
                     if (selectPath != "")
                     {
                         outputFolder = selectPath;
-                        GG_WIA_SCAN();
+                        ShowRecordPages();
                     }
                     else
                     {
                         MessageBox.Show("Không tồn tại thư mục Số phát hành: " + gcnBox.Text.Trim(), MellazaImage.Components.GlobalDefining.messCaption);
                         // Unchecking here raises CheckedChanged again, which takes the else branch
-                        // and runs GG_CLEAR_EVENT.
+                        // and runs ClearRecordFolder.
                         chkSearchFolder.Checked = false;
                     }
 
@@ -621,7 +621,7 @@ namespace LisImages
             }
             else
             {
-                GG_CLEAR_EVENT();
+                ClearRecordFolder();
             }
         }
 

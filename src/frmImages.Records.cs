@@ -13,68 +13,68 @@ namespace LisImages
     public partial class frmImages : Form
     {
         /// <summary>
-        /// The counter is appended to the key passed to TestMode and rises only when TestMode
+        /// The counter is appended to the key passed to ScanPage and rises only when ScanPage
         /// returns true, so the next click passes a different key. The handlers below follow the
         /// same pattern, each with its own counter.
         /// </summary>
         private void tbtncn_Click(object sender, EventArgs e)
         {
-            if (TestMode("0123456789tbtncn" + numericSetting14.ToString()))
-                numericSetting14++;
+            if (ScanPage("0123456789tbtncn" + pageCounter14.ToString()))
+                pageCounter14++;
         }
 
         private void tblptb_Click(object sender, EventArgs e)
         {
-            if (TestMode("0123456789tblptb" + numericSetting15.ToString()))
-                numericSetting15++;
+            if (ScanPage("0123456789tblptb" + pageCounter15.ToString()))
+                pageCounter15++;
         }
 
         private void tttcq_Click(object sender, EventArgs e)
         {
-            if (TestMode("0123456789tttcq" + numericSetting18.ToString()))
-                numericSetting18++;
+            if (ScanPage("0123456789tttcq" + pageCounter18.ToString()))
+                pageCounter18++;
         }
 
         private void tgnt_Click(object sender, EventArgs e)
         {
-            if (TestMode("0123456789gnt" + numericSetting19.ToString()))
-                numericSetting19++;
+            if (ScanPage("0123456789gnt" + pageCounter19.ToString()))
+                pageCounter19++;
         }
 
         private void tgtk_Click(object sender, EventArgs e)
         {
-            if (TestMode("0123456789gtk" + numericSetting20.ToString()))
-                numericSetting20++;
+            if (ScanPage("0123456789gtk" + pageCounter20.ToString()))
+                pageCounter20++;
         }
 
         private void tpdtt_Click(object sender, EventArgs e)
         {
-            if (TestMode("0123456789pdtt" + numericSetting21.ToString()))
-                numericSetting21++;
+            if (ScanPage("0123456789pdtt" + pageCounter21.ToString()))
+                pageCounter21++;
         }
 
         private void tkqdd_Click(object sender, EventArgs e)
         {
-            if (TestMode("0123456789kqdd" + numericSetting23.ToString()))
-                numericSetting23++;
+            if (ScanPage("0123456789kqdd" + pageCounter23.ToString()))
+                pageCounter23++;
         }
 
         private void tDonMoi_Click(object sender, EventArgs e)
         {
-            if (TestMode("0123456789DonMoi" + numericSetting22.ToString()))
-                numericSetting22++;
+            if (ScanPage("0123456789DonMoi" + pageCounter22.ToString()))
+                pageCounter22++;
         }
 
         private void tttr_Click(object sender, EventArgs e)
         {
-            if (TestMode("0123456789ttr" + numericSetting05.ToString()))
-                numericSetting05++;
+            if (ScanPage("0123456789ttr" + pageCounter05.ToString()))
+                pageCounter05++;
         }
 
         private void tqd_Click(object sender, EventArgs e)
         {
-            if (TestMode("0123456789qd" + numericSetting07.ToString()))
-                numericSetting07++;
+            if (ScanPage("0123456789qd" + pageCounter07.ToString()))
+                pageCounter07++;
         }
 
         private void btnLuu_Click(object sender, EventArgs e)
@@ -89,9 +89,9 @@ namespace LisImages
 
                         if (!autoNumberCheck.Checked)
                         {
-                            // If the text isn't a number, TryParse leaves currentPageIndex at 0,
+                            // If the text isn't a number, TryParse leaves folderNumber at 0,
                             // and the next folder number shown is "0001".
-                            bool r = int.TryParse(txtFolderNumber.Text.Trim(), out currentPageIndex);
+                            bool r = int.TryParse(txtFolderNumber.Text.Trim(), out folderNumber);
                             
                             strDirectory = txtFolderNumber.Text.Trim() + "-" + gcnBox.Text.Trim();
                         }
@@ -200,9 +200,9 @@ namespace LisImages
                         // Only the manual branch parses txtFolderNumber. In the auto branch the
                         // counter continues from its previous value. For example, 7 is shown as
                         // "0007", and values beyond four digits are shown in full.
-                        currentPageIndex++;
-                        txtFolderNumber.Text = string.Format("{0:0000}", currentPageIndex);
-                        OpenMode();
+                        folderNumber++;
+                        txtFolderNumber.Text = string.Format("{0:0000}", folderNumber);
+                        ReadyForNextRecord();
                     }
                     else
                     {
@@ -310,7 +310,7 @@ namespace LisImages
                         File.Delete(sFile);
                     }
 
-                    InputCutFile(baseFolder + "\\" + strDirectory);
+                    ConvertRecordToPdf(baseFolder + "\\" + strDirectory);
 
                 }
                 else
@@ -328,7 +328,7 @@ namespace LisImages
                         File.Copy(sFile, sFile.Replace(baseFolder, strInput + "\\" + strDirectory), true);
                     }
 
-                    InputCutFile(strInput + "\\" + strDirectory);
+                    ConvertRecordToPdf(strInput + "\\" + strDirectory);
 
                     this.thumbnailList.Clear();
                     if (this.previewBox.Image != null) this.previewBox.Image.Dispose();
@@ -341,18 +341,18 @@ namespace LisImages
                     { }
                 }
 
-                // InputCutFile reads gcnBox, sheetBox and parcelBox to build its
+                // ConvertRecordToPdf reads gcnBox, sheetBox and parcelBox to build its
                 // file names, so these boxes are cleared only after it has returned.
                 gcnBox.Text = "";
                 sheetBox.Text = "";
                 parcelBox.Text = "";
-                OpenMode();
+                ReadyForNextRecord();
             }           
         }
         /// <summary>
         /// Hàm chuyen tập ảnh thành 1 file PDF
         /// </summary>
-        private void InputCutFile(string inputPath)
+        private void ConvertRecordToPdf(string inputPath)
         {
             exportProgress.Visible = true;
 
@@ -563,7 +563,7 @@ namespace LisImages
         /// <summary>
         /// Hàm chuyen tập ảnh thành 1 file PDF
         /// </summary>
-        private void InputCutFile(string inputPath, string sTo, string sThua, string oNewName)
+        private void ConvertRecordToPdf(string inputPath, string sTo, string sThua, string oNewName)
         {
             // Unlike the one-argument overload, this one takes its names from the arguments rather
             // than the form, and it neither shows nor hides its progress bar nor reports to the

@@ -50,13 +50,13 @@ namespace LisImages
                     {
                         // The lookup result is read as a two-slot array: [0] is the sheet and [1]
                         // is the parcel.
-                        arrGhepGCN = FindOwnerByOldIssueNormalized(imageConverter.DecodeText(strFilePdf));
+                        arrGhepGCN = FindParcelByOldIssueNormalized(textCodec.DecodeText(strFilePdf));
                         strSoTo = arrGhepGCN[0];
                         strSoThua = arrGhepGCN[1];
                     }
                     else
                     {
-                        arrGhepGCN = FindOwnerByNormalizedIssue(imageConverter.DecodeText(strFilePdf));
+                        arrGhepGCN = FindParcelByNormalizedIssue(textCodec.DecodeText(strFilePdf));
                         strSoTo = arrGhepGCN[0];
                         strSoThua = arrGhepGCN[1];
                     }
@@ -102,14 +102,14 @@ namespace LisImages
                     }    
                     // The looked-up number is encoded before being passed on as the PDF name, the
                     // reverse of the DecodeText used when the folder name is the number.
-                    strFilePdf = imageConverter.EncodeText(strFilePdf);
+                    strFilePdf = textCodec.EncodeText(strFilePdf);
                     if (oldSheetParcelFolderRadio.Checked)
                     {
                         // In this mode the folder holds an old sheet-parcel pair. It is replaced
                         // by the current pair only when both lookup parts are non-empty. Otherwise
                         // the old pair is kept and the parcel gets "-Cu" so the PDF name shows it
                         // was not mapped.
-                        arrGhepGCN = FindOwnerByOldParcel(strSoTo, strSoThua);
+                        arrGhepGCN = FindParcelByOldParcel(strSoTo, strSoThua);
                         string strSoTo1 = arrGhepGCN[0];
                         string strSoThua1 = arrGhepGCN[1];
                         if (strSoTo1 != "" && strSoThua1 != "")
@@ -126,7 +126,7 @@ namespace LisImages
                 }
                 // Called once per subfolder with whatever sheet, parcel and name the selected mode
                 // produced, including empty strings when lookups find nothing.
-                InputCutFile(strDir, strSoTo, strSoThua, strFilePdf);
+                ConvertRecordToPdf(strDir, strSoTo, strSoThua, strFilePdf);
             }
             conversionProgress.Value = 0;
             conversionProgress.Visible = false;
@@ -134,10 +134,10 @@ namespace LisImages
         }
 
         /// <summary>
-        /// Only the two sheet-parcel naming modes show the merge options. The flat and file-only
+        /// Only the two sheet-parcel naming modes show the merge options. The two GCN number
         /// modes hide them again.
         /// </summary>
-        private void ShowMergeOptionsOnMergeMode(object sender, EventArgs e)
+        private void ShowMergeOptionsOnOldSheetParcel(object sender, EventArgs e)
         {
             if (oldSheetParcelFolderRadio.Checked)
             {
@@ -147,7 +147,7 @@ namespace LisImages
             }
         }
 
-        private void ShowMergeOptionsOnFolderNames(object sender, EventArgs e)
+        private void ShowMergeOptionsOnSheetParcel(object sender, EventArgs e)
         {
             if (sheetParcelFolderRadio.Checked)
             {
@@ -158,11 +158,11 @@ namespace LisImages
         }
 
         /// <summary>
-        /// This handler and ClearCombineOnSkipExisting keep the two boxes mutually exclusive. Each
+        /// This handler and ClearMergeOldOnMergeCurrent keep the two boxes mutually exclusive. Each
         /// acts only when its own box becomes checked, so the unchecking it causes does not bounce
         /// back.
         /// </summary>
-        private void ClearSkipExistingOnCombine(object sender, EventArgs e)
+        private void ClearMergeCurrentOnMergeOld(object sender, EventArgs e)
         {
             if (mergeOldGcnCheck.Checked)
             {
@@ -170,7 +170,7 @@ namespace LisImages
             }
         }
 
-        private void ClearCombineOnSkipExisting(object sender, EventArgs e)
+        private void ClearMergeOldOnMergeCurrent(object sender, EventArgs e)
         {
             if (mergeCurrentGcnCheck.Checked)
             {
@@ -178,7 +178,7 @@ namespace LisImages
             }
         }
 
-        private void HideMergeOptionsOnFlatMode(object sender, EventArgs e)
+        private void HideMergeOptionsOnOldGcn(object sender, EventArgs e)
         {
             if (oldGcnFolderRadio.Checked)
             {
@@ -188,7 +188,7 @@ namespace LisImages
             }    
         }
 
-        private void HideMergeOptionsOnFileOnly(object sender, EventArgs e)
+        private void HideMergeOptionsOnCurrentGcn(object sender, EventArgs e)
         {
             if (currentGcnFolderRadio.Checked)
             {
@@ -198,7 +198,7 @@ namespace LisImages
             }
         }
 
-        private void EnableSqlRegistryFlag(object sender, EventArgs e)
+        private void SaveCurrentGcnOption(object sender, EventArgs e)
         {
             try
             {
@@ -215,7 +215,7 @@ namespace LisImages
             }
         }
 
-        private void DisableSqlRegistryFlag(object sender, EventArgs e)
+        private void SaveOldGcnOption(object sender, EventArgs e)
         {
             try
             {

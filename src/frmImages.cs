@@ -26,36 +26,36 @@ namespace LisImages
         string currentFolder = "";
         string outputFolder = "";
 
-        int numericSetting01 = 1;
-        int numericSetting02 = 1;
-        int numericSetting03 = 1;
-        int numericSetting04 = 1;
-        int numericSetting05 = 1;
-        int numericSetting06 = 1;
-        int numericSetting07 = 1;
-        int numericSetting08 = 1;
-        int numericSetting09 = 1;
-        int numericSetting10 = 1;
-        int numericSetting11 = 1;
-        int numericSetting12 = 1;
-        int numericSetting13 = 1;
-        int numericSetting14 = 1;
-        int numericSetting15 = 1;
-        int numericSetting16 = 1;
-        int numericSetting17 = 1;
-        int numericSetting18 = 1;
-        int numericSetting19 = 1;
-        int numericSetting20 = 1;
-        int numericSetting21 = 1;
-        int numericSetting22 = 1;
-        int numericSetting23 = 1;
-        int numericSetting24 = 1;
-        int numericSetting25 = 1;
-        int currentPageIndex = 1;
+        int pageCounter01 = 1;
+        int pageCounter02 = 1;
+        int pageCounter03 = 1;
+        int pageCounter04 = 1;
+        int pageCounter05 = 1;
+        int pageCounter06 = 1;
+        int pageCounter07 = 1;
+        int pageCounter08 = 1;
+        int pageCounter09 = 1;
+        int pageCounter10 = 1;
+        int pageCounter11 = 1;
+        int pageCounter12 = 1;
+        int pageCounter13 = 1;
+        int pageCounter14 = 1;
+        int pageCounter15 = 1;
+        int pageCounter16 = 1;
+        int pageCounter17 = 1;
+        int pageCounter18 = 1;
+        int pageCounter19 = 1;
+        int pageCounter20 = 1;
+        int pageCounter21 = 1;
+        int pageCounter22 = 1;
+        int pageCounter23 = 1;
+        int pageCounter24 = 1;
+        int pageCounter25 = 1;
+        int folderNumber = 1;
 
         bool showThumbnails = true;
 
-        string townCode = "";
+        string indexConnectionString = "";
         string communeCode = "";
         string districtCode = "";
         string provinceCode = "";
@@ -63,11 +63,11 @@ namespace LisImages
         bool isDefaultOrder = true;
 
         CesdataImage.Components.ProcessData dataProcessor;
-        AppCore.TextCodec imageConverter;
+        AppCore.TextCodec textCodec;
         string lastQuery = "";
-        System.Data.DataTable imagesTable;
-        System.Data.DataTable foldersTable;
-        System.Data.OleDb.OleDbConnection databaseConnection;
+        System.Data.DataTable indexTable;
+        System.Data.DataTable communeTable;
+        System.Data.OleDb.OleDbConnection indexConnection;
 
         #endregion
 
@@ -83,7 +83,7 @@ namespace LisImages
             //
             InitializeComponent();
             dataProcessor = new CesdataImage.Components.ProcessData();
-            imageConverter = new AppCore.TextCodec();
+            textCodec = new AppCore.TextCodec();
 
             // VirtualScreen spans all monitors. On two 1920x1080 screens side by side the form
             // becomes 3790x1030. A single such screen gives 1870x1030.
@@ -221,7 +221,7 @@ namespace LisImages
             previewBox.Width = previewGroup.Width - 20;
             previewBox.Height = previewGroup.Height - 20;
 
-            imagesTable = new System.Data.DataTable();
+            indexTable = new System.Data.DataTable();
 
             // Progress is expressed as a percentage in single steps.
             exportProgress.Minimum = 0;
@@ -231,12 +231,12 @@ namespace LisImages
             exportProgress.Visible = false;
             conversionProgress.Visible = false;
 
-            databaseConnection = new System.Data.OleDb.OleDbConnection();
+            indexConnection = new System.Data.OleDb.OleDbConnection();
             int ixx = 0;
-            // TryParse leaves ixx at 0 when the text is empty or not a number, so currentPageIndex
+            // TryParse leaves ixx at 0 when the text is empty or not a number, so folderNumber
             // becomes 0 rather than keeping its initial 1.
             int.TryParse(txtFolderNumber.Text.Trim(), out ixx);
-            currentPageIndex = ixx;
+            folderNumber = ixx;
 
             // Kiem tra ket noi Database Cesdata
             CheckDatabaseConnection();
@@ -495,15 +495,15 @@ namespace LisImages
 
                 if (dataProcessor.oDataSet.Tables.Count > 0)
                 {
-                    foldersTable = dataProcessor.oDataSet.Tables[0];
+                    communeTable = dataProcessor.oDataSet.Tables[0];
 
                     // Only the first row is used. With no rows the three codes keep their earlier
                     // values.
-                    if (foldersTable.Rows.Count > 0)
+                    if (communeTable.Rows.Count > 0)
                     {
-                        communeCode = foldersTable.Rows[0]["Ma_Xa"].ToString();
-                        districtCode = foldersTable.Rows[0]["Ma_Huyen"].ToString();
-                        provinceCode = foldersTable.Rows[0]["Ma_Tinh"].ToString();
+                        communeCode = communeTable.Rows[0]["Ma_Xa"].ToString();
+                        districtCode = communeTable.Rows[0]["Ma_Huyen"].ToString();
+                        provinceCode = communeTable.Rows[0]["Ma_Tinh"].ToString();
                     }
                 }
 
@@ -607,7 +607,7 @@ namespace LisImages
         {
             // Cleared before the dialog opens, so cancelling leaves no index table rather than the
             // previous one.
-            imagesTable = null;
+            indexTable = null;
             folderBrowser.RootFolder = System.Environment.SpecialFolder.MyComputer;
             folderBrowser.ShowNewFolderButton = false;
             System.Windows.Forms.DialogResult result = folderBrowser.ShowDialog();
@@ -616,7 +616,7 @@ namespace LisImages
             {
                 baseFolder = folderBrowser.SelectedPath;
                 outputPathBox.Text = baseFolder;
-                imagesTable = LoadIndexTable(outputPathBox.Text.Trim());
+                indexTable = LoadIndexTable(outputPathBox.Text.Trim());
             }
         }
 
@@ -710,7 +710,7 @@ namespace LisImages
         /// folder mode, else into baseFolder, under the first free name of &lt;key&gt;.jpg,
         /// &lt;key&gt;_2.jpg, &lt;key&gt;_3.jpg, ... Returns true when a page was saved.
         /// </summary>
-        private bool TestMode(string key)
+        private bool ScanPage(string key)
         {
             string scanFolder = outputFolder;
             if (scanFolder == "")
@@ -760,7 +760,7 @@ namespace LisImages
         /// <summary>
         /// Scanning goes into outputFolder, the record found by the search box: its pages are shown.
         /// </summary>
-        private void GG_WIA_SCAN()
+        private void ShowRecordPages()
         {
             InitListView();
             previewBox.Image = null;
@@ -773,7 +773,7 @@ namespace LisImages
         /// <summary>
         /// Scanning goes back to the base folder.
         /// </summary>
-        private void GG_CLEAR_EVENT()
+        private void ClearRecordFolder()
         {
             outputFolder = "";
             InitListView();
@@ -783,10 +783,10 @@ namespace LisImages
         /// <summary>
         /// Ready for the next record once one is saved.
         /// </summary>
-        private void OpenMode()
+        private void ReadyForNextRecord()
         {
             chkSearchFolder.Checked = false;
-            GG_CLEAR_EVENT();
+            ClearRecordFolder();
         }
     }
 }

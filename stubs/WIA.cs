@@ -1,7 +1,7 @@
 // Stand-in for the WIA scanner (Windows Image Acquisition, a COM library): compiled only off
 // Windows. There is no scanner here: each acquisition gives a blank white A4 page (1240 x 1754
 // pixels, 150 dpi) that is saved as JPEG; as WIA does, an existing file is refused. Only the
-// members TestMode calls.
+// members ScanPage calls.
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;

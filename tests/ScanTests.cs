@@ -25,7 +25,7 @@ namespace LisImages.Tests
                     app.Click("browseOutputButton");
                     Assert.Equal(work, app.Text("outputPathBox"));
                     Assert.Equal(work, app.Get<string>("baseFolder"));
-                    DataTable index = app.Get<DataTable>("imagesTable");
+                    DataTable index = app.Get<DataTable>("indexTable");
                     Assert.Equal("E", index.Columns[4].ColumnName);
                     Assert.Equal("25", index.Select("E='0001'")[0]["B"]);
                 }
@@ -48,7 +48,7 @@ namespace LisImages.Tests
                     Assert.Equal(new[] { "0123456789tbtncn1.jpg", "0123456789tbtncn2.jpg" }, Names(Path.Combine(work, "Temp")));
                     Assert.Equal(2, app.Get<ListView>("thumbnailList").Items.Count);
                     Assert.NotNull(app.Get<PictureBox>("previewBox").Image);
-                    Assert.Equal(3, app.Get<int>("numericSetting14"));
+                    Assert.Equal(3, app.Get<int>("pageCounter14"));
                 }
             });
         }
@@ -85,7 +85,7 @@ namespace LisImages.Tests
                 {
                     app.Click("tgnt");
                     Assert.Equal("Vui lòng chọn thư mục chứa ảnh!", app.OneMessage());
-                    Assert.Equal(1, app.Get<int>("numericSetting19"));
+                    Assert.Equal(1, app.Get<int>("pageCounter19"));
                     Assert.Empty(app.Get<ListView>("thumbnailList").Items);
                 }
             });
