@@ -21,7 +21,7 @@ namespace LisImages
             // throws here, before the report file is created.
             string[] arrPathFolder = Directory.GetDirectories(getFolderPath);
             Array.Sort(arrPathFolder, StringComparer.OrdinalIgnoreCase);
-            int numberCNpage = 0, numberGTpage = 0;
+            int numberCNpageA3 = 0, numberGTpageA3 = 0;
             int sumOfSheet = 0;
             int sumOfLandId = 0;
             int slash = 0;
@@ -397,7 +397,7 @@ namespace LisImages
 
             // These sums run over all folders, while the per-folder page counters above are zeroed
             // after each row.
-            int numberCNpageA3 = 0; int numberGTpageA3 = 0;
+            int numberCNpageA4 = 0; int numberGTpageA4 = 0;
             int tongCN_page_A3 = 0, tongCN_page_A4 = 0, tongGT_page_A3 = 0, tongGT_page_A4 = 0,
                 tongCN = 0, tongGT = 0;
 
@@ -441,8 +441,8 @@ namespace LisImages
                             // and element [0] to the A4 column (5). For example, {2, 1} shows 2
                             // under A4 and 1 under A3. Keep both calls on the same index as the
                             // row and totals below.
-                            numberCNpage = numberCNpage + getNumberPage(file)[1]; 
-                            numberCNpageA3 = numberCNpageA3 + getNumberPage(file)[0];
+                            numberCNpageA3 = numberCNpageA3 + getNumberPage(file)[1]; 
+                            numberCNpageA4 = numberCNpageA4 + getNumberPage(file)[0];
                             if (CNpdf != "")
                             {
                                 // "&#10;" is the XML character reference for a line break. Each
@@ -458,8 +458,8 @@ namespace LisImages
                         }
                         else
                         {
-                            numberGTpage = numberGTpage + getNumberPage(file)[1];
-                            numberGTpageA3 = numberGTpageA3 + getNumberPage(file)[0];
+                            numberGTpageA3 = numberGTpageA3 + getNumberPage(file)[1];
+                            numberGTpageA4 = numberGTpageA4 + getNumberPage(file)[0];
                             if (GTpdf != "")
                             {
                                 GTpdf = GTpdf + "&#10;" + filename;
@@ -493,10 +493,10 @@ namespace LisImages
                 // The totals pair up the same way as the row cells. tongCN_page_A3 sums element
                 // [1] and tongCN_page_A4 sums element [0], so each total matches the column it is
                 // written under.
-                tongCN_page_A3 = tongCN_page_A3 + numberCNpage;
-                tongCN_page_A4 = tongCN_page_A4 + numberCNpageA3;
-                tongGT_page_A3 = tongGT_page_A3 + numberGTpage;
-                tongGT_page_A4 = tongGT_page_A4 + numberGTpageA3;
+                tongCN_page_A3 = tongCN_page_A3 + numberCNpageA3;
+                tongCN_page_A4 = tongCN_page_A4 + numberCNpageA4;
+                tongGT_page_A3 = tongGT_page_A3 + numberGTpageA3;
+                tongGT_page_A4 = tongGT_page_A4 + numberGTpageA4;
 
                 // There are ten cells in header order: number, folder, PDF count, certificate
                 // names, A4, A3, other names, A4, A3, blank note. Adding or moving a cell needs
@@ -507,18 +507,18 @@ namespace LisImages
                                  "<Cell ss:StyleID='s88'><Data ss:Type='String'>" + dirName + "</Data></Cell> \n" +
                                  "<Cell ss:StyleID='s88'><Data ss:Type='String'>" + subNumberfileTotal + "</Data></Cell> \n" +
                                  "<Cell ss:StyleID='s90'><Data ss:Type='String'>" + CNpdf + "</Data></Cell> \n" +
+                                 "<Cell ss:StyleID='s88'><Data ss:Type='String'>" + numberCNpageA4 + "</Data></Cell> \n" +
                                  "<Cell ss:StyleID='s88'><Data ss:Type='String'>" + numberCNpageA3 + "</Data></Cell> \n" +
-                                 "<Cell ss:StyleID='s88'><Data ss:Type='String'>" + numberCNpage + "</Data></Cell> \n" +
                                  "<Cell ss:StyleID='s90'><Data ss:Type='String'>" + GTpdf + "</Data></Cell> \n" +
+                                 "<Cell ss:StyleID='s89'><Data ss:Type='String'>" + numberGTpageA4 + "</Data></Cell> \n" +
                                  "<Cell ss:StyleID='s89'><Data ss:Type='String'>" + numberGTpageA3 + "</Data></Cell> \n" +
-                                 "<Cell ss:StyleID='s89'><Data ss:Type='String'>" + numberGTpage + "</Data></Cell> \n" +
                                  "<Cell ss:StyleID='s91'><Data ss:Type='String'></Data></Cell> \n" +
                                  " </Row> ");
 
                 // The page counters are declared outside the folder loop, so they must be zeroed
                 // here after the row is written. Otherwise each folder's row would also include
                 // every earlier folder's pages, and the totals would count them again.
-                numberCNpage = 0; numberCNpageA3 = 0; numberGTpage = 0; numberGTpageA3 = 0;
+                numberCNpageA3 = 0; numberCNpageA4 = 0; numberGTpageA3 = 0; numberGTpageA4 = 0;
                 
             }
             // sumOfSheet is the number of PDF files, not pages. The page totals are kept apart by

@@ -328,7 +328,7 @@ namespace LisImages
                                 // start with a listed one, e.g. ".jpeg" already matches ".jpe".
                                 // Only all-lower or all-upper spellings are listed, so a mixed
                                 // case such as ".Jpg" is not counted.
-                                bool bIsGCN = fi.Extension.Contains(".jpg") || fi.Extension.Contains(".png")
+                                bool bIsImage = fi.Extension.Contains(".jpg") || fi.Extension.Contains(".png")
                                         || fi.Extension.Contains(".bmp") || fi.Extension.Contains(".tif")
                                         || fi.Extension.Contains(".jpeg") || fi.Extension.Contains(".gif")
                                         || fi.Extension.Contains(".jpe") || fi.Extension.Contains(".tiff")
@@ -338,7 +338,7 @@ namespace LisImages
                                         || fi.Extension.Contains(".JPEG") || fi.Extension.Contains(".GIF")
                                         || fi.Extension.Contains(".JPE") || fi.Extension.Contains(".TIFF");
 
-                                if (bIsGCN)
+                                if (bIsImage)
                                 {
                                     nFile++;
                                 }
@@ -358,7 +358,7 @@ namespace LisImages
                         foreach (string strFl in strFiles)
                         {
                             System.IO.FileInfo fi = new System.IO.FileInfo(strFl);
-                            bool bIsGCN = fi.Extension.Contains(".jpg") || fi.Extension.Contains(".png")
+                            bool bIsImage = fi.Extension.Contains(".jpg") || fi.Extension.Contains(".png")
                                     || fi.Extension.Contains(".bmp") || fi.Extension.Contains(".tif")
                                     || fi.Extension.Contains(".jpeg") || fi.Extension.Contains(".gif")
                                     || fi.Extension.Contains(".jpe") || fi.Extension.Contains(".tiff")
@@ -367,7 +367,7 @@ namespace LisImages
                                     || fi.Extension.Contains(".BMP") || fi.Extension.Contains(".TIF")
                                     || fi.Extension.Contains(".JPEG") || fi.Extension.Contains(".GIF")
                                     || fi.Extension.Contains(".JPE") || fi.Extension.Contains(".TIFF");
-                            if (bIsGCN)
+                            if (bIsImage)
                             {
                                 nFile++;
                             }
@@ -381,8 +381,8 @@ namespace LisImages
             }
             else
             {
-                int iTotalWithoutGCN = 0;
-                int iDakRead = 0;
+                int iTotalGCN = 0;
+                int iTotalGT = 0;
                 int iChuaCo = 0;
                 int iDaVC1 = 0;
                 int iDaVC2 = 0;
@@ -390,7 +390,7 @@ namespace LisImages
                 foreach (string strDir in strDirs)
                 {
                     string[] strFiles = Directory.GetFiles(strDir);
-                    int iDavcRead = 0;
+                    int iGcnInFolder = 0;
                     foreach (string strFl in strFiles)
                     {
                         System.IO.FileInfo fi = new System.IO.FileInfo(strFl);
@@ -405,14 +405,14 @@ namespace LisImages
                             // names are tested for "gt", so no file is counted twice.
                             if (strFileName.ToLower().Contains("gcn"))
                             {
-                                iTotalWithoutGCN++;
-                                iDavcRead++;
+                                iTotalGCN++;
+                                iGcnInFolder++;
                             }
                             else
                             {
                                 if (strFileName.ToLower().Contains("gt"))
                                 {
-                                    iDakRead++;
+                                    iTotalGT++;
                                 }
                             }
                         }
@@ -423,17 +423,17 @@ namespace LisImages
                     }
                     // Each folder lands in exactly one bucket by its GCN count: 0, 1, 2 or more
                     // than 2. The four labels therefore add up to the number of subfolders.
-                    if (iDavcRead == 1)
+                    if (iGcnInFolder == 1)
                         iDaVC1++;
                     else
                     {
-                        if (iDavcRead == 2)
+                        if (iGcnInFolder == 2)
                         {
                             iDaVC2++;
                         }
                         else
                         {
-                            if (iDavcRead > 2)
+                            if (iGcnInFolder > 2)
                             {
                                 iDaVC2plus++;
                             }
@@ -445,7 +445,7 @@ namespace LisImages
                     }
                 }
                 ResultLabelOne.Text = "Có " + total.ToString() + " hồ sơ và " + nFile.ToString()
-                                        + " file PDF (" + iTotalWithoutGCN + ": file GCN và " + iDakRead + ": file GT).";
+                                        + " file PDF (" + iTotalGCN + ": file GCN và " + iTotalGT + ": file GT).";
                 HintLabel.Visible = true;
                 ResultLabelTwo.Text = "Có " + iChuaCo.ToString() + " hồ sơ không có file GCN.";
                 ResultLabelThree.Text = "Có " + iDaVC1.ToString() + " hồ sơ mà mỗi hồ sơ có 1 file GCN.";

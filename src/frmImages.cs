@@ -627,8 +627,8 @@ namespace LisImages
         /// </summary>
         private void LoadDriveTree()
         {
-            int intSelectedIndex = 0;
-            int intSelectedIndex2 = 0;
+            int imageIndex = 0;
+            int selectedImageIndex = 0;
             // Use the cursor to show that something is happening.
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             // Clear all Nodes
@@ -647,31 +647,31 @@ namespace LisImages
                 switch (int.Parse(mo["DriveType"].ToString()))
                 {
                     case (int)System.IO.DriveType.Removable:
-                        intSelectedIndex = 5;
-                        intSelectedIndex2 = 5;
+                        imageIndex = 5;
+                        selectedImageIndex = 5;
                         break;
                     case (int)System.IO.DriveType.Fixed:
-                        intSelectedIndex = 6;
-                        intSelectedIndex2 = 6;
+                        imageIndex = 6;
+                        selectedImageIndex = 6;
                         break;
                     case (int)System.IO.DriveType.CDRom:
-                        intSelectedIndex = 7;
-                        intSelectedIndex2 = 7;
+                        imageIndex = 7;
+                        selectedImageIndex = 7;
                         break;
                     case (int)System.IO.DriveType.Network:
-                        intSelectedIndex = 8;
-                        intSelectedIndex2 = 8;
+                        imageIndex = 8;
+                        selectedImageIndex = 8;
                         break;
                     // Other types, such as RAM or unknown drives, use image 2 when unselected and
                     // 3 when selected. The listed types use one image for both states.
                     default:
-                        intSelectedIndex = 2;
-                        intSelectedIndex2 = 3;
+                        imageIndex = 2;
+                        selectedImageIndex = 3;
                         break;
                 }
 
                 // add the Drives as childNodes to the root node
-                tnParent = new System.Windows.Forms.TreeNode(mo["Name"].ToString() + "\\", intSelectedIndex, intSelectedIndex2);
+                tnParent = new System.Windows.Forms.TreeNode(mo["Name"].ToString() + "\\", imageIndex, selectedImageIndex);
                 tnRoot.Add(tnParent);
             }
             InitListView();
