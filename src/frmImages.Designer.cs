@@ -1730,14 +1730,14 @@ namespace LisImages
 
         private void OpenExportFile(object sender, System.EventArgs e)
         {
-            System.IO.FileInfo objFile = new System.IO.FileInfo((System.Windows.Forms.Application.StartupPath + "\\Export\\SoTrangHoSoPDF.xls"));
+            System.IO.FileInfo objFile = new System.IO.FileInfo(System.Windows.Forms.Application.StartupPath + "\\Export\\SoTrangHoSoPDF.xls");
             if (objFile.Exists)
             {
-                System.Diagnostics.Process prc = OpenWithDesktop(objFile.FullName);
+                OpenWithDesktop(objFile.FullName);
             }
             else
             {
-                System.Windows.Forms.DialogResult h = System.Windows.Forms.MessageBox.Show("Vui lòng click nút Đếm số lượng để tạo thông tin file Excel !", MellazaImage.Components.GlobalDefining.messCaption);
+                System.Windows.Forms.MessageBox.Show("Vui lòng click nút Đếm số lượng để tạo thông tin file Excel !", MellazaImage.Components.GlobalDefining.messCaption);
             }
         }
         /// <summary>

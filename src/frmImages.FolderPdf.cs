@@ -451,8 +451,8 @@ namespace LisImages
                 // Without a prefix the first 5 characters of the folder name are used, so the
                 // folder name needs at least 5 characters here. Example: "12345ABC" gives
                 // "12345-GCN-ABC.pdf".
-                certificateName = (folderName.Substring(0,5)) + "-" + certificateName;
-                otherName = (folderName.Substring(0, 5)) + "-" + otherName;
+                certificateName = folderName.Substring(0, 5) + "-" + certificateName;
+                otherName = folderName.Substring(0, 5) + "-" + otherName;
             }
             certificateName = certificateName + ".pdf";
             otherName = otherName + ".pdf";

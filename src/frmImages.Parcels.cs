@@ -260,7 +260,7 @@ namespace LisImages
             int rowCount = 0;
             string newCertNum = certNum.Replace(" ", "");
             string sql;
-            sql = sql = "Select SH_BD, Ma_Thua  From ThuaDat Where ";
+            sql = "Select SH_BD, Ma_Thua  From ThuaDat Where ";
             sql += "   iif(instr(SoPhatHanhGCN, ' ') < 1 or SoPhatHanhGCN is null , SoPhatHanhGCN , ";
             // Only the first space is cut from the stored number, while every space is stripped
             // from the input, so "AB 123456" in the column matches an input of "A B 123456". A
@@ -293,7 +293,7 @@ namespace LisImages
             int rowCount = 0;
             string newCertNum = certNum.Replace(" ", "");
             string sql;
-            sql = sql = "Select SH_BD, Ma_Thua  From ThuaDat Where ";
+            sql = "Select SH_BD, Ma_Thua  From ThuaDat Where ";
             sql += "   iif(instr(SoPhatHanhCu, ' ') < 1 or SoPhatHanhCu is null , SoPhatHanhCu , ";
             // Only the first space is cut from SoPhatHanhCu, while the input has all its spaces
             // removed. A null column stays null and matches no input.
@@ -553,7 +553,7 @@ namespace LisImages
                             tempPath = tempNum;
                         }
                         fLen = 0;
-                        bool ret = int.TryParse(tempPath, out fLen);
+                        int.TryParse(tempPath, out fLen);
                         if (fLen > result) result = fLen;
                     }
                 }
@@ -615,7 +615,7 @@ namespace LisImages
                 }
                 else
                 {
-                    DialogResult dRes = MessageBox.Show("Vui lòng nhập Số phát hành Giấy chứng nhận: " + gcnBox.Text.Trim(), MellazaImage.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng nhập Số phát hành Giấy chứng nhận: " + gcnBox.Text.Trim(), MellazaImage.Components.GlobalDefining.messCaption);
                     chkSearchFolder.Checked = false;
                 }
             }

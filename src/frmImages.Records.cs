@@ -91,7 +91,7 @@ namespace LisImages
                         {
                             // If the text isn't a number, TryParse leaves folderNumber at 0,
                             // and the next folder number shown is "0001".
-                            bool r = int.TryParse(txtFolderNumber.Text.Trim(), out folderNumber);
+                            int.TryParse(txtFolderNumber.Text.Trim(), out folderNumber);
                             
                             strDirectory = txtFolderNumber.Text.Trim() + "-" + gcnBox.Text.Trim();
                         }
@@ -108,7 +108,7 @@ namespace LisImages
                             string strTenFile = baseFolder.Substring(iPoint);
                             for (int i = 0; i < strTenFile.Length; i++)
                             {
-                                char cValue = Convert.ToChar(strTenFile[i]);
+                                char cValue = strTenFile[i];
 
                                 if (cValue == '0' ||
                                     cValue == '-' ||
@@ -158,7 +158,7 @@ namespace LisImages
                                 File.Delete(sFile);
                             }
 
-                            DialogResult d = MessageBox.Show("Đã tạo thư mục lưu các file ảnh\n" + baseFolder + "\\" + strDirectory, GlobalDefining.messCaption);
+                            MessageBox.Show("Đã tạo thư mục lưu các file ảnh\n" + baseFolder + "\\" + strDirectory, GlobalDefining.messCaption);
                         }
                         else
                         {
@@ -191,7 +191,7 @@ namespace LisImages
                             catch
                             { }
 
-                            DialogResult d = MessageBox.Show("Đã tạo thư mục lưu các file ảnh\n" + strInput + "\\" + strDirectory, GlobalDefining.messCaption);
+                            MessageBox.Show("Đã tạo thư mục lưu các file ảnh\n" + strInput + "\\" + strDirectory, GlobalDefining.messCaption);
                         }                           
 
                         //Gán lại giá trị
@@ -206,13 +206,13 @@ namespace LisImages
                     }
                     else
                     {
-                        DialogResult d = MessageBox.Show("Vui lòng nhập số phát hành, hoặc số vào sổ, hoặc số thứ tự hồ sơ vào ô GCN", GlobalDefining.messCaption);
+                        MessageBox.Show("Vui lòng nhập số phát hành, hoặc số vào sổ, hoặc số thứ tự hồ sơ vào ô GCN", GlobalDefining.messCaption);
                     }
 
                 }
                 else
                 {
-                    DialogResult d = MessageBox.Show("Vui lòng nhập đầu số vào ô Đầu số thư mục", GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng nhập đầu số vào ô Đầu số thư mục", GlobalDefining.messCaption);
                 }
             }
             else
@@ -224,7 +224,7 @@ namespace LisImages
                 {
                     if (sheetBox.Text.Trim() == "" || parcelBox.Text.Trim() == "")
                     {
-                        DialogResult d = MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ, số thứ tự thửa hoặc phát hành GCN !", GlobalDefining.messCaption);
+                        MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ, số thứ tự thửa hoặc phát hành GCN !", GlobalDefining.messCaption);
                         return;
                     }
                 }
@@ -278,14 +278,14 @@ namespace LisImages
                                 }
                                 strThuaNhieu = "Số phát hành GCN (hoặc số vào sổ) này có " + strValue.Length.ToString() + " thửa sau: " + strThuaNhieu;
                                 strThuaNhieu += "\nVui lòng chọn số hiệu tờ bản đồ, số thứ tự thửa nhập vào ô Tờ, Thửa.";
-                                DialogResult d = MessageBox.Show(strThuaNhieu, GlobalDefining.messCaption);
+                                MessageBox.Show(strThuaNhieu, GlobalDefining.messCaption);
                                 return;
                             }else
                              strDirectory = strValue[0];
                         }
                         else
                         {
-                            DialogResult d = MessageBox.Show("Không tìm thấy số hiệu GCN hoặc số vào sổ GCN này !", GlobalDefining.messCaption);
+                            MessageBox.Show("Không tìm thấy số hiệu GCN hoặc số vào sổ GCN này !", GlobalDefining.messCaption);
                             return;
                         }
                     }
@@ -299,7 +299,7 @@ namespace LisImages
                 {
                     if (!Directory.Exists(baseFolder + "\\" + strDirectory))
                     {
-                        DirectoryInfo oDir = Directory.CreateDirectory(baseFolder + "\\" + strDirectory);
+                        Directory.CreateDirectory(baseFolder + "\\" + strDirectory);
                     }
 
                     string[] sFiles = Directory.GetFiles(baseFolder + "\\" + "Temp");
@@ -389,7 +389,7 @@ namespace LisImages
             //Ghép ảnh
             list = Directory.GetFiles(inputPath, "*.pdf");
             Array.Sort(list, StringComparer.OrdinalIgnoreCase);
-            List<byte[]> source = new List<byte[]>(); ;
+            List<byte[]> source = new List<byte[]>();
             int GCNCount = 0;
             int GTCount = 0;
             foreach (string file in list)
@@ -512,7 +512,7 @@ namespace LisImages
             string sInput = inputPath2 + "\\" + FileName;
             if (!Directory.Exists(sInput))
             {
-                DirectoryInfo oDir = Directory.CreateDirectory(sInput);
+                Directory.CreateDirectory(sInput);
             }
 
             if (GCNCount > 0)
@@ -549,14 +549,13 @@ namespace LisImages
 
             exportProgress.Value = 0;
             exportProgress.Visible = false;
-            DialogResult d1;
             if (databaseModeRadio.Checked)
             {
-                d1 = MessageBox.Show("Đã chuyển xong các file ảnh sang PDF vào thư mục " + sInput, GlobalDefining.messCaption);
+                MessageBox.Show("Đã chuyển xong các file ảnh sang PDF vào thư mục " + sInput, GlobalDefining.messCaption);
             }
             else
             {
-                d1 = MessageBox.Show("Đã chuyển xong các file ảnh ở thư mục này sang PDF.", GlobalDefining.messCaption);
+                MessageBox.Show("Đã chuyển xong các file ảnh ở thư mục này sang PDF.", GlobalDefining.messCaption);
             }
         }
 
@@ -602,7 +601,7 @@ namespace LisImages
             //Ghép ảnh
             list = Directory.GetFiles(inputPath, "*.pdf");
             Array.Sort(list, StringComparer.OrdinalIgnoreCase);
-            List<byte[]> source = new List<byte[]>(); ;
+            List<byte[]> source = new List<byte[]>();
             int GCNCount = 0;
             int GTCount = 0;
             foreach (string file in list)
@@ -697,7 +696,7 @@ namespace LisImages
             string sInput = inputPath2 + "\\" + FileName;
             if (!Directory.Exists(sInput))
             {
-                DirectoryInfo oDir = Directory.CreateDirectory(sInput);
+                Directory.CreateDirectory(sInput);
             }
 
             if (GCNCount > 0)

@@ -130,7 +130,7 @@ namespace LisImages
             }
             conversionProgress.Value = 0;
             conversionProgress.Visible = false;
-            DialogResult dr = MessageBox.Show("Đã ghép và chuyển xong file ảnh ở tất cả các thư mục con sang PDF.", MellazaImage.Components.GlobalDefining.messCaption);
+            MessageBox.Show("Đã ghép và chuyển xong file ảnh ở tất cả các thư mục con sang PDF.", MellazaImage.Components.GlobalDefining.messCaption);
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace LisImages
 
         private void OpenLinkedPage(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process pr = OpenWithDesktop(e.Link.LinkData.ToString());
+            OpenWithDesktop(e.Link.LinkData.ToString());
         }
 
         private void OpenLinkedPageQuick(object sender, LinkLabelLinkClickedEventArgs e)
@@ -303,7 +303,7 @@ namespace LisImages
             string strMainDir = countFolderBox.Text.Trim();
             if (strMainDir == "")
             {
-               DialogResult dr = MessageBox.Show("Vui lòng chọn thư mục lưu trữ hồ sơ đất đai!", MellazaImage.Components.GlobalDefining.messCaption);
+               MessageBox.Show("Vui lòng chọn thư mục lưu trữ hồ sơ đất đai!", MellazaImage.Components.GlobalDefining.messCaption);
                 return;
             }    
             string[] strDirs = Directory.GetDirectories(strMainDir);

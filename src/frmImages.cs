@@ -93,8 +93,8 @@ namespace LisImages
 
             folderTree.ImageList = treeImages;
             LoadDriveTree();
-            System.Windows.Forms.LinkLabel.Link linkData = emailLink.Links.Add(0, 445, "https://support.example/page");
-            System.Windows.Forms.LinkLabel.Link linkAll = docsLink.Links.Add(0, 445, "https://author.example/profile");
+            emailLink.Links.Add(0, 445, "https://support.example/page");
+            docsLink.Links.Add(0, 445, "https://author.example/profile");
             // There are three layouts by total screen width: above 1280, above 1024 up to 1280,
             // and 1024 or less. Each branch uses hand-set pixel positions.
             if (System.Windows.Forms.SystemInformation.VirtualScreen.Width > 1280)
@@ -232,11 +232,9 @@ namespace LisImages
             conversionProgress.Visible = false;
 
             indexConnection = new System.Data.OleDb.OleDbConnection();
-            int ixx = 0;
-            // TryParse leaves ixx at 0 when the text is empty or not a number, so folderNumber
-            // becomes 0 rather than keeping its initial 1.
-            int.TryParse(txtFolderNumber.Text.Trim(), out ixx);
-            folderNumber = ixx;
+            // TryParse leaves folderNumber at 0 when the text is empty or not a number, rather
+            // than keeping its initial 1.
+            int.TryParse(txtFolderNumber.Text.Trim(), out folderNumber);
 
             // Kiem tra ket noi Database Cesdata
             CheckDatabaseConnection();
@@ -553,8 +551,7 @@ namespace LisImages
                 databaseModeRadio.Checked = false;
                 batchModeRadio.Checked = true;
                 bReturn = false;
-                System.Windows.Forms.DialogResult bResult;
-                bResult = System.Windows.Forms.MessageBox.Show("Chưa kết nối CESDATA!\nNếu muốn kết nối với CESDATA, vui lòng kiểm tra lại đường dẫn tới file cesdata.mdb!",
+                System.Windows.Forms.MessageBox.Show("Chưa kết nối CESDATA!\nNếu muốn kết nối với CESDATA, vui lòng kiểm tra lại đường dẫn tới file cesdata.mdb!",
                 MellazaImage.Components.GlobalDefining.messCaption);
             }
             return bReturn;
@@ -596,8 +593,7 @@ namespace LisImages
             {
                 databaseModeRadio.Checked = false;
                 batchModeRadio.Checked = true;
-                System.Windows.Forms.DialogResult bResult;
-                bResult = System.Windows.Forms.MessageBox.Show("Không kết nối CESDATA được , vui lòng làm lại.\n" +
+                System.Windows.Forms.MessageBox.Show("Không kết nối CESDATA được , vui lòng làm lại.\n" +
                     "Kiểm tra xem file chương trình CesdataImages.exe có cùng cấp thư mục với Database\\cesdata.mdb không?",
                 MellazaImage.Components.GlobalDefining.messCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
@@ -635,7 +631,7 @@ namespace LisImages
             folderTree.Nodes.Clear();
             // Add the root directory to the TreeView
             System.Windows.Forms.TreeNode tnParent = new System.Windows.Forms.TreeNode("My Computer", 0, 0);
-            int aaa = folderTree.Nodes.Add(tnParent);
+            folderTree.Nodes.Add(tnParent);
             System.Windows.Forms.TreeNodeCollection tnRoot = tnParent.Nodes;
 
             System.Management.ManagementObjectCollection queryCollection = getDrives();
