@@ -27,7 +27,10 @@ namespace LisImages
                 // Contains on the extension is case-sensitive, so only all-lower or all-upper
                 // forms match and ".Jpg" is skipped. Each matching image becomes a PDF with the
                 // same base name beside it.
-                if (((((info.Extension.Contains(".jpg") || info.Extension.Contains(".png")) || ((info.Extension.Contains(".bmp") || info.Extension.Contains(".tif")) || (info.Extension.Contains(".jpeg") || info.Extension.Contains(".gif")))) || ((((info.Extension.Contains(".jpe") || info.Extension.Contains(".tiff")) || (info.Extension.Contains(".JPG") || info.Extension.Contains(".PNG"))) || ((info.Extension.Contains(".BMP") || info.Extension.Contains(".TIF")) || (info.Extension.Contains(".JPEG") || info.Extension.Contains(".GIF")))) || (info.Extension.Contains(".JPE") || info.Extension.Contains(".TIFF")))) || ((info.Extension.Contains(".JPG") || info.Extension.Contains(".PNG")) || ((info.Extension.Contains(".BMP") || info.Extension.Contains(".TIF")) || (info.Extension.Contains(".JPEG") || info.Extension.Contains(".GIF"))))) || (info.Extension.Contains(".JPE") || info.Extension.Contains(".TIFF")))
+                if (info.Extension.Contains(".jpg") || info.Extension.Contains(".png") || info.Extension.Contains(".bmp") || info.Extension.Contains(".tif")
+                    || info.Extension.Contains(".jpeg") || info.Extension.Contains(".gif") || info.Extension.Contains(".jpe") || info.Extension.Contains(".tiff")
+                    || info.Extension.Contains(".JPG") || info.Extension.Contains(".PNG") || info.Extension.Contains(".BMP") || info.Extension.Contains(".TIF")
+                    || info.Extension.Contains(".JPEG") || info.Extension.Contains(".GIF") || info.Extension.Contains(".JPE") || info.Extension.Contains(".TIFF"))
                 {
                     string destFile = System.IO.Path.GetDirectoryName(file) + @"\" + System.IO.Path.GetFileNameWithoutExtension(file) + ".pdf";
                     this.SaveImageAsPdf(file, destFile);
@@ -222,7 +225,10 @@ namespace LisImages
             foreach (string file in files)
             {
                 FileInfo info = new FileInfo(file);
-                if (((((info.Extension.Contains(".jpg") || info.Extension.Contains(".png")) || ((info.Extension.Contains(".bmp") || info.Extension.Contains(".tif")) || (info.Extension.Contains(".jpeg") || info.Extension.Contains(".gif")))) || ((((info.Extension.Contains(".jpe") || info.Extension.Contains(".tiff")) || (info.Extension.Contains(".JPG") || info.Extension.Contains(".PNG"))) || ((info.Extension.Contains(".BMP") || info.Extension.Contains(".TIF")) || (info.Extension.Contains(".JPEG") || info.Extension.Contains(".GIF")))) || (info.Extension.Contains(".JPE") || info.Extension.Contains(".TIFF")))) || ((info.Extension.Contains(".JPG") || info.Extension.Contains(".PNG")) || ((info.Extension.Contains(".BMP") || info.Extension.Contains(".TIF")) || (info.Extension.Contains(".JPEG") || info.Extension.Contains(".GIF"))))) || (info.Extension.Contains(".JPE") || info.Extension.Contains(".TIFF")))
+                if (info.Extension.Contains(".jpg") || info.Extension.Contains(".png") || info.Extension.Contains(".bmp") || info.Extension.Contains(".tif")
+                    || info.Extension.Contains(".jpeg") || info.Extension.Contains(".gif") || info.Extension.Contains(".jpe") || info.Extension.Contains(".tiff")
+                    || info.Extension.Contains(".JPG") || info.Extension.Contains(".PNG") || info.Extension.Contains(".BMP") || info.Extension.Contains(".TIF")
+                    || info.Extension.Contains(".JPEG") || info.Extension.Contains(".GIF") || info.Extension.Contains(".JPE") || info.Extension.Contains(".TIFF"))
                 {
                     string destFile = System.IO.Path.GetDirectoryName(file) + @"\" + System.IO.Path.GetFileNameWithoutExtension(file) + ".pdf";
                     this.SaveImageAsPdf(file, destFile);
@@ -352,7 +358,10 @@ namespace LisImages
             foreach (string file in files)
             {
                 FileInfo info = new FileInfo(file);
-                if (((((info.Extension.Contains(".jpg") || info.Extension.Contains(".png")) || ((info.Extension.Contains(".bmp") || info.Extension.Contains(".tif")) || (info.Extension.Contains(".jpeg") || info.Extension.Contains(".gif")))) || ((((info.Extension.Contains(".jpe") || info.Extension.Contains(".tiff")) || (info.Extension.Contains(".JPG") || info.Extension.Contains(".PNG"))) || ((info.Extension.Contains(".BMP") || info.Extension.Contains(".TIF")) || (info.Extension.Contains(".JPEG") || info.Extension.Contains(".GIF")))) || (info.Extension.Contains(".JPE") || info.Extension.Contains(".TIFF")))) || ((info.Extension.Contains(".JPG") || info.Extension.Contains(".PNG")) || ((info.Extension.Contains(".BMP") || info.Extension.Contains(".TIF")) || (info.Extension.Contains(".JPEG") || info.Extension.Contains(".GIF"))))) || (info.Extension.Contains(".JPE") || info.Extension.Contains(".TIFF")))
+                if (info.Extension.Contains(".jpg") || info.Extension.Contains(".png") || info.Extension.Contains(".bmp") || info.Extension.Contains(".tif")
+                    || info.Extension.Contains(".jpeg") || info.Extension.Contains(".gif") || info.Extension.Contains(".jpe") || info.Extension.Contains(".tiff")
+                    || info.Extension.Contains(".JPG") || info.Extension.Contains(".PNG") || info.Extension.Contains(".BMP") || info.Extension.Contains(".TIF")
+                    || info.Extension.Contains(".JPEG") || info.Extension.Contains(".GIF") || info.Extension.Contains(".JPE") || info.Extension.Contains(".TIFF"))
                 {
                     string destFile = System.IO.Path.GetDirectoryName(file) + @"\" + System.IO.Path.GetFileNameWithoutExtension(file) + ".pdf";
                     this.SaveImageAsPdf(file, destFile);
@@ -565,7 +574,7 @@ namespace LisImages
                             foreach (char ch in subfolderName)
                             {
                                 
-                                if (((ch == '0') || (ch == '-')) || ((ch == '1') || (ch == '2')) || ((ch == '3') || (ch == '4')) || ((ch == '5') || (ch == '6')) || ((ch == '7') || (ch == '8')) || (ch == '9'))
+                                if (ch == '0' || ch == '-' || ch == '1' || ch == '2' || ch == '3' || ch == '4' || ch == '5' || ch == '6' || ch == '7' || ch == '8' || ch == '9')
                                 {
                                     numberPart = numberPart + ch.ToString();
                                 }
@@ -663,7 +672,7 @@ namespace LisImages
                         {
 
                             char ch = subfolderName[i];
-                            if (((ch == '0') || (ch == '-')) || ((ch == '1') || (ch == '2')) || ((ch == '3') || (ch == '4')) || ((ch == '5') || (ch == '6')) || ((ch == '7') || (ch == '8')) || (ch == '9'))
+                            if (ch == '0' || ch == '-' || ch == '1' || ch == '2' || ch == '3' || ch == '4' || ch == '5' || ch == '6' || ch == '7' || ch == '8' || ch == '9')
                             {
                                 numberPart = numberPart + ch.ToString();
                             }
