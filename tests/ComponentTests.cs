@@ -7,7 +7,7 @@ using Xunit;
 namespace LisImages.Tests
 {
     /// <summary>
-    /// The program's own classes that the jobs rest on: TCVN3 names, encoded certificate numbers
+    /// The program's own classes that the form rests on: TCVN3 names, encoded certificate numbers
     /// and merging.
     /// </summary>
     public class ComponentTests : FormTest

@@ -5,8 +5,7 @@ using Xunit;
 namespace LisImages.Tests
 {
     /// <summary>
-    /// Job 9 (one folder to PDF), job 10 (every subfolder) and job 11 (sort and merge by the land
-    /// database).
+    /// One folder to PDF, every subfolder to PDF, and sorting and merging by the land database.
     /// </summary>
     public class ConvertTests : FormTest
     {

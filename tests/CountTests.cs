@@ -11,8 +11,7 @@ using Xunit;
 namespace LisImages.Tests
 {
     /// <summary>
-    /// Job 12 (counting images), job 13 (counting PDFs and pages into the report) and job 17 (the
-    /// links). What the program hands to the desktop's opener is recorded by a fake xdg-open.
+    /// Counting images, counting PDFs and pages into the report, and the links. What the program hands to the desktop's opener is recorded by a fake xdg-open.
     /// </summary>
     public class CountTests : FormTest
     {

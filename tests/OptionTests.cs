@@ -6,8 +6,8 @@ using Xunit;
 namespace LisImages.Tests
 {
     /// <summary>
-    /// Job 2 (database mode), job 3 (commune choice), job 14 (document order) and job 16 (GCN
-    /// number kind): what is chosen, saved and restored at the next start.
+    /// Database mode, the commune choice, the document order and the GCN number kind: what is
+    /// chosen, saved and restored at the next start.
     /// </summary>
     public class OptionTests : FormTest
     {

@@ -5,8 +5,8 @@ using Xunit;
 namespace LisImages.Tests
 {
     /// <summary>
-    /// Job 6 (finding a record folder), job 7 (saving a record in batch mode) and job 8 (saving a
-    /// record in database mode, by sheet and parcel or by GCN number).
+    /// Finding a record folder, saving a record in batch mode, and saving a record in database
+    /// mode, by sheet and parcel or by GCN number.
     /// </summary>
     public class RecordTests : FormTest
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace LisImages.Tests
 {
     /// <summary>
-    /// Job 4 (the working folder) and job 5 (scanning a page with a document button).
+    /// The working folder, and scanning a page with a document button.
     /// </summary>
     public class ScanTests : FormTest
     {

@@ -6,8 +6,7 @@ using Xunit;
 namespace LisImages.Tests
 {
     /// <summary>
-    /// Job 1 (start), job 15 (scan or sort), the batch side of job 2 and the rules the option
-    /// boxes keep.
+    /// The start, scan or sort, the batch mode and the rules the option boxes keep.
     /// </summary>
     public class ViewTests : FormTest
     {
